@@ -1,0 +1,215 @@
+#region Using Directives
+
+using System.Windows.Forms;
+
+using Framework.Utils;
+using Framework.Data;
+using Framework.Exception;
+using Framework.Exception.Windows;
+using Framework.Registry;
+using Framework.Data.Windows.DatabaseManager.Library;
+using Framework.Windows.DataGrid;
+
+using QuickShop.Language;
+using QuickShop.Object;
+using QuickShop.Settings;
+
+#endregion
+
+namespace QuickShop
+{
+    public partial class CfrmReceiptPrintSettingInfo : CfrmBaseForm
+    {
+        /// <summary>
+        /// Up-downs check Value against Minimum and Maximum only at EndInit; the final
+        /// PerformLayout lays everything out once.
+        /// </summary>
+        private void InitializeComponentPart6()
+        {
+            this.Controls.Add(this.pnlButtons);
+            this.MinimizeBox = false;
+            this.Name = "CfrmReceiptPrintSettingInfo";
+            this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
+            this.Text = "Fiş / Fatura / İrsaliye Yazdırma Ayar Bilgisi";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            ((System.ComponentModel.ISupportInitialize)(this.udPaperWidth)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPaperHeight)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udReceiptNoTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udReceiptNoLeft)).EndInit();
+            this.pnlInfo.ResumeLayout(false);
+            this.pnlSettings.ResumeLayout(false);
+            this.pnlBottom.ResumeLayout(false);
+            this.pnlBottom.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.udFixedExplanationTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udFixedExplanationLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPrevPagesTotalTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPrevPagesTotalLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPrevPagesTotalLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPrevPagesTotalLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPagesTotalTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPagesTotalLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPagesTotalLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPagesTotalLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalPriceTextTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalPriceTextLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalTLPriceTextTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalTLPriceTextLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalTLPriceLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalTLPriceTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalTLPriceLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalTLPriceLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDiscountedTotalPriceTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDiscountedTotalPriceLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDiscountedTotalPriceLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDiscountedTotalPriceLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udCurrencyPriceTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udCurrencyPriceLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udMessageTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udMessageLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalDiscountTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalDiscountLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalDiscountLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalDiscountLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udRowDiscountTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udRowDiscountLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udRowDiscountLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udRowDiscountLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalPriceLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDiscountTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDiscountLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDiscountLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDiscountLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalPriceTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalPriceLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalPriceLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalVATTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalVATLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalVATLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalVATLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalPriceTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalPriceLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalPriceLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalPriceLabelLeft)).EndInit();
+            this.pnlPayments.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.udPaymentsLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPaymentStartLineWidth)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPaymentStartLineTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPaymentStartLineLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udInstallmentCountLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udCardNameLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPaymentsTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPaymentPriceLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPaymentTypeLeft)).EndInit();
+            this.pnlVATAllocations.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.udWithoutVATPriceLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udVATAllocationsTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udVATAllocationLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udVATAllocationLabelLeft)).EndInit();
+            this.pnlDetail.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.udExtraInfoLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetTotalPriceLeft_)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udNetPriceLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDetailsLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDetailStartLineWidth)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDetailStartLineTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDetailStartLineLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDetailEndLineWidth)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDetailEndLineTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDetailEndLineLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udSerialNoLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udVATPriceLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDiscountLeft_)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalDiscountLeft_)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDiscountPercentagesLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udGroupNameLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udStockNameLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udBarcodeLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDetailsTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDetailsBottom)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udSpecialCodeLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udColorNameLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udRowHeight)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalVATLeft_)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udVATLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPriceLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udAmountLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udSizeNameLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udUnitNameLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTotalPriceLeft_)).EndInit();
+            this.pnlHeader.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.udConcernedTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udConcernedLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udCityTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udCityLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDistrictTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDistrictLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPostCodeTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPostCodeLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udSendTimeLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udSendTimeLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udSendDateLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udSendDateLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentTime2LabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentTime2LabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentDate2LabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentDate2LabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentNo2LabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentNo2LabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentTimeLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentTimeLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentDateLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentDateLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentNoLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentNoLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udReceiptTimeLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udReceiptTimeLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udReceiptDateLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udReceiptDateLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udReceiptNoLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udReceiptNoLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPersonnelNoNameLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPersonnelNoNameLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udUserNoNameLabelTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udUserNoNameLabelLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPersonnelNoNameTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPersonnelNoNameLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udUserNoNameTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udUserNoNameLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udSendTimeTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udSendTimeLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udSendDateTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udSendDateLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentTimeTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentTimeLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentDateTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentDateLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentNoTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentNoLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udReceiptTimeTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udReceiptTimeLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentTime2Top)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentTime2Left)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTaxNoTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTaxNoLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTaxDepartmentTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udTaxDepartmentLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udAddressTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udAddressLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udCurrentNameTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udCurrentNameLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentDate2Top)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentDate2Left)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentNo2Top)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udDocumentNo2Left)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udReceiptDateTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udReceiptDateLeft)).EndInit();
+            this.pnlClient.ResumeLayout(false);
+            this.pnlClient.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.udPaperLeftSpace)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udPaperTopSpace)).EndInit();
+            this.pnlButtons.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace QuickShop
+{
+	/// <summary>
+	/// DontWarn is 0, so it is the default value.
+	/// </summary>
+	public enum CQuickScreenWarnType
+	{
+		DontWarn,
+		Warn,
+		WarnWhenCurrentSelected
+	}
+}
