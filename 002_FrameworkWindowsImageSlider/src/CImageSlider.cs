@@ -116,7 +116,7 @@ namespace Framework.Windows.ImageSlider
                 {
                     base.Image = Image.FromFile(this.ImageFileNames[this.ImageIndex]);
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     if (MessageBox.Show(this, "'" + this.ImageFileNames[this.ImageIndex] + "' dosyası yüklenirken hata oluştu !" + Environment.NewLine + Environment.NewLine + ex.Message + Environment.NewLine + Environment.NewLine + "Slaytı durdurmak ister misiniz ?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
                     {

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Framework;
-using Framework.IO.File;
-using Framework.Collections;
 using Framework.IO;
 using Framework.Utils;
 using Framework.Windows;

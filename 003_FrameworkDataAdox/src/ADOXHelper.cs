@@ -736,7 +736,8 @@ namespace Framework.Data.Adox
             {
                 connection.Close();
                 catalog.ActiveConnection = null;
-                Marshal.ReleaseComObject(catalog);
+                // The stand-ins on Mono are managed objects, not COM ones.
+                if (Marshal.IsComObject(catalog)) Marshal.ReleaseComObject(catalog);
                 catalog = null;
             }
         }
@@ -805,7 +806,8 @@ namespace Framework.Data.Adox
             {
                 connection.Close();
                 catalog.ActiveConnection = null;
-                Marshal.ReleaseComObject(catalog);
+                // The stand-ins on Mono are managed objects, not COM ones.
+                if (Marshal.IsComObject(catalog)) Marshal.ReleaseComObject(catalog);
                 catalog = null;
             }
         }
@@ -847,7 +849,8 @@ namespace Framework.Data.Adox
             {
                 connection.Close();
                 catalog.ActiveConnection = null;
-                Marshal.ReleaseComObject(catalog);
+                // The stand-ins on Mono are managed objects, not COM ones.
+                if (Marshal.IsComObject(catalog)) Marshal.ReleaseComObject(catalog);
                 catalog = null;
             }
         }

@@ -22,6 +22,7 @@ namespace QuickShop.DatabaseConverter
         /// and write keeps other processes out while converting.
         /// </summary>
         private static string DatabaseRights = ";Mode=Share Deny Read|Share Deny Write";
+        private static string DatabasePassword = "<DatabasePassword>";
         // ReSharper restore InconsistentNaming
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
 using System.Resources;
@@ -9,7 +10,6 @@ using ADOX;
 using ADODB;
 using Framework.Utils;
 using Framework.Exception;
-using Framework.Data.ADO;
 using Framework.Data.Adox;
 using Framework.Compression;
 using Framework.IO;
@@ -26,7 +26,6 @@ namespace QuickShop.DatabaseConverter {
 		public System.Windows.Forms.TextBox txtDatabaseFile;
 		private System.Windows.Forms.Label lblDatabaseFile;
 		private System.Windows.Forms.CheckBox chkBackupDatabase;
-		private static string DatabaseFileNameExt;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -353,6 +352,70 @@ namespace QuickShop.DatabaseConverter {
 			}
 		}
 		
+		/// <summary>
+		/// Converts one database file to DatabaseVersion: user info columns, the fixed Barcode and
+		/// Message sizes, then the Version row; the file is compacted afterwards. On an error the
+		/// backup taken here is restored.
+		/// </summary>
+		private void ConvertDatabase(string FileName, bool Backup, DateTime BackupTime) {
+			AddLog("'" + FileName + "' veritabanı dönüştürülüyor.");
+
+			if (Backup) BackupDatabase(FileName, BackupTime);
+
+			string ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Jet OLEDB:Database Password=" + DatabasePassword;
+			try {
+				Version Version = new Version(0, 0);
+				using (OleDbConnection Connection = new OleDbConnection(string.Format(ConnectionString, FileName))) {
+					Connection.Open();
+					using (OleDbDataReader DataReader = new OleDbCommand("SELECT * FROM Version", Connection).ExecuteReader()) {
+						if (DataReader.Read())
+							Version = DataReader.FieldCount < 5 ? new Version((int)DataReader["Major"], (int)DataReader["Minor"]) : new Version((int)DataReader["Major"], (int)DataReader["Minor"], (int)DataReader["Build"], (int)DataReader["Revision"]);
+					}
+				}
+
+				if (Version >= DatabaseVersion) {
+					AddLog("Veritabanı zaten güncel (" + Version.ToString() + ").");
+					return;
+				}
+
+				CatalogClass Catalog = new CatalogClass();
+				Catalog.ActiveConnection = string.Format(ConnectionString, FileName) + DatabaseRights;
+				try {
+					for (int i = 0; i < Catalog.Tables.Count; ++i) {
+						Table objTable = Catalog.Tables[i];
+						if (objTable.Type != "TABLE") continue;
+
+						// Tables that still carry RowUserNo get the add and edit columns.
+						if (CAdoxHelper.GetColumn(objTable, "RowUserNo") != null) ConvertUserInfo(Catalog, objTable.Name);
+						AdoxHelper.ChangeColumnSize(CAdoxHelper.GetTable(Catalog, objTable.Name), "Barcode", BarcodeColumnSize);
+						AdoxHelper.ChangeColumnSize(CAdoxHelper.GetTable(Catalog, objTable.Name), "Message", MessageColumnSize);
+					}
+				}
+				finally {
+					((ADODB.Connection)Catalog.ActiveConnection).Close();
+					Catalog.ActiveConnection = null;
+				}
+
+				using (OleDbConnection Connection = new OleDbConnection(string.Format(ConnectionString, FileName))) {
+					Connection.Open();
+					OleDbCommand Command = new OleDbCommand("UPDATE Version SET Major = ?, Minor = ?, Build = ?, Revision = ?", Connection);
+					Command.Parameters.AddWithValue("Major", DatabaseVersion.Major);
+					Command.Parameters.AddWithValue("Minor", DatabaseVersion.Minor);
+					Command.Parameters.AddWithValue("Build", DatabaseVersion.Build);
+					Command.Parameters.AddWithValue("Revision", DatabaseVersion.Revision);
+					Command.ExecuteNonQuery();
+				}
+
+				AddLog("Veritabanı sıkıştırılıyor.");
+				if (CompactDatabase(ConnectionString, ConnectionString, FileName)) AddLog("Veritabanı " + DatabaseVersion.ToString() + " versiyonuna dönüştürüldü.");
+			}
+			catch (System.Exception E) {
+				AddLog(E.Message);
+				Framework.Exception.Windows.CExceptionWindowsHelper.Show(E);
+				if (Backup) RestoreDatabase(FileName, BackupTime);
+			}
+		}
+
 		public string GetStringFromStream(Stream Stream) {
 			Byte[] Value = new Byte[Stream.Length];
 			// Reads from the start of the stream whatever its current position, and decodes the

@@ -42,7 +42,8 @@ namespace Framework.Data.Jro
             JetEngine.CompactDatabase(ConnectionString, DestConnectionString);
             // The JRO engine is released right after compacting, so Overwrite and the permission
             // step run after it.
-            Marshal.ReleaseComObject(JetEngine);
+            // The stand-in on Mono is a managed object, not a COM one.
+            if (Marshal.IsComObject(JetEngine)) Marshal.ReleaseComObject(JetEngine);
             if (Overwrite)
             {
                 // The original is deleted first because File.Move throws if its target already

@@ -744,7 +744,7 @@ namespace QuickShop
 			this.BindingContext[this.dtBankAccounts].Position = 0;
 			if (CfrmChequeReceipts.IsCurrentReceipt(this.ReceiptType))
 			{
-				if (this.ReceiptType == CChequeReceiptType.EnterFromCurrent)
+				if (this.ReceiptType == CChequeReceiptType.Entry)
 				{
 					this.btnSeparator2.Visible = false;
 					this.btnChooseCheque.Visible = false;
@@ -803,7 +803,7 @@ namespace QuickShop
 			this.dtCheques.Columns["DebtorName"].DefaultValue = this.GetDebtorName();
 			this.cmbReceiptType.DataSource = CLanguageHelper.GetLanguageArray(CDefinitions.ChequeReceiptTypes, CCommon.LanguageIndex);
 			ArrayList arrayList = null;
-			if (this.ReceiptType == CChequeReceiptType.EnterFromCurrent || this.ReceiptType == CChequeReceiptType.ExitToCurrent)
+			if (this.ReceiptType == CChequeReceiptType.Entry || this.ReceiptType == CChequeReceiptType.ExitToCurrent)
 			{
 				arrayList = CDefinition.GetDefinitionList(CLanguageHelper.GetLanguageArray(CDefinitions.ChequeCurrentUpdateTypes, CCommon.LanguageIndex));
 			}
@@ -1063,7 +1063,7 @@ namespace QuickShop
 		}
 		private bool CanEnterCurrenyPrice()
 		{
-			return CfrmChequeReceipts.IsCurrentReceipt(this.ReceiptType) && (this.ReceiptType == CChequeReceiptType.EnterFromCurrent || this.ReceiptType == CChequeReceiptType.ExitToCurrent || this.ReceiptType == CChequeReceiptType.ReturnToCurrent || this.ReceiptType == CChequeReceiptType.ReturnFromCurrent || this.ReceiptType == CChequeReceiptType.UpdateEnteredRateDifference || this.ReceiptType == CChequeReceiptType.UpdateEntered || this.ReceiptType == CChequeReceiptType.UpdateExitedRateDifference || this.ReceiptType == CChequeReceiptType.UpdateExited);
+			return CfrmChequeReceipts.IsCurrentReceipt(this.ReceiptType) && (this.ReceiptType == CChequeReceiptType.Entry || this.ReceiptType == CChequeReceiptType.ExitToCurrent || this.ReceiptType == CChequeReceiptType.ReturnToCurrent || this.ReceiptType == CChequeReceiptType.ReturnFromCurrent || this.ReceiptType == CChequeReceiptType.UpdateEnteredRateDifference || this.ReceiptType == CChequeReceiptType.UpdateEntered || this.ReceiptType == CChequeReceiptType.UpdateExitedRateDifference || this.ReceiptType == CChequeReceiptType.UpdateExited);
 		}
 		public void CalculateTotals()
 		{

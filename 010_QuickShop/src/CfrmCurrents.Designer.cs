@@ -13,7 +13,6 @@ namespace QuickShop
     using Framework.Utils;
     using Framework.Windows;
     using Framework.Windows.DataGrid;
-    using Framework.Windows.DataGrid.ExcelPrinter;
     using Framework.Windows.LayoutHandler;
     using Framework.Data;
     using Framework.Data.Sql;
@@ -27,7 +26,6 @@ namespace QuickShop
     using Framework.Sms;
     using Framework.Sms.SmsExplorer;
     using Framework.Windows.ImageSlider;
-    using Framework.Windows.ImageSlider.Bridge;
     using System.Windows.Forms;
 
     /// <summary>
@@ -369,7 +367,7 @@ namespace QuickShop
                 return true;
             }
 
-            if (CDataSearch.Search(CTableInfos.ChequeReceiptsMaster, CTableInfos.ChequeReceiptsMaster["CurrentNo"], CCompareType.Equal, CurrentNo, null, string.Concat("ReceiptType NOT IN (", ((int)CChequeReceiptType.Check).ToString(), ", ", ((int)CChequeReceiptType.BankPromissoryNote).ToString(), ", ", ((int)CChequeReceiptType.Voucher).ToString(), ", ", ((int)CChequeReceiptType.PromissoryNote).ToString(), ")")) > 0)
+            if (CDataSearch.Search(CTableInfos.ChequeReceiptsMaster, CTableInfos.ChequeReceiptsMaster["CurrentNo"], CCompareType.Equal, CurrentNo, null, string.Concat("ReceiptType NOT IN (", ((int)CChequeReceiptType.ExitToCollect).ToString(), ", ", ((int)CChequeReceiptType.ExitToBank).ToString(), ", ", ((int)CChequeReceiptType.ExitToBankGuarantee).ToString(), ", ", ((int)CChequeReceiptType.ReturnFromBank).ToString(), ")")) > 0)
             {
                 MessageBox.Show(CWindowsHelper.MainForm, CRegional.Currents_Messages[3][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return true;

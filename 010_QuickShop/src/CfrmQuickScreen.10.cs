@@ -164,7 +164,7 @@ namespace QuickShop
                     // Rent keys are checked even after a payment shortcut has fired, because the
                     // chain above does not return. J and L are not used by any payment key, so at
                     // most one action runs per character.
-                    if (ProcessType == CReceiptProcessType.Normal)
+                    if (ProcessType == CReceiptProcessType.Sell)
                     {
                         if (mniRent.Enabled &&
                             (Value == 'J' || Value == 'j'))
@@ -381,8 +381,8 @@ namespace QuickShop
         {
             // In a Normal receipt, service coupon lines cannot be marked as returned; a warning is
             // shown instead.
-            if (ProcessType == CReceiptProcessType.Normal &&
-                (byte)dtDetail.DefaultView[Index]["StockCardType"] == (byte)CStockCardType.ServiceCoupon)
+            if (ProcessType == CReceiptProcessType.Sell &&
+                (byte)dtDetail.DefaultView[Index]["StockCardType"] == (byte)CStockCardType.Service)
             {
                 MessageBox.Show(this, CRegional.QuickScreen_Messages[63][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -443,7 +443,7 @@ namespace QuickShop
                     {
                         dtDetail.DefaultView[Index]["Price"] = dtDetail.DefaultView[Index]["DepositPrice"];
 
-                        if (ProcessType == CReceiptProcessType.Normal)
+                        if (ProcessType == CReceiptProcessType.Sell)
                         {
                             dtDetail.DefaultView[Index]["BuyPrice"] = dtDetail.DefaultView[Index]["DepositBuyPrice"];
                         }
@@ -452,7 +452,7 @@ namespace QuickShop
                     {
                         dtDetail.DefaultView[Index]["Price"] = dtDetail.DefaultView[Index]["OriginalPrice"];
 
-                        if (ProcessType == CReceiptProcessType.Normal)
+                        if (ProcessType == CReceiptProcessType.Sell)
                         {
                             dtDetail.DefaultView[Index]["BuyPrice"] = dtDetail.DefaultView[Index]["OriginalBuyPrice"];
                         }
@@ -703,19 +703,19 @@ namespace QuickShop
 
                 // Limit, points and commission rows appear only on the Normal screen.
                 if (Settings.ShowCurrentLimit &&
-                    ScreenType == CQuickScreenType.Normal)
+                    ScreenType == CQuickScreenType.Sell)
                 {
                     lvInfos.Items.Add(CRegional.QuickScreen_Infos[7][CCommon.LanguageIndex], 9);
                 }
 
                 if (Settings.ShowCurrentRemainingLimit &&
-                    ScreenType == CQuickScreenType.Normal)
+                    ScreenType == CQuickScreenType.Sell)
                 {
                     lvInfos.Items.Add(CRegional.QuickScreen_Infos[8][CCommon.LanguageIndex], CurrentRemainingLimitID);
                 }
 
                 if (Settings.ShowCurrentPoints &&
-                    ScreenType == CQuickScreenType.Normal)
+                    ScreenType == CQuickScreenType.Sell)
                 {
                     lvInfos.Items.Add(CRegional.QuickScreen_Infos[9][CCommon.LanguageIndex], CurrentPointsID);
                 }
@@ -741,19 +741,19 @@ namespace QuickShop
                 }
 
                 if (Settings.ShowCreditCardCommision &&
-                    ScreenType == CQuickScreenType.Normal)
+                    ScreenType == CQuickScreenType.Sell)
                 {
                     lvInfos.Items.Add(CRegional.QuickScreen_Infos[CurrentPointsID][CCommon.LanguageIndex], CreditCardCommisionID);
                 }
 
                 if (Settings.ShowTicketCommision &&
-                    ScreenType == CQuickScreenType.Normal)
+                    ScreenType == CQuickScreenType.Sell)
                 {
                     lvInfos.Items.Add(CRegional.QuickScreen_Infos[PersonnelNoAndNameID][CCommon.LanguageIndex], TicketCommisionID);
                 }
 
                 if (Settings.ShowOnCreditCommision && 
-                    ScreenType == CQuickScreenType.Normal)
+                    ScreenType == CQuickScreenType.Sell)
                 {
                     lvInfos.Items.Add(CRegional.QuickScreen_Infos[CreditCardCommisionID][CCommon.LanguageIndex], OnCreditCommisionID);
                 }
@@ -849,7 +849,7 @@ namespace QuickShop
                 }
 
                 if (Settings.ShowTotalPoints &&
-                    ScreenType == CQuickScreenType.Normal)
+                    ScreenType == CQuickScreenType.Sell)
                 {
                     lvInfos.Items.Add(CRegional.QuickScreen_Infos[SendDateTimeID][CCommon.LanguageIndex], TotalPointsID);
                 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Bokai.Barcodes;
 using DevExpress.XtraEditors;
 using Framework.Drawing;
-using Framework.Globalization.WindowsFormsControlLibrary;
 using Framework.IO;
 using Framework.Messenger;
 using Framework.Misc.Calculator;
@@ -15,11 +14,6 @@ using Framework.Misc.ExternalTool;
 using Framework.Misc.InternetSettings;
 using Framework.Serialization;
 using Framework.Utils;
-using Framework.Utils.Sort;
-using Framework.Win32.PInvokes.DataCollection.Symbol;
-using Framework.Win32.PInvokes.PowerSystem.ACPI;
-using Framework.Win32.PInvokes.ThreadProcess;
-using Framework.Win32.PInvokes.Timer.WaitableTimer;
 using Framework.Windows;
 using Framework.Windows.DataGrid;
 using Framework.Windows.PictureBox;
@@ -588,7 +582,7 @@ namespace QuickShop
         {
             if (Column == colAmountAndBarcode__.Index)
             {
-                if (Settings.QuickView)
+                if (Settings.PrintJoinedAmountAndBarcode)
                 {
                     #region Barkod + Miktar
                     Rect = new Rectangle(Rect.Left, Rect.Top + 5, Rect.Width, Rect.Height - 5);

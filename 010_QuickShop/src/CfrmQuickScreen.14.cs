@@ -60,13 +60,13 @@ namespace QuickShop
 					// TotalPoints is unboxed as int, so a DBNull or differently typed value throws
 					// InvalidCastException here. Points are printed only on the Normal screen type
 					// and only when greater than zero.
-					if(Settings.PrintTotalPoints && !TotalPointsPrinted && ScreenType == CQuickScreenType.Normal && (int)MasterRowView["TotalPoints"] > 0 && DrawReceiptInfo(string.Format("{0} : {1}", CRegional.QuickScreen_Other[TotalDiscountID][CCommon.LanguageIndex], MasterRowView["TotalPoints"]), g, Rect, Font, ref y, ref TotalPointsPrinted, HorizontalAlignment.Right))
+					if(Settings.PrintTotalPoints && !TotalPointsPrinted && ScreenType == CQuickScreenType.Sell && (int)MasterRowView["TotalPoints"] > 0 && DrawReceiptInfo(string.Format("{0} : {1}", CRegional.QuickScreen_Other[TotalDiscountID][CCommon.LanguageIndex], MasterRowView["TotalPoints"]), g, Rect, Font, ref y, ref TotalPointsPrinted, HorizontalAlignment.Right))
 						return !Settings.PrintInfo.PrintToContinuousPaper;
 
 					if(Settings.PrintReturnTotalPrice && !ReturnTotalPricePrinted && ReturnTotalPrice > 0 && DrawReceiptInfo(string.Format("{0} : {1:" + CConverter.CurrencyFormat + "}", CRegional.QuickScreen_Other[ReturnTotalPriceID][CCommon.LanguageIndex], ReturnTotalPrice), g, Rect, Font, ref y, ref ReturnTotalPricePrinted, HorizontalAlignment.Right))
 						return !Settings.PrintInfo.PrintToContinuousPaper;
 
-					if(Settings.PrintReturnTotalPoints && !ReturnTotalPointsPrinted && ScreenType == CQuickScreenType.Normal && ReturnTotalPoints > 0 && DrawReceiptInfo(string.Format("{0} : {1}", CRegional.QuickScreen_Other[ReturnTotalPointsID][CCommon.LanguageIndex], ReturnTotalPoints), g, Rect, Font, ref y, ref ReturnTotalPointsPrinted, HorizontalAlignment.Right))
+					if(Settings.PrintReturnTotalPoints && !ReturnTotalPointsPrinted && ScreenType == CQuickScreenType.Sell && ReturnTotalPoints > 0 && DrawReceiptInfo(string.Format("{0} : {1}", CRegional.QuickScreen_Other[ReturnTotalPointsID][CCommon.LanguageIndex], ReturnTotalPoints), g, Rect, Font, ref y, ref ReturnTotalPointsPrinted, HorizontalAlignment.Right))
 						return !Settings.PrintInfo.PrintToContinuousPaper;
 			
 					if(Settings.PrintDepositReturnTotalPrice && !DepositReturnTotalPricePrinted && DepositReturnTotalPrice > 0 && DrawReceiptInfo(string.Format("{0} : {1:" + CConverter.CurrencyFormat + "}", CRegional.QuickScreen_Other[DepositReturnTotalPriceID][CCommon.LanguageIndex], DepositReturnTotalPrice), g, Rect, Font, ref y, ref DepositReturnTotalPricePrinted, HorizontalAlignment.Right))

@@ -406,7 +406,7 @@ namespace QuickShop
         {
             // The payment discount is applied automatically only on sale screens, and only while
             // no discount is set yet. This keeps a manual discount from being overwritten.
-            if ((ScreenType == CQuickScreenType.Sale) && Settings.ApplyPaymentDiscountAutomatically)
+            if ((ScreenType == CQuickScreenType.Sell) && Settings.ApplyPaymentDiscountAutomatically)
                 if ((decimal)MasterRowView["Discount"] == 0)
                     ApplyPaymentDiscount(PaymentType, WithInstallment);
         }
@@ -478,7 +478,7 @@ namespace QuickShop
                 Campaigns[i] = new CCampaignInfo();
                 if (!IsMarkedItem(i))
                 {
-                    CfrmCampaigns.GetSuitableCampaign((ProcessType == CReceiptProcessType.Receipt) ? CCampaignType.SaleReceipt : CCampaignType.Order,
+                    CfrmCampaigns.GetSuitableCampaign((ProcessType == CReceiptProcessType.Sell) ? CCampaignType.Sell : CCampaignType.Buy,
                         PaymentType, (string)dtDetail.DefaultView[i]["Barcode"], (int)MasterRowView["CurrentNo"],
                         ref Campaigns[i].CampaignNo, ref Campaigns[i].Amount, ref Campaigns[i].FreeAmount);
 
@@ -818,7 +818,7 @@ namespace QuickShop
                             (int)MasterRowView["CurrencyNo"], (decimal)MasterRowView["CurrencyPrice"],
                             Dialog.CurrencyNo, Dialog.CurrencyPrice);
                         // Buy prices are converted only on sale screens.
-                        if (ScreenType == CQuickScreenType.Sale)
+                        if (ScreenType == CQuickScreenType.Sell)
                             dtDetail.DefaultView[i]["BuyPrice"] = CCommon.ExchangeCurrency((decimal)dtDetail.DefaultView[i]["BuyPrice"],
                             (int)MasterRowView["CurrencyNo"], (decimal)MasterRowView["CurrencyPrice"],
                             Dialog.CurrencyNo, Dialog.CurrencyPrice);

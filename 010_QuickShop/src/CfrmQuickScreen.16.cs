@@ -203,7 +203,7 @@ namespace QuickShop
 				DataRowView newRow = dtRecord.DefaultView.AddNew();
 				newRow["ReceiptNo"] = CCommon.GetNewCounterNumber(CCounterNumberType.CurrentReceipts);
 				newRow["ReceiptDateTime"] = DateTime.Now;
-				newRow["ReceiptType"] = ScreenType == CQuickScreenType.Sell ? (byte)CCurrentReceiptType.Payment : (byte)CCurrentReceiptType.Receipt;
+				newRow["ReceiptType"] = ScreenType == CQuickScreenType.Sell ? (byte)CCurrentReceiptType.Payment : (byte)CCurrentReceiptType.Revenue;
 				newRow["CurrentNo"] = CurrentInfo.CurrentNo;
 				newRow["Price"] = Price;
 				newRow["NetPrice"] = Price;
@@ -219,7 +219,7 @@ namespace QuickShop
 				// On a sell screen the amount is added to the account's Remainder; on any other
 				// screen it is subtracted. This matches ReceiptType above: Payment for sell,
 				// Receipt otherwise.
-				CDataProcesses.UpdateTableField(Command, CTableInfos.Currents.TableName, "Remainder", Price, "CurrentNo", CurrentInfo.CurrentNo, ScreenType == CQuickScreenType.Sell ? CFieldUpdateType.Sum : CFieldUpdateType.Subtract);
+				CDataProcesses.UpdateTableField(Command, CTableInfos.Currents.TableName, "Remainder", Price, "CurrentNo", CurrentInfo.CurrentNo, ScreenType == CQuickScreenType.Sell ? CFieldUpdateType.Increase : CFieldUpdateType.Decrease);
 				CCommon.CommitTransaction();
 				DA.Dispose();
 				CB.Dispose();

@@ -504,40 +504,10 @@ namespace QuickShop
             this.mniQuickPriceAnalysis_Click(sender, e);
         }
 
-        public ListView lvItems;
-        private OpenFileDialog fdOpen;
-        private SaveFileDialog fdSave;
-
-        /// <summary>
-        /// These are static, so they are shared by all screens and hold the last saved rows after
-        /// the form that saved them is gone.
-        /// </summary>
-        public static DataTable dtMasterCopied;
-        public static DataTable dtDetailCopied;
-
-        public CQuickScreenType ScreenType;
-        public CCurrentInfo CurrentInfo;
-        public CucQuickScreen ucQuickScreen;
-        public string[] ReceiptTypeNames;
-
-
-        private DataTable dtMaster;
-        private DataTable dtDetail;
-        private DataRowView MasterRowView;
-
-        private bool MustBeClosed;
-
-        public CQuickScreenSettings Settings;
         private void btnHandTerminalButton_MouseUp(object sender, MouseEventArgs e)
         {
             lvItems.Focus();
         }
-        /// <summary>
-        /// Barcode and Amount are filled by callers just before GetAndAddStock, which takes its
-        /// input from these fields.
-        /// </summary>
-        private string Barcode;
-        private double Amount;
 
     }
 }

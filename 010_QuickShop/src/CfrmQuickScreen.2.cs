@@ -12,9 +12,6 @@ namespace QuickShop
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    using InternetSettings;
-    using Exchange;
-    using Exchange.Windows;
 
     using Bokai.Barcodes;
 

@@ -33,7 +33,7 @@ namespace QuickShop
             CCommon.SetObjectText(this, CRegional.QuickScreen_Names[(int)ScreenType]);
             CCommon.SetObjectText(mniQuickScreen, Text);
 
-            if (ScreenType == CQuickScreenType.Sale)
+            if (ScreenType == CQuickScreenType.Sell)
                 CCommon.SetObjectText(mniNormal, CRegional.QuickScreen_Other[0]);
             else if (ScreenType == CQuickScreenType.Buy)
                 CCommon.SetObjectText(mniNormal, CRegional.QuickScreen_Other[1]);

@@ -565,7 +565,7 @@ namespace QuickShop
 			{
 				// This is the price shown with VAT added. The gross line total in the next column
 				// is this price times Amount.
-				Price = CCommon.GetPrice((decimal)RowView["Price"], (float)RowView["VAT"], IncludingVAT: true, InclusiveVAT: false);
+				Price = CCommon.GetPrice((decimal)RowView["Price"], (float)RowView["VAT"], VATInside: false, WithVAT: true);
 				Item.SubItems.Add(CConverter.ToCurrencyString(Price));
 			}
 			else

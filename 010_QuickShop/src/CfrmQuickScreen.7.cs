@@ -186,14 +186,14 @@ namespace QuickShop {
 			return Total;
 		}
 		public int GetNewReceiptNo() {
-			if(ScreenType == CQuickScreenType.Sale || ScreenType == CQuickScreenType.Buy) return CfrmReceipts.GetNewReceiptNo(ProcessType);
+			if(ScreenType == CQuickScreenType.Sell || ScreenType == CQuickScreenType.Buy) return CfrmReceipts.GetNewReceiptNo(ProcessType);
 			if(ScreenType == CQuickScreenType.Stock) return CfrmStockReceipts.GetNewReceiptNo();
 			if(ScreenType == CQuickScreenType.Depot) return CfrmDepotReceipts.GetNewReceiptNo();
 			// Count receipts are numbered within the active count.
 			return CfrmCountReceipts.GetNewReceiptNo(CfrmCounts.GetActiveCountNo());
 		}
 		public int GetNewDocumentNo() {
-			if(ScreenType == CQuickScreenType.Sale || ScreenType == CQuickScreenType.Buy) return CfrmReceipts.GetNewDocumentNo(ProcessType);
+			if(ScreenType == CQuickScreenType.Sell || ScreenType == CQuickScreenType.Buy) return CfrmReceipts.GetNewDocumentNo(ProcessType);
 			if(ScreenType == CQuickScreenType.Stock) return CfrmStockReceipts.GetNewDocumentNo();
 			if(ScreenType == CQuickScreenType.Depot) return CfrmDepotReceipts.GetNewDocumentNo();
 			return CfrmCountReceipts.GetNewDocumentNo();
@@ -232,7 +232,7 @@ namespace QuickShop {
 			return true;
 		}
 		public bool ControlRent(int Index, EventHandlerWithoutParam Handler) {
-			if((CStockCardType)(byte)dtDetail.DefaultView[Index]["StockCardType"] != CStockCardType.Rent) {
+			if((CStockCardType)(byte)dtDetail.DefaultView[Index]["StockCardType"] != CStockCardType.Rental) {
 				PlayErrorSound();
 				MessageBox.Show(this, "\"" + dtDetail.DefaultView[Index]["Barcode"].ToString() + " - " + dtDetail.DefaultView[Index]["StockName"].ToString() + "\" " + CRegional.QuickScreen_Messages[2][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return false;
@@ -248,7 +248,7 @@ namespace QuickShop {
 		public bool UnMarkedRentalProductExists() {
 			for(int i = 0; i < dtDetail.DefaultView.Count; i++) {
 				// This finds a rental item that is marked neither as rented nor as a rent return.
-				if((CStockCardType)(byte)dtDetail.DefaultView[i]["StockCardType"] == CStockCardType.Rent && !(bool)dtDetail.DefaultView[i]["Rent"] && !(bool)dtDetail.DefaultView[i]["RentReturn"])
+				if((CStockCardType)(byte)dtDetail.DefaultView[i]["StockCardType"] == CStockCardType.Rental && !(bool)dtDetail.DefaultView[i]["Rent"] && !(bool)dtDetail.DefaultView[i]["RentReturn"])
 					return true;
 			}
 			return false;
@@ -280,9 +280,9 @@ namespace QuickShop {
 				// detail totals are recomputed.
 				dtDetail.DefaultView[i]["Price"] = dtDetail.DefaultView[i]["DepositPrice"];
 				// Buy price and points are changed only for sales.
-				if(ProcessType == CReceiptProcessType.Sale) dtDetail.DefaultView[i]["BuyPrice"] = dtDetail.DefaultView[i]["DepositBuyPrice"];
+				if(ProcessType == CReceiptProcessType.Sell) dtDetail.DefaultView[i]["BuyPrice"] = dtDetail.DefaultView[i]["DepositBuyPrice"];
 				dtDetail.DefaultView[i]["VAT"] = 0;
-				if(ProcessType == CReceiptProcessType.Sale) dtDetail.DefaultView[i]["Points"] = 0;
+				if(ProcessType == CReceiptProcessType.Sell) dtDetail.DefaultView[i]["Points"] = 0;
 				CfrmReceipts.CalculateDetailTotals(dtDetail.DefaultView[i].Row);
 			}
 			CfrmReceipts.CalculateMasterTotals(drvMaster.Row, dtDetail, null, CurrentInfo.CurrentNo, CurrentInfo.CurrencyNo);

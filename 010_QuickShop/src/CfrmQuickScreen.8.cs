@@ -132,7 +132,7 @@ namespace QuickShop
             else
             {
                 message11 = CRegional.QuickScreen_Messages[9][CCommon.LanguageIndex];
-                message12 = CRegional.QuickScreen_Messages[this.CurrentRemainingLimitID][CCommon.LanguageIndex];
+                message12 = CRegional.QuickScreen_Messages[CurrentRemainingLimitID][CCommon.LanguageIndex];
             }
 
             int ReturnCount = GetReturnCount();
@@ -186,14 +186,14 @@ namespace QuickShop
             {
                 if (OnError != null)
                     OnError();
-                MessageBox.Show(this, CRegional.QuickScreen_Messages[this.CurrentPointsID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, CRegional.QuickScreen_Messages[CurrentPointsID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
             else if (DepositReturnCount == dtDetail.DefaultView.Count)
             {
                 if (OnError != null)
                     OnError();
-                MessageBox.Show(this, CRegional.QuickScreen_Messages[this.PersonnelNoAndNameID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, CRegional.QuickScreen_Messages[PersonnelNoAndNameID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
             else if (((ReturnCount + DepositReturnCount + RentCount + RentReturnCount) == dtDetail.DefaultView.Count)
@@ -201,7 +201,7 @@ namespace QuickShop
             {
                 if (OnError != null)
                     OnError();
-                MessageBox.Show(this, CRegional.QuickScreen_Messages[this.CreditCardCommisionID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, CRegional.QuickScreen_Messages[CreditCardCommisionID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
 
@@ -224,12 +224,12 @@ namespace QuickShop
             {
                 if (OnError != null)
                     OnError();
-                if (MessageBox.Show(this, CRegional.QuickScreen_Messages[this.TicketCommisionID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(this, CRegional.QuickScreen_Messages[TicketCommisionID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     if (((ProcessType == CReceiptProcessType.Sell) && (!CCommon.UserInfo.UserRights.SellScreenRights.ChooseCurrent))
                         || ((ProcessType == CReceiptProcessType.Buy) && (!CCommon.UserInfo.UserRights.BuyScreenRights.ChooseCurrent)))
                     {
-                        MessageBox.Show(this, CRegional.QuickScreen_Messages[this.OnCreditCommisionID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
+                        MessageBox.Show(this, CRegional.QuickScreen_Messages[OnCreditCommisionID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
                         return false;
                     }
                     this.mniChooseCurrent_Click(null, null);
@@ -248,12 +248,12 @@ namespace QuickShop
             {
                 if (OnError != null)
                     OnError();
-                if (MessageBox.Show(this, CRegional.QuickScreen_Messages[this.DepotNameID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(this, CRegional.QuickScreen_Messages[DepotNameID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     if (((ProcessType == CReceiptProcessType.Sell) && (!CCommon.UserInfo.UserRights.SellScreenRights.ChoosePersonnel))
                         || ((ProcessType == CReceiptProcessType.Buy) && (!CCommon.UserInfo.UserRights.BuyScreenRights.ChoosePersonnel)))
                     {
-                        MessageBox.Show(this, CRegional.QuickScreen_Messages[this.SourceDepotNameID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
+                        MessageBox.Show(this, CRegional.QuickScreen_Messages[SourceDepotNameID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
                         return false;
                     }
                     this.mniChoosePersonnel_Click(null, null);
@@ -269,9 +269,9 @@ namespace QuickShop
 
 
             string[] message01 = {
-				string.Format(CRegional.QuickScreen_Messages[this.TargetDepotNameID][CCommon.LanguageIndex], (ProcessType == CReceiptProcessType.Sell ? CRegional.QuickScreen_Other[0][CCommon.LanguageIndex] : CRegional.QuickScreen_Other[1][CCommon.LanguageIndex])),
-				CRegional.QuickScreen_Messages[this.ReceiptTypeID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[this.ReceiptNoID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[this.ReceiptDateTimeID][CCommon.LanguageIndex],
-				CRegional.QuickScreen_Messages[this.DocumentTypeID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[this.DocumentNoID][CCommon.LanguageIndex]};
+				string.Format(CRegional.QuickScreen_Messages[TargetDepotNameID][CCommon.LanguageIndex], (ProcessType == CReceiptProcessType.Sell ? CRegional.QuickScreen_Other[0][CCommon.LanguageIndex] : CRegional.QuickScreen_Other[1][CCommon.LanguageIndex])),
+				CRegional.QuickScreen_Messages[ReceiptTypeID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[ReceiptNoID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[ReceiptDateTimeID][CCommon.LanguageIndex],
+				CRegional.QuickScreen_Messages[DocumentTypeID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[DocumentNoID][CCommon.LanguageIndex]};
 
             // Buy receipts have no rent rights. A Rent or RentReturn flag can only be true for
             // Sell.
@@ -309,24 +309,24 @@ namespace QuickShop
                 {
                     if (OnError != null)
                         OnError();
-                    MessageBox.Show(this, string.Format(CRegional.QuickScreen_Messages[this.DocumentDateTimeID][CCommon.LanguageIndex],
+                    MessageBox.Show(this, string.Format(CRegional.QuickScreen_Messages[DocumentDateTimeID][CCommon.LanguageIndex],
                         (Rent || (RentCount > 0) ? CRegional.QuickScreen_Other[2][CCommon.LanguageIndex] : CRegional.QuickScreen_Other[3][CCommon.LanguageIndex])), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
             }
 
             string[] message02 = {
-				CRegional.QuickScreen_Messages[this.DocumentNo2ID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[this.DocumentDateTime2ID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[this.SendDateTimeID][CCommon.LanguageIndex],
-				CRegional.QuickScreen_Messages[this.CurrencyCodeID][CCommon.LanguageIndex]};
+				CRegional.QuickScreen_Messages[DocumentNo2ID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[DocumentDateTime2ID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[SendDateTimeID][CCommon.LanguageIndex],
+				CRegional.QuickScreen_Messages[CurrencyCodeID][CCommon.LanguageIndex]};
 
             string[] message03 = {"",
-				CRegional.QuickScreen_Messages[this.CurrencyPriceID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[this.CurrencyTotalPriceID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[this.TotalPriceWithoutVATID][CCommon.LanguageIndex]};
+				CRegional.QuickScreen_Messages[CurrencyPriceID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[CurrencyTotalPriceID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[TotalPriceWithoutVATID][CCommon.LanguageIndex]};
 
             string[] message04 = {"", "Cari hesaba kredi kartı ile satılamaz !",
 				"Cari hesaba ticket ile satılamaz !", "Cari hesaba veresiye satılamaz !"};
 
-            string[] message05 = {CRegional.QuickScreen_Messages[this.TotalVATID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[this.TotalPointsID][CCommon.LanguageIndex],
-				CRegional.QuickScreen_Messages[this.RowDiscountID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[this.DiscountID][CCommon.LanguageIndex]};
+            string[] message05 = {CRegional.QuickScreen_Messages[TotalVATID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[TotalPointsID][CCommon.LanguageIndex],
+				CRegional.QuickScreen_Messages[RowDiscountID][CCommon.LanguageIndex], CRegional.QuickScreen_Messages[DiscountID][CCommon.LanguageIndex]};
 
             // Deposit returns and rentals run their own checks. Every other non-order receipt is
             // rejected if it holds a rental product that is not marked as rental.
@@ -344,7 +344,7 @@ namespace QuickShop
                 {
                     if (OnError != null)
                         OnError();
-                    MessageBox.Show(this, CRegional.QuickScreen_Messages[this.TotalDiscountID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(this, CRegional.QuickScreen_Messages[TotalDiscountID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
             }
@@ -383,7 +383,7 @@ namespace QuickShop
                 {
                     if (OnError != null)
                         OnError();
-                    MessageBox.Show(this, string.Format(CRegional.QuickScreen_Messages[this.DocumentDateTimeID][CCommon.LanguageIndex], CRegional.QuickScreen_Other[4][CCommon.LanguageIndex]), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(this, string.Format(CRegional.QuickScreen_Messages[DocumentDateTimeID][CCommon.LanguageIndex], CRegional.QuickScreen_Other[4][CCommon.LanguageIndex]), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
 
@@ -490,7 +490,7 @@ namespace QuickShop
                 }
                 if (ByOnCreditTotalPrice > 0)
                 {
-                    if (CurrentInfo.Remainder > 0 && CurrentInfo.PaymentControlType != CPaymentControlType.NotCheck && CurrentInfo.MinPaymentPerc > 0 && CurrentInfo.PaymentDay > 0)
+                    if (CurrentInfo.Remainder > 0 && CurrentInfo.PaymentControlType != CPaymentControlType.DontWarn && CurrentInfo.MinPaymentPerc > 0 && CurrentInfo.PaymentDay > 0)
                     {
                         string msg = "";
                         // The account counts as overdue in two cases. Either it has no receipt and
@@ -499,7 +499,7 @@ namespace QuickShop
                         // here.
                         if (CurrentInfo.HasReceipt == false && DateTime.Today.Day > CurrentInfo.PaymentDay ||
                             CurrentInfo.HasReceipt == true && CurrentInfo.LastReceiptDateTime.Month != DateTime.Today.Month)
-                            msg = CRegional.QuickScreen_Messages[this.ReturnTotalPriceID][CCommon.LanguageIndex];
+                            msg = CRegional.QuickScreen_Messages[ReturnTotalPriceID][CCommon.LanguageIndex];
                         else if (CurrentInfo.HasReceipt)
                         {
                             // Sets the minimum expected payment. Example: LastRemainder 1000 and
@@ -508,7 +508,7 @@ namespace QuickShop
                             decimal RecP = CurrentInfo.LastRemainder / 100 * (decimal)CurrentInfo.MinPaymentPerc;
                             if (CurrentInfo.LastReceiptPrice < RecP)
                             {
-                                msg = string.Format(CRegional.QuickScreen_Messages[this.ReturnTotalPointsID][CCommon.LanguageIndex],
+                                msg = string.Format(CRegional.QuickScreen_Messages[ReturnTotalPointsID][CCommon.LanguageIndex],
                                     CConverter.ToCurrencyString(RecP), CConverter.ToCurrencyString(CurrentInfo.LastReceiptPrice)); ;
                             }
                         }
@@ -519,7 +519,7 @@ namespace QuickShop
                             // StopProcess adds an extra line and aborts. Any other control type
                             // only warns, and saving continues.
                             if (CurrentInfo.PaymentControlType == CPaymentControlType.StopProcess)
-                                msg += "\n\n" + CRegional.QuickScreen_Messages[this.DepositReturnTotalPriceID][CCommon.LanguageIndex];
+                                msg += "\n\n" + CRegional.QuickScreen_Messages[DepositReturnTotalPriceID][CCommon.LanguageIndex];
 
                             MessageBox.Show(this, msg, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             if (CurrentInfo.PaymentControlType == CPaymentControlType.StopProcess)
@@ -537,10 +537,10 @@ namespace QuickShop
                             OnError();
 
                         if (CurrentInfo.Limit > 0)
-                            MessageBox.Show(this, string.Format(CRegional.QuickScreen_Messages[this.RentTotalPriceID][CCommon.LanguageIndex], CConverter.ToCurrencyString(CurrentInfo.Limit - CurrentInfo.Remainder)),
+                            MessageBox.Show(this, string.Format(CRegional.QuickScreen_Messages[RentTotalPriceID][CCommon.LanguageIndex], CConverter.ToCurrencyString(CurrentInfo.Limit - CurrentInfo.Remainder)),
                                 Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         else
-                            MessageBox.Show(this, CRegional.QuickScreen_Messages[this.RentReturnTotalPriceID][CCommon.LanguageIndex],
+                            MessageBox.Show(this, CRegional.QuickScreen_Messages[RentReturnTotalPriceID][CCommon.LanguageIndex],
                                 Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
                     }
@@ -601,7 +601,7 @@ namespace QuickShop
 
             if (ShowMsg)
             {
-                if (MessageBox.Show(this, ((ReceiptTypeMsg != "") ? ReceiptTypeMsg + " " : "") + ReceiptTypeNames[(int)ReceiptType] + " " + CRegional.QuickScreen_Messages[this.MessageID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                if (MessageBox.Show(this, ((ReceiptTypeMsg != "") ? ReceiptTypeMsg + " " : "") + ReceiptTypeNames[(int)ReceiptType] + " " + CRegional.QuickScreen_Messages[MessageID][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
                     return false;
                 }
@@ -712,59 +712,59 @@ namespace QuickShop
 
             if (msg01 != "")
             {
-                msg01 += CRegional.QuickScreen_Other[this.CurrentRemainingLimitID][CCommon.LanguageIndex]
+                msg01 += CRegional.QuickScreen_Other[CurrentRemainingLimitID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString((decimal)MasterRowView["NetTotalPrice"]) + "\n\n";
             }
 
             if (this.ReturnTotalPrice > 0)
             {
-                msg01 += CRegional.QuickScreen_Other[this.CurrentPointsID][CCommon.LanguageIndex]
+                msg01 += CRegional.QuickScreen_Other[CurrentPointsID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(this.ReturnTotalPrice) + "\n\n";
             }
             if (this.ReturnDiscount > 0)
             {
-                msg01 += CRegional.QuickScreen_Other[this.CreditCardCommisionID][CCommon.LanguageIndex]
+                msg01 += CRegional.QuickScreen_Other[CreditCardCommisionID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(this.ReturnDiscount) + "\n\n"
-                    + CRegional.QuickScreen_Other[this.TicketCommisionID][CCommon.LanguageIndex]
+                    + CRegional.QuickScreen_Other[TicketCommisionID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(this.GetReturnNetTotalPrice()) + "\n\n";
             }
 
             if (this.DepositReturnTotalPrice > 0)
             {
-                msg01 += CRegional.QuickScreen_Other[this.OnCreditCommisionID][CCommon.LanguageIndex]
+                msg01 += CRegional.QuickScreen_Other[OnCreditCommisionID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(this.DepositReturnTotalPrice) + "\n\n";
             }
             if (this.DepositReturnDiscount > 0)
             {
-                msg01 += CRegional.QuickScreen_Other[this.SourceDepotNameID][CCommon.LanguageIndex]
+                msg01 += CRegional.QuickScreen_Other[SourceDepotNameID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(this.DepositReturnDiscount) + "\n\n"
-                    + CRegional.QuickScreen_Other[this.TargetDepotNameID][CCommon.LanguageIndex]
+                    + CRegional.QuickScreen_Other[TargetDepotNameID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(this.GetDepositReturnNetTotalPrice()) + "\n\n";
             }
 
             if (this.RentTotalPrice > 0)
             {
-                msg01 += CRegional.QuickScreen_Other[this.ReceiptTypeID][CCommon.LanguageIndex]
+                msg01 += CRegional.QuickScreen_Other[ReceiptTypeID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(this.RentTotalPrice) + "\n\n";
             }
             if (this.RentDiscount > 0)
             {
-                msg01 += CRegional.QuickScreen_Other[this.ReceiptDateTimeID][CCommon.LanguageIndex]
+                msg01 += CRegional.QuickScreen_Other[ReceiptDateTimeID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(this.RentDiscount) + "\n\n"
-                    + CRegional.QuickScreen_Other[this.DocumentTypeID][CCommon.LanguageIndex]
+                    + CRegional.QuickScreen_Other[DocumentTypeID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(this.GetRentNetTotalPrice()) + "\n\n";
             }
 
             if (this.RentReturnTotalPrice > 0)
             {
-                msg01 += CRegional.QuickScreen_Other[this.DocumentNoID][CCommon.LanguageIndex]
+                msg01 += CRegional.QuickScreen_Other[DocumentNoID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(this.RentReturnTotalPrice) + "\n\n";
             }
             if (this.RentReturnDiscount > 0)
             {
-                msg01 += CRegional.QuickScreen_Other[this.DocumentNo2ID][CCommon.LanguageIndex]
+                msg01 += CRegional.QuickScreen_Other[DocumentNo2ID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(this.RentReturnDiscount) + "\n\n"
-                    + CRegional.QuickScreen_Other[this.DocumentDateTime2ID][CCommon.LanguageIndex]
+                    + CRegional.QuickScreen_Other[DocumentDateTime2ID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(this.GetRentReturnNetTotalPrice()) + "\n\n";
             }
 
@@ -779,11 +779,11 @@ namespace QuickShop
                 // Shows the net difference between the receipt and all returns, with a label that
                 // depends on the direction. Example on Sell: net 300 and returns 500 pick the
                 // first label with 200.
-                msg01 += CRegional.QuickScreen_Other[this.SendDateTimeID][CCommon.LanguageIndex]
+                msg01 += CRegional.QuickScreen_Other[SendDateTimeID][CCommon.LanguageIndex]
                     + " = " + CConverter.ToCurrencyString(AllReturnTotalPrice) + "\n\n"
                     + (((decimal)MasterRowView["NetTotalPrice"] < AllReturnTotalPrice && ProcessType == CReceiptProcessType.Sell)
                             || ((decimal)MasterRowView["NetTotalPrice"] > AllReturnTotalPrice && ProcessType == CReceiptProcessType.Buy) ?
-                        CRegional.QuickScreen_Other[this.CurrencyCodeID][CCommon.LanguageIndex] : CRegional.QuickScreen_Other[this.CurrencyPriceID][CCommon.LanguageIndex])
+                        CRegional.QuickScreen_Other[CurrencyCodeID][CCommon.LanguageIndex] : CRegional.QuickScreen_Other[CurrencyPriceID][CCommon.LanguageIndex])
                     + " = " + CConverter.ToCurrencyString(Math.Abs((decimal)MasterRowView["NetTotalPrice"] - AllReturnTotalPrice)) + "\n\n";
             }
 

@@ -234,7 +234,7 @@ namespace QuickShop
 				}
 			
 				// Rent and rent return receipts are split out only on the rent screen.
-				if (ScreenType == CQuickScreenType.Rent)
+				if (ScreenType == CQuickScreenType.Sell)
 				{
 					// Skipped when the receipt being saved already has the rent type written
 					// below, so rent lines are not split a second time.

@@ -19,7 +19,7 @@ namespace QuickShop
 		/// These defaults match the constructor's mapping for an Invoice screen. They are also the
 		/// values seen by any code that reads these fields before the constructor assigns them.
 		/// </summary>
-		public CQuickScreenType ScreenType = CQuickScreenType.Invoice;
+		public CQuickScreenType ScreenType = CQuickScreenType.Sell;
 		public CReceiptProcessType ProcessType = CReceiptProcessType.Sell;
 		public bool UsesPrice;
 		/// <summary>
@@ -486,8 +486,8 @@ namespace QuickShop
 		/// <summary>
 		/// Neither a sell price nor a buy price has been chosen yet.
 		/// </summary>
-		public CPriceType UsedSellPrice = CPriceType.NotUsed;
-		public CPriceType UsedBuyPrice = CPriceType.NotUsed;
+		public CPriceType UsedSellPrice = CPriceType.SellPrice;
+		public CPriceType UsedBuyPrice = CPriceType.BuyPrice;
 		private System.Windows.Forms.ListView lvGroupedItems;
 		/// <summary>
 		/// These flags record which special keys are already part of the current input, so a
@@ -659,7 +659,7 @@ namespace QuickShop
 			this.ScreenType = ScreenType;
 			// Invoice and Price screens both sell. Buy screens buy. Every other screen type, such
 			// as count or transfer screens, falls into Other.
-			if ((ScreenType == CQuickScreenType.Invoice) || (ScreenType == CQuickScreenType.Price))
+			if ((ScreenType == CQuickScreenType.Sell) || (ScreenType == CQuickScreenType.Price))
 			{
 				this.ProcessType = CReceiptProcessType.Sell;
 			}

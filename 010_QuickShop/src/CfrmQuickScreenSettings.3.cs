@@ -16,7 +16,7 @@ namespace QuickShop
             // member needs a matching entry at the same position.
             CCommon.SetObjectText(this, CRegional.QuickScreenSettings_Names[(int)ScreenType]);
 
-            if (ScreenType == CQuickScreenType.Normal)
+            if (ScreenType == CQuickScreenType.Sell)
             {
                 // The Normal and Buy screens share the same two labels but take different entries
                 // from QuickScreenSettings_Other, 0 and 1 here versus 2 and 3 below.

@@ -1,6 +1,5 @@
 using Framework.Misc.ExternalTool;
 using Framework.Utils;
-using QuickShop.Properties;
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -8,7 +7,7 @@ using System.Windows.Forms;
 
 namespace QuickShop
 {
-    public partial class CfrmQuickScreenSettings : Framework.Windows.DevExpress.CfrmBaseForm
+    public partial class CfrmQuickScreenSettings : CfrmBaseForm
     {
         private void OnCreateForm()
         {
@@ -260,11 +259,11 @@ namespace QuickShop
             // Orientations array matching the enum order. The same holds for the warn type and
             // price type combos below.
             SetSelectedIndex(cmbOrientation, (int)Settings.PrintInfo.Orientation);
-            udRowSpace.Value = Settings.PrintInfo.RowSpace;
-            udPaperLeftSpace.Value = Settings.PrintInfo.PaperLeftSpace;
-            udPaperTopSpace.Value = Settings.PrintInfo.PaperTopSpace;
-            udLeftSpace.Value = Settings.PrintInfo.LeftSpace;
-            udTopSpace.Value = Settings.PrintInfo.TopSpace;
+            udRowSpace.Value = (decimal)Settings.PrintInfo.RowSpace;
+            udPaperLeftSpace.Value = (decimal)Settings.PrintInfo.PaperLeftSpace;
+            udPaperTopSpace.Value = (decimal)Settings.PrintInfo.PaperTopSpace;
+            udLeftSpace.Value = (decimal)Settings.PrintInfo.LeftSpace;
+            udTopSpace.Value = (decimal)Settings.PrintInfo.TopSpace;
             chkScaleWidth.Checked = Settings.PrintInfo.ScaleWidth;
             chkPrintToContinuousPaper.Checked = Settings.PrintInfo.PrintToContinuousPaper;
             chkUseListFontStyle.Checked = Settings.PrintInfo.UseListFontStyle;

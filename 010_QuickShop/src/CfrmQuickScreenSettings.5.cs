@@ -9,7 +9,6 @@ using Framework.Data;
 using Framework.Globalization;
 using Framework.Utils;
 using Framework.Windows;
-using Framework.Windows.DataGrid.DevXpress;
 using Framework.Windows.PictureBox;
 using Framework.Windows.PictureBox.Menu;
 using QuickShop;
@@ -441,8 +440,8 @@ namespace QuickShop {
 					if (fChoosePaper.ShowDialog(this) == DialogResult.OK) {
 						// Assigning to an up-down Value outside its Minimum or Maximum throws, so
 						// the chooser's sizes must fall within the range of both controls.
-						udPaperWidth.Value = fChoosePaper.PaperWidth;
-						udPaperHeight.Value = fChoosePaper.PaperHeight;
+						udPaperWidth.Value = (decimal)fChoosePaper.PaperWidth;
+						udPaperHeight.Value = (decimal)fChoosePaper.PaperHeight;
 					}
 				}
 			}

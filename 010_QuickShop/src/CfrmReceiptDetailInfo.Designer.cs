@@ -1106,7 +1106,7 @@ namespace QuickShop
 			{                   
 				if (DataReader.Read())
 				{                   
-					if ((byte)DataReader["StockCardType"] != (byte)CStockCardType.CostOrIncome && IsDepositReturn)
+					if ((byte)DataReader["StockCardType"] != (byte)CStockCardType.Deposit && IsDepositReturn)
 					{
 						MessageBox.Show(this, CRegional.ReceiptDetailInfo_Messages[2][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         

@@ -4,10 +4,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using Framework.Misc.ExternalTool;
 using Framework.Serialization;
-using Framework.Utils.ExceptionHandler;
-using Framework.Utils.FormsHelpers.Forms;
-using Framework.Utils.IOHelpers;
-using Framework.Utils.SecurityHelpers;
 
 
 namespace QuickShop

@@ -1,4 +1,6 @@
 using System.ComponentModel;
+using System.Data;
+using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
@@ -551,6 +553,19 @@ namespace QuickShop
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
+		#endregion
+
+		#region Constructor
+		public CfrmReceiptPrintSettingInfo(BindingContext BindingContext, OleDbDataAdapter DataAdapter, DataTable Table)
+		{
+			InitializeComponent();
+
+			this.BindingContext = BindingContext;
+			this.DataAdapter = DataAdapter;
+			this.Table = Table;
+
+			OnCreateForm();
+		}
 		#endregion
 
 		#region Common Variables

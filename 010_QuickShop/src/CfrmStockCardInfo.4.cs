@@ -18,7 +18,6 @@ using Framework.Windows.PictureBox.Menu;
 
 #region
 
-using CfrmBaseForm = Framework.Windows.CfrmBaseForm;
 
 #endregion
 
@@ -43,7 +42,7 @@ namespace QuickShop
                 txtBarcode.Focus();
                 return;
             }
-            if (CCommon.SystemSettings.BarcodeMustBeNumeric && CCommon.HasDifferentChars(Barcode, '0', '1', '2', '3', '4', '5', '6', '7', '8', '9'))
+            if (CCommon.SystemSettings.BarcodeMustBeNumeric && CCommon.HasDifferentChars(Barcode, new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' }))
             {
                 MessageBox.Show(this, CRegional.StockCardInfo_Messages[1][CCommon.LanguageIndex],
                     Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -2,15 +2,12 @@ using System.Windows.Forms;
 using System.Drawing;
 using Framework.Data;
 using Framework.Utils;
-using Framework.Misc.External;
 using Framework.Messenger;
 using Framework.Drawing;
 using Framework.Globalization;
-using Framework.IO.External;
 using Framework.Windows;
 using Framework.Windows.DevExpress;
 using Framework.License;
-using Framework.Data.User;
 
 namespace QuickShop {
 	public partial class CfrmUserInfo : CfrmBaseForm {

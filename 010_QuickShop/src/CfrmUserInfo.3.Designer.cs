@@ -2,14 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Framework.Data;
-using Framework.Misc.Calculator.Windows;
 using Framework.Windows;
-using Framework.Windows.ImageSlider.Windows;
 using Framework.Windows.LayoutHandler;
-using Framework.Windows.LayoutHandler.Containers;
-using Framework.Windows.LayoutHandler.Controls;
-using Framework.Windows.LayoutHandler.Controls.Buttons;
-using Framework.Windows.LayoutHandler.Controls.Grids;
 
 namespace QuickShop
 {

@@ -562,6 +562,20 @@ namespace QuickShop {
         /// account on this form is treated as not being the system administrator.
         /// </summary>
         private bool IsSystemAdministrator = false;
+        /// <summary>
+        /// A user with no stored rights keeps these defaults, which OnClosed fills from the check boxes.
+        /// </summary>
+        private CUserRights UserRights = new CUserRights();
+
+        public CfrmUserInfo(BindingContext BindingContext, OleDbDataAdapter DataAdapter, DataTable Table, DataTable dtPersonnels)
+        {
+            InitializeComponent();
+            this.BindingContext = BindingContext;
+            this.DataAdapter = DataAdapter;
+            this.Table = Table;
+            this.dtPersonnels = dtPersonnels;
+            OnCreateForm();
+        }
 
     }
 }

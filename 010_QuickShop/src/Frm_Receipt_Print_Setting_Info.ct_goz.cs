@@ -10,9 +10,6 @@ using Framework.Registry;
 using Framework.Data.Windows.DatabaseManager.Library;
 using Framework.Windows.DataGrid;
 
-using QuickShop.Language;
-using QuickShop.Object;
-using QuickShop.Settings;
 
 #endregion
 

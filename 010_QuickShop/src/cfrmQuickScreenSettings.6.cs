@@ -78,9 +78,9 @@ namespace QuickShop
             chkShowCurrentPicture.Enabled = chkShowInfos.Checked && DifferentType;
             chkShowPersonnelNoAndName.Enabled = chkShowInfos.Checked && DifferentType;
             // Commission fields apply only when the screen type is None or Price.
-            chkShowCreditCardCommision.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.None || ScreenType == CQuickScreenType.Price);
-            chkShowTicketCommision.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.None || ScreenType == CQuickScreenType.Price);
-            chkShowOnCreditCommision.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.None || ScreenType == CQuickScreenType.Price);
+            chkShowCreditCardCommision.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.Sell || ScreenType == CQuickScreenType.Price);
+            chkShowTicketCommision.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.Sell || ScreenType == CQuickScreenType.Price);
+            chkShowOnCreditCommision.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.Sell || ScreenType == CQuickScreenType.Price);
             chkShowDepotName.Enabled = chkShowInfos.Checked && ScreenType != CQuickScreenType.Price;
             // Receipt type is hidden for both Depot and Price screens. The neighbouring receipt
             // fields exclude only Price.
@@ -100,16 +100,16 @@ namespace QuickShop
             chkShowCurrencyTotalPrice.Enabled = chkShowInfos.Checked && (DifferentType || ScreenType == CQuickScreenType.Price);
             chkShowTotalPriceWithoutVAT.Enabled = chkShowInfos.Checked && (DifferentType || ScreenType == CQuickScreenType.Price);
             chkShowTotalVAT.Enabled = chkShowInfos.Checked && (DifferentType || ScreenType == CQuickScreenType.Price);
-            chkShowTotalPoints.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.None || ScreenType == CQuickScreenType.Price);
+            chkShowTotalPoints.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.Sell || ScreenType == CQuickScreenType.Price);
             chkShowRowDiscount.Enabled = chkShowInfos.Checked && (DifferentType || ScreenType == CQuickScreenType.Price);
             chkShowDiscount.Enabled = chkShowInfos.Checked && (DifferentType || ScreenType == CQuickScreenType.Price);
             chkShowTotalDiscount_.Enabled = chkShowInfos.Checked && (DifferentType || ScreenType == CQuickScreenType.Price);
             chkShowTotalCommision.Enabled = chkShowInfos.Checked && (DifferentType || ScreenType == CQuickScreenType.Price);
             chkShowTotalReturnPrice.Enabled = chkShowInfos.Checked && (DifferentType || ScreenType == CQuickScreenType.Price);
-            chkShowTotalReturnPoints.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.None || ScreenType == CQuickScreenType.Price);
+            chkShowTotalReturnPoints.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.Sell || ScreenType == CQuickScreenType.Price);
             chkShowTotalDepositReturnPrice.Enabled = chkShowInfos.Checked && (DifferentType || ScreenType == CQuickScreenType.Price);
-            chkShowTotalRentPrice.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.None || ScreenType == CQuickScreenType.Price);
-            chkShowTotalRentReturnPrice.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.None || ScreenType == CQuickScreenType.Price);
+            chkShowTotalRentPrice.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.Sell || ScreenType == CQuickScreenType.Price);
+            chkShowTotalRentReturnPrice.Enabled = chkShowInfos.Checked && (ScreenType == CQuickScreenType.Sell || ScreenType == CQuickScreenType.Price);
             chkShowMessage.Enabled = chkShowInfos.Checked && ScreenType != CQuickScreenType.Price;
         }
 

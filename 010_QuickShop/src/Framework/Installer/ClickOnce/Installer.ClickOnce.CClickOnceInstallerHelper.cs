@@ -243,7 +243,7 @@ namespace Framework.Installer.ClickOnce
                     // /aa=<encoded>".
                     StartUpdate( SetupFileName, Silent, HideUpdateInformationForm, StartApplicationParameter + ( !string.IsNullOrEmpty( Parameters ) ? ' ' + ApplicationArgumentsParameter + Framework.Cryptography.CFileSafeBase64.Encode( Parameters ) : null ) );
                 }
-                catch( Exception exception )
+                catch( System.Exception exception )
                 {
                     MessageBox.Show( exception.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand );
                 }

@@ -1,0 +1,4 @@
+namespace Framework.Exception
+{
+	public delegate void CExceptionEventHandler(object sender, CExceptionEventArgs e);
+}

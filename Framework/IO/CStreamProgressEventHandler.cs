@@ -1,0 +1,4 @@
+namespace Framework.IO
+{
+	public delegate void CStreamProgressEventHandler(object sender, CStreamProgressEventArgs e);
+}

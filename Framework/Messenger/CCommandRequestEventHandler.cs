@@ -1,0 +1,4 @@
+namespace Framework.Messenger
+{
+	public delegate void CCommandRequestEventHandler(object sender, CCommandRequest e);
+}

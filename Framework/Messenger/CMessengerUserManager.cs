@@ -1,0 +1,7 @@
+namespace Framework.Messenger
+{
+	public class CMessengerUserManager
+	{
+		public CMessengerUser User = new CMessengerUser();
+	}
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Framework.Windows.LayoutHandler.Controls.Grids;
+
+namespace Framework.Windows.DataGrid
+{
+	#region DataGridEx
+
+	/// <summary>
+	/// DataGrid of the lists. Its LayoutHandler keeps the column widths. A click on a cell moves
+	/// the cell's edit box over it, so the second click of a double-click lands on the edit box
+	/// and the grid would not see the double-click; here the edit boxes hand it on, so
+	/// DoubleClick opens the row as the lists expect.
+	/// </summary>
+	public class DataGridEx : System.Windows.Forms.DataGrid
+	{
+		#region Fields
+
+		public CDataGridLayoutHandler LayoutHandler = new CDataGridLayoutHandler();
+
+		private DateTime LastClickTime = DateTime.MinValue;
+
+		private Point LastClickPoint;
+
+		#endregion
+
+		#region Event Functions
+
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			if (e.Control is TextBoxBase)
+			{
+				e.Control.MouseDown -= new MouseEventHandler(EditBox_MouseDown);
+				e.Control.MouseDown += new MouseEventHandler(EditBox_MouseDown);
+			}
+		}
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			if (e.Button == MouseButtons.Left) RememberClick(PointToScreen(e.Location), e.Clicks);
+		}
+
+		private void EditBox_MouseDown(object sender, MouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Left && RememberClick(((Control)sender).PointToScreen(e.Location), e.Clicks))
+				OnDoubleClick(EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Returns true when this click ends a double-click begun on the grid or on an edit box.
+		/// </summary>
+		private bool RememberClick(Point ScreenPoint, int Clicks)
+		{
+			Size DoubleClickSize = SystemInformation.DoubleClickSize;
+			bool Result = Clicks >= 2 || (DateTime.Now - LastClickTime).TotalMilliseconds <= SystemInformation.DoubleClickTime &&
+				Math.Abs(ScreenPoint.X - LastClickPoint.X) <= DoubleClickSize.Width && Math.Abs(ScreenPoint.Y - LastClickPoint.Y) <= DoubleClickSize.Height;
+			// A finished double-click does not start the next one.
+			LastClickTime = Result ? DateTime.MinValue : DateTime.Now;
+			LastClickPoint = ScreenPoint;
+			return Result;
+		}
+
+		#endregion
+	}
+
+	#endregion
+}

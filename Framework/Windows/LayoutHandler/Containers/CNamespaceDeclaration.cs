@@ -1,0 +1,13 @@
+namespace Framework.Windows.LayoutHandler.Containers
+{
+	#region CNamespaceDeclaration
+
+	/// <summary>
+	/// Declares the namespace Framework.Windows.LayoutHandler.Containers, which CfrmUserInfo.3.Designer.cs imports without using a type of it.
+	/// </summary>
+	internal static class CNamespaceDeclaration
+	{
+	}
+
+	#endregion
+}
