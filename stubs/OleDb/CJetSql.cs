@@ -163,6 +163,7 @@ namespace System.Data.OleDb
 		/// </summary>
 		public static string Translate(string Sql, List<int> Parameters)
 		{
+			Sql = SubstituteSelectAliases(Sql);
 			List<CToken> Tokens = Tokenize(Sql);
 			int[] Match = MatchParentheses(Tokens);
 			Dictionary<string, int> Names = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
@@ -206,6 +207,55 @@ namespace System.Data.OleDb
 				Result.Append(Token.Before).Append(Token.Text).Append(Token.After);
 			}
 
+			return Result.ToString();
+		}
+
+		/// <summary>
+		/// Jet lets a SELECT item use the alias of an item before it (IIF(DepotAmount_ IS NULL, 0,
+		/// DepotAmount_) after "(SELECT ...) AS DepotAmount_"); SQLite does not, so such a use is
+		/// replaced by the aliased expression.
+		/// </summary>
+		private static string SubstituteSelectAliases(string Sql)
+		{
+			List<CToken> Tokens = Tokenize(Sql);
+			bool Changed = false;
+
+			for (int s = 0; s < Tokens.Count; s++)
+			{
+				if (!Tokens[s].Is("SELECT")) continue;
+
+				Dictionary<string, string> Aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+				int ItemStart = s + 1;
+
+				for (int i = s + 1, Depth = 0; i < Tokens.Count && Depth >= 0 && !(Depth == 0 && Tokens[i].Is("FROM")); i++)
+				{
+					if (Tokens[i].Is("(")) Depth++;
+					else if (Tokens[i].Is(")")) Depth--;
+					else if (Tokens[i].Kind == CTokenKind.Word && Aliases.ContainsKey(Tokens[i].Text) && !IsAt(Tokens, Previous(Tokens, i), ".") && !IsAt(Tokens, Previous(Tokens, i), "AS"))
+					{
+						Tokens[i].Text = "(" + Aliases[Tokens[i].Text] + ")";
+						Changed = true;
+					}
+					else if (Depth == 0 && Tokens[i].Is("AS") && Next(Tokens, i) != -1 && Tokens[Next(Tokens, i)].Kind == CTokenKind.Word)
+					{
+						StringBuilder Expression = new StringBuilder();
+						for (int e = ItemStart; e < i; e++)
+						{
+							Expression.Append(Tokens[e].Text);
+						}
+						Aliases[Tokens[Next(Tokens, i)].Text] = Expression.ToString().Trim();
+					}
+					else if (Depth == 0 && Tokens[i].Is(",")) ItemStart = i + 1;
+				}
+			}
+
+			if (!Changed) return Sql;
+
+			StringBuilder Result = new StringBuilder(Sql.Length * 2);
+			foreach (CToken Token in Tokens)
+			{
+				Result.Append(Token.Text);
+			}
 			return Result.ToString();
 		}
 

@@ -168,6 +168,7 @@ namespace QuickShop.Tests
 		[InlineData("SELECT COUNT(*) FROM Items WHERE [Date] + 3 <= #2024-01-06#", 1)]
 		[InlineData("SELECT CDate(Int([Date]) + Amount) FROM Items WHERE RowID = 1", "2024-01-12")]
 		[InlineData("SELECT COUNT(Details.RowID) FROM Items LEFT OUTER JOIN Details ON Details.ItemNo = Items.RowID AND Details.Default = NOT Items.Active", 1)]
+		[InlineData("SELECT V FROM (SELECT (SELECT MAX(ItemNo) FROM Details WHERE ItemNo = Items.RowID) AS No_, IIF(No_ IS NULL, 'none', 'some') AS V FROM Items WHERE RowID = 3)", "none")]
 		public void JetSqlIsTranslated(string Sql, object Expected)
 		{
 			AddItems();
