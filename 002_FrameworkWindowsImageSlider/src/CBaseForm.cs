@@ -31,10 +31,12 @@ namespace Framework.Windows.ImageSlider
 
         private void InitializeComponent()
         {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(CBaseForm));
             this.FormLayoutHandler = new CFormLayoutHandler();
             this.SuspendLayout();
             this.FormLayoutHandler.Form = this;
             base.ClientSize = new Size(0x124, 0x111);
+            base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.KeyPreview = true;
             base.Name = "CBaseForm";
             base.ShowInTaskbar = false;

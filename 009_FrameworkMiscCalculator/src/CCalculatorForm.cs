@@ -467,6 +467,7 @@ public class CCalculatorForm : CBaseForm {
 
     private void InitializeComponent() {
         this.components = new System.ComponentModel.Container();
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CCalculatorForm));
         this.btnChangeSign = new System.Windows.Forms.Button();
         this.btnNum7 = new System.Windows.Forms.Button();
         this.btnMultiply = new System.Windows.Forms.Button();
@@ -816,6 +817,7 @@ public class CCalculatorForm : CBaseForm {
         this.Controls.Add(this.btnNum6);
         this.Controls.Add(this.btnNum5);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+        this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
         this.MaximizeBox = false;
         this.Name = "CCalculatorForm";
         this.Text = "Hesap Makinesi";

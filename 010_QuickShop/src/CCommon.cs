@@ -135,6 +135,12 @@ namespace QuickShop
 			CExceptionHelper.ApplicationInfo = "\tVersion = " + Application.ProductVersion + " - Database Version = " + DatabaseVersion;
 			//
 			CTempSettings.MoveSettings();
+			CTableInfos.CreateTables();
+			CTableInfos.SetFieldTables();
+			CTableInfos.SetFieldProperties();
+			CTableInfos.SetDetailTables();
+			CTableInfos.SetDataSources();
+			CTableInfos.SetOtherThings();
 			//
 			if (CAdoxHelper.GetJetMaxLocksPerFileSetting() < MaxLocksPerFileAndMaxBufferSize) CAdoxHelper.SetJetMaxLocksPerFileSetting(MaxLocksPerFileAndMaxBufferSize);
 			if (CAdoxHelper.GetJetMaxBufferSizeSetting() < MaxLocksPerFileAndMaxBufferSize) CAdoxHelper.SetJetMaxBufferSizeSetting(MaxLocksPerFileAndMaxBufferSize);
@@ -293,7 +299,7 @@ namespace QuickShop
 				CUtils.StartProcess(FileName + ".html", false);
 				return;
 			}
-			CfrmMessageBox_.Show("Aşağıdaki yardım dosyalarından herhangi biri bulunamadı !\n\r\n\r" +
+			CfrmMessageBox.Show("Aşağıdaki yardım dosyalarından herhangi biri bulunamadı !\n\r\n\r" +
 				"'" + FileName + ".mht'\n\r" +
 				"'" + FileName + ".htm'\n\r" +
 				"'" + FileName + ".html'\n\r" +
@@ -2747,9 +2753,9 @@ namespace QuickShop
 			bool Result = CAdoxHelper.GetTable(Catalog, "YTLConverted") != null;
 			//
 			Catalog.ActiveConnection = null;
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(Catalog);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(Catalog)) System.Runtime.InteropServices.Marshal.ReleaseComObject(Catalog);
 			Connection.Close();
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(Connection);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(Connection)) System.Runtime.InteropServices.Marshal.ReleaseComObject(Connection);
 			Connection = null;
 			//
 			return Result;
@@ -2773,10 +2779,10 @@ namespace QuickShop
 			}
 			//
 			Catalog.ActiveConnection = null;
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(Catalog);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(Catalog)) System.Runtime.InteropServices.Marshal.ReleaseComObject(Catalog);
 			Catalog = null;
 			Connection.Close();
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(Connection);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(Connection)) System.Runtime.InteropServices.Marshal.ReleaseComObject(Connection);
 			Connection = null;
 			//
 			return Result;
@@ -2810,10 +2816,10 @@ namespace QuickShop
 				}
 			}
 			Catalog.ActiveConnection = null;
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(Catalog);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(Catalog)) System.Runtime.InteropServices.Marshal.ReleaseComObject(Catalog);
 			Catalog = null;
 			Connection.Close();
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(Connection);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(Connection)) System.Runtime.InteropServices.Marshal.ReleaseComObject(Connection);
 			Connection = null;
 		}
 
@@ -2863,13 +2869,13 @@ namespace QuickShop
 			}
 			SourceCatalog.ActiveConnection = null;
 			TargetCatalog.ActiveConnection = null;
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(SourceCatalog);
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(TargetCatalog);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(SourceCatalog)) System.Runtime.InteropServices.Marshal.ReleaseComObject(SourceCatalog);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(TargetCatalog)) System.Runtime.InteropServices.Marshal.ReleaseComObject(TargetCatalog);
 			TargetCatalog = null;
 			SourceConnection.Close();
 			TargetConnection.Close();
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(SourceConnection);
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(TargetConnection);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(SourceConnection)) System.Runtime.InteropServices.Marshal.ReleaseComObject(SourceConnection);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(TargetConnection)) System.Runtime.InteropServices.Marshal.ReleaseComObject(TargetConnection);
 			SourceConnection = null;
 			TargetConnection = null;
 			// Dataları kopyala
@@ -3190,7 +3196,7 @@ namespace QuickShop
 					}
 				}
 			}
-			ShowReporter(ReportInfo.ItemId, Parameters, ReportInfo.DirectPrint ? CReporterRunMode.DirectPrintExit : CReporterRunMode.SeeReport);
+			ShowReporter(ReportInfo.ItemId, Parameters, ReportInfo.DirectPrint ? CReporterRunMode.Print : CReporterRunMode.Preview);
 		}
 
 		public static void SetUserInfoScreenValues()

@@ -838,7 +838,7 @@ namespace QuickShop
 
             Command.CommandText = "UPDATE " + TableName + " SET RowDateTime = " + GetSqlValue(DateTime.Now) + ", " + FieldName + " = ";
 
-            if (UpdateType == CFieldUpdateType.Equal)
+            if (UpdateType == CFieldUpdateType.Equalize)
             {
                 Command.CommandText += GetSqlValue(Value);
             }
@@ -896,7 +896,7 @@ namespace QuickShop
             {
                 Command.CommandText += FieldUpdateValue[i].FieldName + " = ";
 
-                if (FieldUpdateValue[i].UpdateType == CFieldUpdateType.Equal)
+                if (FieldUpdateValue[i].UpdateType == CFieldUpdateType.Equalize)
                 {
                     Command.CommandText += GetSqlValue(FieldUpdateValue[i].Value);
                 }

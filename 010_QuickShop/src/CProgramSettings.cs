@@ -58,7 +58,7 @@ namespace QuickShop
         public bool SaveLoadFilters;
         public bool AutoCreateDocumentNo;
 
-        public CStockCardType DefaultStockCardType = CStockCardType.Normal;
+        public CStockCardType DefaultStockCardType = CStockCardType.Trade;
         public CStockSellType DefaultStockSellType = CStockSellType.Retail_WholeSale;
         public BarcodeType DefaultBarcodeType = BarcodeType.CODE128;
 
@@ -84,13 +84,13 @@ namespace QuickShop
         public bool AskWhenApplyingToOtherBranches = true;
 
         public bool ChooseStockCardAutoSearch;
-        public CSearchType ChooseStockCardSearchType = CSearchType.StartsWith;
+        public CSearchType ChooseStockCardSearchType = CSearchType.Filter;
         public bool ChooseCurrentAutoSearch;
-        public CSearchType ChooseCurrentSearchType = CSearchType.StartsWith;
+        public CSearchType ChooseCurrentSearchType = CSearchType.Filter;
         public bool ChoosePersonnelAutoSearch;
-        public CSearchType ChoosePersonnelSearchType = CSearchType.StartsWith;
+        public CSearchType ChoosePersonnelSearchType = CSearchType.Filter;
         public bool ChooseChequeAutoSearch;
-        public CSearchType ChooseChequeSearchType = CSearchType.StartsWith;
+        public CSearchType ChooseChequeSearchType = CSearchType.Filter;
 
         public float MaxCashDiscount = 10;
         public float MaxCreditCardDiscount = 10;

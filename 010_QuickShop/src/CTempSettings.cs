@@ -70,7 +70,7 @@ namespace QuickShop
 
             // Covers every CQuickScreenType from Sell through Refund, so this range depends on the
             // declaration order of the enum; each screen's old key is built from its enum name.
-            for (CQuickScreenType ScreenType = CQuickScreenType.Sell; ScreenType <= CQuickScreenType.Refund; ScreenType++)
+            for (CQuickScreenType ScreenType = CQuickScreenType.Sell; ScreenType <= CQuickScreenType.Price; ScreenType++)
             {
                 obj = new CQuickScreenSettings(ScreenType);
                 key = Application.ProductName + @"\" + ScreenType.ToString() + @"ScreenSettings";

@@ -384,7 +384,7 @@ namespace QuickShop
 			{
 				switch(CCommon.ProgramSettings.ChooseCurrentSearchType)
 				{
-					case CReportTypes.Filter:
+					case CSearchType.Filter:
 						ToolbarButtonClick(btnFilter);
 						break;
 					default:

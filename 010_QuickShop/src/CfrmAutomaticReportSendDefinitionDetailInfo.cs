@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
-using quickSHOP.Controls;
 using Framework.Windows;
 
 namespace QuickShop

@@ -11,8 +11,6 @@ using Framework.Windows.DataGrid;
 using Framework.Globalization;
 using Framework.Data;
 using Framework.Serialization;
-using QuickShop.Resources.Localization;
-using QuickShop.Settings;
 
 namespace QuickShop
 {

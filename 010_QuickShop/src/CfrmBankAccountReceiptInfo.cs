@@ -1097,7 +1097,7 @@ namespace QuickShop
 			btnChoosePayment.Enabled		= lblPayment.Enabled;
 			
 			// Payments and credit openings carry no expense.
-			lblExpense.Enabled		= !(ReceiptType == CBankAccountReceiptType.Payment || ReceiptType == CBankAccountReceiptType.CreditOpen);
+			lblExpense.Enabled		= !(ReceiptType == CBankAccountReceiptType.DebtOpen || ReceiptType == CBankAccountReceiptType.CreditOpen);
 			txtExpense.Enabled		= lblExpense.Enabled;
 			
 			// Panels

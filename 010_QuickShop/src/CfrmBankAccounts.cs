@@ -350,8 +350,8 @@ namespace QuickShop
 			}
 			// Cheque receipts hold the account in CurrentNo, and only these four receipt types
 			// refer to a bank account, so other types with the same number do not block deletion.
-			if (CDataSearch.Search(CTableInfos.ChequeReceiptsMaster, CTableInfos.ChequeReceiptsMaster["CurrentNo"], CCompareType.Equal, BankAccountNo, null, "ReceiptType IN (" + ((int)CChequeReceiptTypes.DebitSlips) + ", " + ((int)CChequeReceiptTypes.ForeignTransactions) + ", " + ((int)CChequeReceiptTypes.WithdrawalMoneyReceipt) +
-				", " + ((int)CChequeReceiptTypes.EarningInterestAccrual) + ")") > 0)
+			if (CDataSearch.Search(CTableInfos.ChequeReceiptsMaster, CTableInfos.ChequeReceiptsMaster["CurrentNo"], CCompareType.Equal, BankAccountNo, null, "ReceiptType IN (" + ((int)CChequeReceiptType.ExitToCollect) + ", " + ((int)CChequeReceiptType.ExitToBank) + ", " + ((int)CChequeReceiptType.ExitToBankGuarantee) +
+				", " + ((int)CChequeReceiptType.ReturnFromBank) + ")") > 0)
 			{
 				MessageBox.Show(Framework.Windows.CWindowsHelper.MainForm, CRegional.BankAccounts_Messages[1][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Framework.Windows;
 using Framework.Windows.DataGrid;
-using QuickShop.Info;
 
 namespace QuickShop
 {

@@ -11,12 +11,9 @@ using Framework.Net.Mail;
 using Framework.Serialization;
 using Framework.Windows;
 using Framework.Windows.Forms;
-using Framework.Windows.FormHandler;
-using Framework.Windows.Printing;
 using Framework.Windows.DevExpress;
 using Framework.Windows.DataGrid;
-using QuickShop.SystemDatabase;
-using CDataProcesses = QuickShop.SystemDatabase.CDataProcesses;
+using CDataProcesses = QuickShop.CDataProcesses;
 
 namespace QuickShop
 {

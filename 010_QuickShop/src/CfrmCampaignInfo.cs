@@ -7,7 +7,6 @@ using System.Data.OleDb;
 using Framework.Data;
 using Framework.Windows.DataGrid;
 using Framework.Windows;
-using Framework.Enums;
 
 namespace QuickShop
 {
@@ -809,7 +808,7 @@ namespace QuickShop
 				CDataProcesses.UpdateRecord(this.BindingContext,
 											daMaster, dtMaster,
 											daDetail, dtDetail,
-											new COnProcessRecord(CCommon.OnSaveRecordForNewCounter), new object[] {Row, CampaignType == CCampaignType.Normal ? CCounterNumberType.CampaignsNormal : CCounterNumberType.CampaignsModifier, dtDetail}, true);
+											new COnProcessRecord(CCommon.OnSaveRecordForNewCounter), new object[] {Row, CampaignType == CCampaignType.Sell ? CCounterNumberType.SellCampaigns : CCounterNumberType.BuyCampaigns, dtDetail}, true);
 				return;
 			}
 

@@ -272,7 +272,7 @@ namespace QuickShop
 			// The designer caption holds a {0} that is filled here with the type's display name.
 			// SetLanguage must run first, because it may replace this.Text.
 			this.Text = string.Format(this.Text, CDefinitions.CampaignTypes[(int) CampaignType]);
-			if (CampaignType == CCampaignType.SellCampaign)
+			if (CampaignType == CCampaignType.Sell)
 			{
 				PartInfo = CPartInfos.SellCampaigns;
 				btnNew.Enabled = CCommon.UserInfo.UserRights.SellCampaigns_New;
@@ -459,7 +459,7 @@ namespace QuickShop
 			{
 				// The number is drawn from the counter before AddNew, so the new row picks it up
 				// as its default. The counter is taken even if the user cancels the dialog.
-				dtMaster.Columns["CampaignNo"].DefaultValue = CCommon.GetNewCounterNumber((CampaignType == CCampaignType.SellCampaign) ? CCounterNumberType.SellCampaigns : CCounterNumberType.BuyCampaigns);
+				dtMaster.Columns["CampaignNo"].DefaultValue = CCommon.GetNewCounterNumber((CampaignType == CCampaignType.Sell) ? CCounterNumberType.SellCampaigns : CCounterNumberType.BuyCampaigns);
 				this.BindingContext[dtMaster].AddNew();
 
 				ShowForm();

@@ -7,7 +7,7 @@ using Framework.Utils;
 
 namespace QuickShop
 {
-	public class CfrmChangeReceiptDocumentInfo : Framework.Windows.CfrmBaseForm
+	public class CfrmChangeReceiptDocumentInfo : CfrmBaseForm
 	{
 		public TextBox txtAddress;
 		private Label lblAddress;

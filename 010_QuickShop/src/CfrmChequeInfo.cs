@@ -1042,7 +1042,7 @@ namespace QuickShop
 
 		private void btnBankAccounts_Click(object sender, EventArgs e)
 		{
-			CCommon.ShowAndSetBankAccountsDataBindings(this, ref Table, ref DataAdapter, ref dtBankAccounts, null, cmbBankAccountNo, CreateQuery: true, "BankAccountNo");
+			CCommon.ShowAndSetBankAccountsDataBindings(this, ref Table, ref DataAdapter, ref dtBankAccounts, null, cmbBankAccountNo, NoneRow: true, "BankAccountNo");
 		}
 
 		private void Column_Changed(object sender, DataColumnChangeEventArgs e)

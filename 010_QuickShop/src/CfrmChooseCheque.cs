@@ -678,7 +678,7 @@ namespace QuickShop
 
 			// Depo Filtresi Hazırlanır
 			return Result + " Cheques.DepotNo = " + DepotNo.ToString() +
-				" AND Cheques.StatusType = " + (byte)CChequeStatusType.Package;
+				" AND Cheques.StatusType = " + (byte)CChequeStatusType.InWallet;
 		}
 
 		/// <summary>

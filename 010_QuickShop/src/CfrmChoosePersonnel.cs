@@ -323,7 +323,7 @@ namespace QuickShop
 			base.OnLoad(e);
 			
 			if(CCommon.ProgramSettings.ChoosePersonnelAutoSearch)
-				if(CCommon.ProgramSettings.ChoosePersonnelSearchType == CProgramSettingsSearchTypes.Filter)
+				if(CCommon.ProgramSettings.ChoosePersonnelSearchType == CSearchType.Filter)
 					ToolbarButtonClick(btnFilter);
 				else
 					ToolbarButtonClick(btnFind);

@@ -273,7 +273,7 @@ namespace QuickShop
 				string ColumnName = "";
 
 				// The type of prize giving picks the column that Value is compared against.
-				if (PrizeGiveType == CPrizeGiveType.Amount)
+				if (PrizeGiveType == CPrizeGiveType.SellTotal)
 					ColumnName = "SellTotal";
 				else if (PrizeGiveType == CPrizeGiveType.Points)
 					ColumnName = "Points";

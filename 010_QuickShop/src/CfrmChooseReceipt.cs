@@ -502,9 +502,9 @@ namespace QuickShop
 			// The filter is qualified with the master table name so it matches the table returned
 			// by GetTableInfo.
 			if (ScreenType == CQuickScreenType.Sell)
-				return "SellReceiptsMaster.ReceiptType = " + ((int)CReceiptType.Order).ToString();
+				return "SellReceiptsMaster.ReceiptType = " + ((int)CSellReceiptType.Order).ToString();
 			else if (ScreenType == CQuickScreenType.Buy)
-				return "BuyReceiptsMaster.ReceiptType = " + ((int)CReceiptType.Order).ToString();
+				return "BuyReceiptsMaster.ReceiptType = " + ((int)CBuyReceiptType.Order).ToString();
 			else
 				return "";
 		}

@@ -309,7 +309,7 @@ namespace QuickShop
 			dgDataGrid.DataSource = Table;
 			CGrid.SetColumnProperties(dgDataGrid, CTableInfos.StockCards);
 
-			CCommon.PreparePartReportsMenu(cmReports.MenuItems, CPartInfos.StockCards, BindingContext, Table, btnReports, btnSeparator);
+			CCommon.PreparePartReportsMenu(cmReports.MenuItems, CPartInfos.StockCards, BindingContext, Table, new ToolBarButton[] { btnReports, btnSeparator });
 
 			// Handheld layout: the label is hidden and the buttons shrink to single-letter squares
 			// placed from the panel's right edge, Cancel first because Ok is positioned relative
@@ -339,7 +339,7 @@ namespace QuickShop
 			{
 				switch (CCommon.ProgramSettings.ChooseStockCardSearchType)
 				{
-					case (int)CAKMSettingsType.ChooseStockCardSearchType.Filter:
+					case CSearchType.Filter:
 						{
 							// The configured filter is swapped for a one-field copy only while the
 							// filter dialog is open, so the user is asked about just that field;
@@ -443,10 +443,10 @@ namespace QuickShop
 			// texts and reloads the table from the database; each field matches on its beginning.
 			FilterInfo.SearchItems.SetAllActiveExceptActive(false);
 			FilterInfo.SearchItems["StockName"].Active = true;
-			FilterInfo.SearchItems["StockName"].CompareType = Framework.Data.CCompareType.Begin;
+			FilterInfo.SearchItems["StockName"].CompareType = CCompareType.Begin;
 			FilterInfo.SearchItems["StockName"].Value = txtStockName.Text;
 			FilterInfo.SearchItems["SpecialCode"].Active = true;
-			FilterInfo.SearchItems["SpecialCode"].CompareType = Framework.Data.CCompareType.Begin;
+			FilterInfo.SearchItems["SpecialCode"].CompareType = CCompareType.Begin;
 			FilterInfo.SearchItems["SpecialCode"].Value = txtSpecialCode.Text;
 			LoadRecords();
 		}

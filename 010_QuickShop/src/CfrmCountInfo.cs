@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
-using Framework.Utils.StringFunctions;
 using Framework.Data;
 using Framework.Data.Adox;
 using Framework.IO;

@@ -5,11 +5,9 @@ namespace QuickShop
 	using System.Data.OleDb;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using Framework.Windows.AccessImage;
-	using Framework.Windows.Message;
 	using Framework.Data;
 
-	public class CfrmCountReceiptInfo : Framework.Windows.Gui.CfrmBaseForm
+	public class CfrmCountReceiptInfo : CfrmBaseForm
 	{
 		private System.Windows.Forms.Panel pnlButtons;
 		public  System.Windows.Forms.Button btnCancel;

@@ -495,7 +495,7 @@ namespace QuickShop
 								if( StockCardType == 1 )
 									Query += " AND StockCards.StockCardType = " + ( (byte)CStockCardType.Deposit ).ToString();
 								else if( StockCardType == 2 )
-									Query += " AND StockCards.StockCardType = " + ( (byte)CStockCardType.Rent ).ToString();
+									Query += " AND StockCards.StockCardType = " + ( (byte)CStockCardType.Rental ).ToString();
 
 								Query += " AND DepotAmounts.Barcode NOT IN (SELECT Barcode FROM CountReceiptsDetail WHERE CountReceiptsDetail.CountNo = ";
 								Query += CountNo.ToString() + ")";
@@ -507,7 +507,7 @@ namespace QuickShop
 								if( StockCardType == 1 )
 									Query += " AND StockCardType = " + ( (byte)CStockCardType.Deposit ).ToString();
 								else if( StockCardType == 2 )
-									Query += " AND StockCardType = " + ( (byte)CStockCardType.Rent ).ToString();
+									Query += " AND StockCardType = " + ( (byte)CStockCardType.Rental ).ToString();
 
 								Query += " AND Barcode NOT IN (SELECT Barcode FROM CountReceiptsDetail WHERE CountReceiptsDetail.CountNo = ";
 								Query += CountNo.ToString() + ")";

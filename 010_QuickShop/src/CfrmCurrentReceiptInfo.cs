@@ -11,7 +11,7 @@ using Framework.Data.Sql;
 
 namespace QuickShop
 {
-    public class CfrmCurrentReceiptInfo : Framework.Windows.CfrmBaseForm
+    public class CfrmCurrentReceiptInfo : CfrmBaseForm
     {
         private System.Windows.Forms.Label lblRemainder;
         private System.Windows.Forms.Button btnCancel;
@@ -1528,7 +1528,7 @@ namespace QuickShop
         {
             // Payment type, discount and commission apply only to the receipt types left out of
             // this list. All six controls follow the label's Enabled state.
-            lblPaymentType.Enabled = ReceiptType != CCurrentReceiptType.None && ReceiptType != CCurrentReceiptType.CreditOpen && ReceiptType != CCurrentReceiptType.Discount && ReceiptType != CCurrentReceiptType.Agreement && ReceiptType != CCurrentReceiptType.Transfer && ReceiptType != CCurrentReceiptType.SellTotalOpen && ReceiptType != CCurrentReceiptType.PointsOpen;
+            lblPaymentType.Enabled = ReceiptType != CCurrentReceiptType.DebtOpen && ReceiptType != CCurrentReceiptType.CreditOpen && ReceiptType != CCurrentReceiptType.Discount && ReceiptType != CCurrentReceiptType.Agreement && ReceiptType != CCurrentReceiptType.Transfer && ReceiptType != CCurrentReceiptType.SellTotalOpen && ReceiptType != CCurrentReceiptType.PointsOpen;
             cmbPaymentType.Enabled = lblPaymentType.Enabled;
             lblDiscount.Enabled = lblPaymentType.Enabled;
             txtDiscount.Enabled = lblPaymentType.Enabled;

@@ -296,8 +296,8 @@ namespace QuickShop
             CCommon.SetObjectText(lblRentedAmount, CRegional.DepotAmountInfo[i++]);
             CCommon.SetObjectText(lblMinimumAmount, CRegional.DepotAmountInfo[i++]);
             CCommon.SetObjectText(lblMaximumAmount, CRegional.DepotAmountInfo[i++]);
-            CCommon.SetObjectText(btnOk, CRegional.CommonButtons[(int)CommonButtons.Ok]);
-            CCommon.SetObjectText(btnCancel, CRegional.CommonButtons[(int)CommonButtons.Cancel]);
+            CCommon.SetObjectText(btnOk, CRegional.CommonButtons[(int)CCommonButtons.Ok]);
+            CCommon.SetObjectText(btnCancel, CRegional.CommonButtons[(int)CCommonButtons.Cancel]);
         }
 
         /// <summary>

@@ -150,7 +150,7 @@ namespace QuickShop
             CCommon.SetObjectText(this, CRegional.DepotAmounts[i++]);
             CCommon.SetObjectText(lblBarcode, CRegional.DepotAmounts[i++]);
             CCommon.SetObjectText(lblStockName, CRegional.DepotAmounts[i++]);
-            CCommon.SetObjectText(btnClose, CRegional.CommonButtons[(int)CommonButtons.Close]);
+            CCommon.SetObjectText(btnClose, CRegional.CommonButtons[(int)CCommonButtons.Close]);
         }
 
         /// <summary>

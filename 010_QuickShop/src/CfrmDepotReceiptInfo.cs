@@ -17,7 +17,7 @@ namespace QuickShop
 	/// <summary>
 	/// Summary description for CfrmDepotReceiptInfo.
 	/// </summary>
-	public class CfrmDepotReceiptInfo : Framework.Windows.CfrmBaseForm
+	public class CfrmDepotReceiptInfo : CfrmBaseForm
 	{
 		private Panel pnlButtons;
 		public Button btnCancel;

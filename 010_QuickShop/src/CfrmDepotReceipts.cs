@@ -437,8 +437,8 @@ namespace QuickShop
         /// </summary>
         public static void UpdateRecord(int SourceDepotNo, int TargetDepotNo, DataTable dtDetail, bool Add)
         {
-            CFieldUpdateType SourceDepot = Add ? CFieldUpdateType.Subtract : CFieldUpdateType.Sum;
-            CFieldUpdateType TargetDepot = Add ? CFieldUpdateType.Sum : CFieldUpdateType.Subtract;
+            CFieldUpdateType SourceDepot = Add ? CFieldUpdateType.Decrease : CFieldUpdateType.Increase;
+            CFieldUpdateType TargetDepot = Add ? CFieldUpdateType.Increase : CFieldUpdateType.Decrease;
 
             CfrmStockCards.UpdateStockCards(SourceDepotNo, dtDetail, SourceDepot, false, false);
             CfrmStockCards.UpdateStockCards(TargetDepotNo, dtDetail, TargetDepot, false, false);

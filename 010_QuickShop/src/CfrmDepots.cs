@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Framework.Windows.LayoutHandler;
 using Framework.Windows;
-using Framework.Windows.I18NTranslator;
 using Framework.Windows.DataGrid;
 
 namespace QuickShop

@@ -632,7 +632,7 @@ namespace QuickShop
 			// the master row, the counter type chosen from the discount type, and the detail
 			// table.
 			if(this.DialogResult == DialogResult.OK)
-				CDataProcesses.UpdateRecord(this.BindingContext, this.daMaster, this.dtMaster, this.daDetail, this.dtDetail, new COnProcessRecord(CCommon.OnSaveRecordForNewCounter), new object[] {this.Row, (this.DiscountType == CDiscountType.Discount)?CCounterNumberType.DiscountNo:CCounterNumberType.BonusNo, this.dtDetail}, true);
+				CDataProcesses.UpdateRecord(this.BindingContext, this.daMaster, this.dtMaster, this.daDetail, this.dtDetail, new COnProcessRecord(CCommon.OnSaveRecordForNewCounter), new object[] {this.Row, (this.DiscountType == CDiscountType.Sell)?CCounterNumberType.SellDiscounts:CCounterNumberType.BuyDiscounts, this.dtDetail}, true);
 			else
 				this.BindingContext[this.dtMaster].CancelCurrentEdit();
 		}

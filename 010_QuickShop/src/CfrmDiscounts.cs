@@ -479,7 +479,7 @@ namespace QuickShop
         // The new discount number is taken from the counter before AddNew, because AddNew copies
         // the column defaults into the new row; setting it afterwards would leave the row with the
         // old number.
-        dtMaster.Columns["DiscountNo"].DefaultValue = CCommon.GetNewCounterNumber(DiscountType == CDiscountType.Sell ? CCounterNumberType.SellDiscount : CCounterNumberType.BuyDiscount);
+        dtMaster.Columns["DiscountNo"].DefaultValue = CCommon.GetNewCounterNumber(DiscountType == CDiscountType.Sell ? CCounterNumberType.SellDiscounts : CCounterNumberType.BuyDiscounts);
         this.BindingContext[dtMaster].AddNew();
         ShowForm();
       }

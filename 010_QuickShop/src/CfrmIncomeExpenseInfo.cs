@@ -233,7 +233,7 @@ namespace QuickShop
             {
                 // The save helper receives the row and the counter type so a new record can get
                 // its counter number at save time.
-                CDataProcesses.UpdateRecord(BindingContext, DataAdapter, Table, new COnProcessRecord(CCommon.OnSaveRecordForNewCounter), new object[] { Row, IncomeExpenseType == CIncomeExpenseType.Income ? CCounterNumberType.IncomesExpenses : CCounterNumberType.ExpensesExpenses }, true);
+                CDataProcesses.UpdateRecord(BindingContext, DataAdapter, Table, new COnProcessRecord(CCommon.OnSaveRecordForNewCounter), new object[] { Row, IncomeExpenseType == CIncomeExpenseType.Income ? CCounterNumberType.Incomes : CCounterNumberType.Expenses }, true);
             }
             else
             {

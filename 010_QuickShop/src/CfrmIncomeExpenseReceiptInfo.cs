@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using Framework.Utils;
+using Framework.Windows;
 
 namespace QuickShop
 {
@@ -556,7 +557,7 @@ namespace QuickShop
                     new COnProcessRecord(CCommon.OnSaveRecordForNewCounter),
                     new object[] {
                             this.Row, 
-                            (IncomeExpenseType == CIncomeExpenseType.Income) ? CCounterNumberType.IncomesReceiptNo : CCounterNumberType.ExpensesReceiptNo },
+                            (IncomeExpenseType == CIncomeExpenseType.Income) ? CCounterNumberType.IncomeReceipts : CCounterNumberType.ExpenseReceipts },
                     true);
             }
             else

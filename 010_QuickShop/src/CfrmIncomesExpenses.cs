@@ -346,7 +346,7 @@ namespace QuickShop
 			{
 				// The next counter number is taken before AddNew so the new row picks it up as its
 				// default value.
-				Table.Columns["IncomeExpenseNo"].DefaultValue = CCommon.GetNewCounterNumber(IncomeExpenseType == CIncomeExpenseType.Income ? CCounterNumberType.IncomeNo : CCounterNumberType.ExpenseNo);
+				Table.Columns["IncomeExpenseNo"].DefaultValue = CCommon.GetNewCounterNumber(IncomeExpenseType == CIncomeExpenseType.Income ? CCounterNumberType.Incomes : CCounterNumberType.Expenses);
 
 				BindingContext[Table].AddNew();
 				ShowForm();

@@ -3057,7 +3057,7 @@ namespace QuickShop
 				return;
 			// The filter compares the enum's hash code, which for an enum is its underlying
 			// integer value.
-			CfrmReceipts.Show(CReceiptProcessType.Sell, CDocumentType.Receipt, "SellReceiptsMaster.DocumentType = " + DocumentType.__Receipt__.GetHashCode().ToString());
+			CfrmReceipts.Show(CReceiptProcessType.Sell, CDocumentType.Receipt, "SellReceiptsMaster.DocumentType = " + CDocumentType.Receipt.GetHashCode().ToString());
 		}
 		#endregion mniSellReceipts_Click
 
@@ -3068,7 +3068,7 @@ namespace QuickShop
 				return;
 			// The waybill list also includes documents that are both waybill and invoice. The
 			// invoice lists below include them as well, so such a document shows in both lists.
-			CfrmReceipts.Show(CReceiptProcessType.Sell, CDocumentType.Waybill, "SellReceiptsMaster.DocumentType IN (" + DocumentType.__Waybill__.GetHashCode().ToString() + ", " + DocumentType.__WaybillandInvoice__.GetHashCode().ToString() + ")");
+			CfrmReceipts.Show(CReceiptProcessType.Sell, CDocumentType.Waybill, "SellReceiptsMaster.DocumentType IN (" + CDocumentType.Waybill.GetHashCode().ToString() + ", " + CDocumentType.WaybilledInvoice.GetHashCode().ToString() + ")");
 		}
 		#endregion mniSellReceipts2_Click
 
@@ -3077,7 +3077,7 @@ namespace QuickShop
 		{
 			if(!CLicense.CheckRight(CLicenseRight.Parts, true))
 				return;
-			CfrmReceipts.Show(CReceiptProcessType.Sell, CDocumentType.Invoice, "SellReceiptsMaster.DocumentType IN (" + DocumentType.__Invoice__.GetHashCode().ToString() + ", " + DocumentType.__WaybillandInvoice__.GetHashCode().ToString() + ")");
+			CfrmReceipts.Show(CReceiptProcessType.Sell, CDocumentType.Invoice, "SellReceiptsMaster.DocumentType IN (" + CDocumentType.Invoice.GetHashCode().ToString() + ", " + CDocumentType.WaybilledInvoice.GetHashCode().ToString() + ")");
 		}
 		#endregion mniSellReceipts3_Click
 
@@ -3095,7 +3095,7 @@ namespace QuickShop
 		{
 			if(!CLicense.CheckRight(CLicenseRight.Parts, true))
 				return;
-			CfrmReceipts.Show(CReceiptProcessType.Buy, CDocumentType.Receipt, "BuyReceiptsMaster.DocumentType = " + DocumentType.__Receipt__.GetHashCode().ToString());
+			CfrmReceipts.Show(CReceiptProcessType.Buy, CDocumentType.Receipt, "BuyReceiptsMaster.DocumentType = " + CDocumentType.Receipt.GetHashCode().ToString());
 		}
 		#endregion mniBuyReceipts_Click
 
@@ -3104,7 +3104,7 @@ namespace QuickShop
 		{
 			if(!CLicense.CheckRight(CLicenseRight.Parts, true))
 				return;
-			CfrmReceipts.Show(CReceiptProcessType.Buy, CDocumentType.Waybill, "BuyReceiptsMaster.DocumentType IN (" + DocumentType.__Waybill__.GetHashCode().ToString() + ", " + DocumentType.__WaybillandInvoice__.GetHashCode().ToString() + ")");
+			CfrmReceipts.Show(CReceiptProcessType.Buy, CDocumentType.Waybill, "BuyReceiptsMaster.DocumentType IN (" + CDocumentType.Waybill.GetHashCode().ToString() + ", " + CDocumentType.WaybilledInvoice.GetHashCode().ToString() + ")");
 		}
 		#endregion mniBuyReceipts2_Click
 
@@ -3113,7 +3113,7 @@ namespace QuickShop
 		{
 			if(!CLicense.CheckRight(CLicenseRight.Parts, true))
 				return;
-			CfrmReceipts.Show(CReceiptProcessType.Buy, CDocumentType.Invoice, "BuyReceiptsMaster.DocumentType IN (" + DocumentType.__Invoice__.GetHashCode().ToString() + ", " + DocumentType.__WaybillandInvoice__.GetHashCode().ToString() + ")");
+			CfrmReceipts.Show(CReceiptProcessType.Buy, CDocumentType.Invoice, "BuyReceiptsMaster.DocumentType IN (" + CDocumentType.Invoice.GetHashCode().ToString() + ", " + CDocumentType.WaybilledInvoice.GetHashCode().ToString() + ")");
 		}
 		#endregion mniBuyReceipts3_Click
 
@@ -3971,7 +3971,7 @@ namespace QuickShop
 				return;
 			// Retail and wholesale filters each include the combined WSandRetail type, so a card
 			// of that type is sent by all three options.
-			CHandTerminalUtils.SendStockCardsToHandTerminal("StockSellType = " + StockSellType.__Retail__.GetHashCode().ToString() + " OR StockSellType = " + StockSellType.__WSandRetail__.GetHashCode().ToString());
+			CHandTerminalUtils.SendStockCardsToHandTerminal("StockSellType = " + CStockSellType.Retail.GetHashCode().ToString() + " OR StockSellType = " + CStockSellType.Retail_WholeSale.GetHashCode().ToString());
 		}
 		#endregion mniSendRetailStockCardsToHandTerminal_Click
 
@@ -3980,7 +3980,7 @@ namespace QuickShop
 		{
 			if(!CLicense.CheckRight(CLicenseRight.Parts, true))
 				return;
-			CHandTerminalUtils.SendStockCardsToHandTerminal("StockSellType = " + StockSellType.__WholeSale__.GetHashCode().ToString() + " OR StockSellType = " + StockSellType.__WSandRetail__.GetHashCode().ToString());
+			CHandTerminalUtils.SendStockCardsToHandTerminal("StockSellType = " + CStockSellType.WholeSale.GetHashCode().ToString() + " OR StockSellType = " + CStockSellType.Retail_WholeSale.GetHashCode().ToString());
 		}
 		#endregion mniSendWholeSaleStockCardsToHandTerminal_Click
 
@@ -3989,7 +3989,7 @@ namespace QuickShop
 		{
 			if(!CLicense.CheckRight(CLicenseRight.Parts, true))
 				return;
-			CHandTerminalUtils.SendStockCardsToHandTerminal("StockSellType = " + StockSellType.__WSandRetail__.GetHashCode().ToString());
+			CHandTerminalUtils.SendStockCardsToHandTerminal("StockSellType = " + CStockSellType.Retail_WholeSale.GetHashCode().ToString());
 		}
 		#endregion mniSendRetailWholeSaleStockCardsToHandTerminal_Click
 

@@ -9,12 +9,7 @@ using Framework;
 using Framework.IO;
 using Framework.Drawing;
 using Framework.Windows;
-using Framework.Erp.SmsExplorer;
-using Framework.Erp.SmsExplorer.Classes;
-using Framework.Erp.SmsExplorer.Forms;
-using Framework.Managers;
 using Framework.Windows.DataGrid;
-using Framework.Windows.Themes;
 using Framework.Windows.PictureBox.Menu;
 
 namespace QuickShop

@@ -501,9 +501,9 @@ namespace QuickShop
         /// </summary>
         public bool IsOrderReceipt(byte ReceiptType)
         {
-            if (ProcessType == CReceiptProcessType.Sell && ReceiptType == (byte)CReceiptType.SalesOrder)
+            if (ProcessType == CReceiptProcessType.Sell && ReceiptType == (byte)CSellReceiptType.Order)
                 return true;
-            if (ProcessType == CReceiptProcessType.Buy && ReceiptType == (byte)CReceiptType.BuyingOrder)
+            if (ProcessType == CReceiptProcessType.Buy && ReceiptType == (byte)CBuyReceiptType.Order)
                 return true;
             return false;
         }
@@ -620,7 +620,7 @@ namespace QuickShop
                     // Defaults set before the lookup stay in place when GetLastCurrentReceipt
                     // finds no earlier receipt.
                     CurrentInfo.LastReceiptType =
-                        (CCurrentReceiptType)(ProcessType == CReceiptProcessType.Sell ? (byte)CReceiptType.Sales : (byte)CReceiptType.Buying);
+                        (CCurrentReceiptType)(ProcessType == CReceiptProcessType.Sell ? (byte)CSellReceiptType.Sell : (byte)CBuyReceiptType.Buy);
                     CurrentInfo.LastReceiptDateTime = DateTime.Now;
                     CurrentInfo.LastReceiptPrice = 0;
                     CurrentInfo.LastRemainder = 0;

@@ -75,8 +75,8 @@ namespace QuickShop
             bool Order = (ReceiptType == this.GetOrderReceiptType());
             bool Return = (ReceiptType == this.GetReturnReceiptType());
             bool DepositReturn = (ReceiptType == this.GetDepositReturnReceiptType());
-            bool Rent = ((ProcessType == CReceiptProcessType.Sell) && (ReceiptType == (int)CReceiptType.Rent));
-            bool RentReturn = ((ProcessType == CReceiptProcessType.Sell) && (ReceiptType == (int)CReceiptType.RentReturn));
+            bool Rent = ((ProcessType == CReceiptProcessType.Sell) && (ReceiptType == (int)CSellReceiptType.Rent));
+            bool RentReturn = ((ProcessType == CReceiptProcessType.Sell) && (ReceiptType == (int)CSellReceiptType.RentReturn));
 
 
 

@@ -199,7 +199,7 @@ namespace QuickShop
             lblValue.Text = CDefinitions.ReceiptDetailDetailTypes[(int)DetailType][CCommon.LanguageIndex];
                         
 
-            if ((DetailType == CReceiptDetailDetailType.ExpireDate) || (DetailType == CReceiptDetailDetailType.Lot))
+            if ((DetailType == CReceiptDetailDetailType.Serial) || (DetailType == CReceiptDetailDetailType.Lot))
             {
                 CBinding.SetDataBinding(txtValue, "Text", Table, "Value1");
             }

@@ -11,7 +11,6 @@ namespace QuickShop
 	using Framework.IO;
 	using Framework.Exception;
 	using Framework.Data;
-	using Framework.Msd;
 	using Framework.Messenger;
 	using Framework.Net.Mail;
 	using Framework.License;

@@ -940,11 +940,11 @@ namespace QuickShop
 
 			if (this.ProcessType == CReceiptProcessType.Sell)
 			{
-                IsDepositReturn = (ReceiptType == (byte)CReceiptType.DepositReturn);
+                IsDepositReturn = (ReceiptType == (byte)CSellReceiptType.DepositReturn);
             }
             else
 			{
-                IsDepositReturn = (ReceiptType == (byte)CReceiptType.DepositReturn);
+                IsDepositReturn = (ReceiptType == (byte)CBuyReceiptType.DepositReturn);
                 pnlBuyPrice.Visible = false;
 				pnlAmount.Top -= pnlBuyPrice.Height;
 				pnlDetails.Top -= pnlBuyPrice.Height;

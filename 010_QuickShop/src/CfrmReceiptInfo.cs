@@ -1557,8 +1557,8 @@ namespace QuickShop
             // and that path saves on success instead of continuing here.
             if ((decimal)Row["NetTotalPrice"] > 0)
             {
-                if (((int)this.ProcessType == (int)CReceiptProcessType.Sell && (byte)Row["ReceiptType"] != (byte)EReceiptType.ReceiptIn)
-                    || (this.ProcessType == CReceiptProcessType.Buy && (byte)Row["ReceiptType"] != (byte)EReceiptType.Receipt))
+                if (((int)this.ProcessType == (int)CReceiptProcessType.Sell && (byte)Row["ReceiptType"] != (byte)CSellReceiptType.Order)
+                    || (this.ProcessType == CReceiptProcessType.Buy && (byte)Row["ReceiptType"] != (byte)CBuyReceiptType.Order))
                 {
                     if (this.dtPayment.DefaultView.Count == 0)
                         MessageBox.Show(this, CRegional.ReceiptInfo_Messages[1][CCommon.LanguageIndex],
@@ -1761,7 +1761,7 @@ namespace QuickShop
             // A current-card payment needs an account. CurrentNo 0 means none is chosen.
             for (int i = 0; i < this.dtPayment.DefaultView.Count; i++)
             {
-                if ((byte)this.dtPayment.DefaultView[i]["PaymentType"] == (byte)EPaymentType.CurrentCard
+                if ((byte)this.dtPayment.DefaultView[i]["PaymentType"] == (byte)CPaymentType.OnCredit
                     && (int)Row["CurrentNo"] == 0)
                 {
                     MessageBox.Show(this, CRegional.ReceiptInfo_Messages[2][CCommon.LanguageIndex],
@@ -1942,20 +1942,20 @@ namespace QuickShop
 
         private void cmbReceiptType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.btnPayment.Enabled = (this.ProcessType == CReceiptProcessType.Sell && this.cmbReceiptType.SelectedIndex != (int)EReceiptType.ReceiptIn)
-                || (this.ProcessType == CReceiptProcessType.Buy && this.cmbReceiptType.SelectedIndex != (int)EReceiptType.Receipt);
+            this.btnPayment.Enabled = (this.ProcessType == CReceiptProcessType.Sell && this.cmbReceiptType.SelectedIndex != (int)CSellReceiptType.Order)
+                || (this.ProcessType == CReceiptProcessType.Buy && this.cmbReceiptType.SelectedIndex != (int)CBuyReceiptType.Order);
         }
         private void cmbDocumentType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The invoice number fields are active for invoice-type documents, and the waybill
             // fields for waybill-type documents. The combined type activates both.
-            this.lblDocumentNo.Enabled = this.cmbDocumentType.SelectedIndex == (int)EDocumentType.BillsBuy
-                || this.cmbDocumentType.SelectedIndex == (int)EDocumentType.BillsBuyWaybill;
+            this.lblDocumentNo.Enabled = this.cmbDocumentType.SelectedIndex == (int)CDocumentType.Invoice
+                || this.cmbDocumentType.SelectedIndex == (int)CDocumentType.WaybilledInvoice;
             this.txtDocumentNo.Enabled = this.lblDocumentNo.Enabled;
             this.dtpDocumentDateTime.Enabled = this.lblDocumentNo.Enabled;
 
-            this.lblDocumentNo2.Enabled = this.cmbDocumentType.SelectedIndex == (int)EDocumentType.Waybill
-                || this.cmbDocumentType.SelectedIndex == (int)EDocumentType.BillsBuyWaybill;
+            this.lblDocumentNo2.Enabled = this.cmbDocumentType.SelectedIndex == (int)CDocumentType.Waybill
+                || this.cmbDocumentType.SelectedIndex == (int)CDocumentType.WaybilledInvoice;
             this.txtDocumentNo2.Enabled = this.lblDocumentNo2.Enabled;
             this.dtpDocumentDateTime2.Enabled = this.lblDocumentNo2.Enabled;
         }

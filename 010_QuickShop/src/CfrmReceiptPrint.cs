@@ -10,7 +10,6 @@ using Framework.Data;
 using Framework.Exception.Windows;
 using Framework.Data.Adox;
 
-using QuickShop.Processes;
 
 namespace QuickShop
 {
@@ -18,7 +17,7 @@ namespace QuickShop
 	/// Dialog for choosing a saved layout and previewing or printing a receipt, invoice or delivery
 	/// note drawn page by page from ReceiptInfo.
 	/// </summary>
-	public class CfrmReceiptPrint : Framework.Windows.CfrmBaseForm
+	public class CfrmReceiptPrint : CfrmBaseForm
 	{
 		public System.Windows.Forms.Button btnClose;
 		private System.Windows.Forms.Button btnReceiptPrintSetting;
@@ -222,7 +221,7 @@ namespace QuickShop
 			CCommon.SetObjectText(btnPreview, CRegional.ReceiptPrint[i++]);
 			CCommon.SetObjectText(btnPrint, CRegional.ReceiptPrint[i++]);
 			CCommon.SetObjectText(btnChangeReceiptInfo, CRegional.ReceiptPrint[i++]);
-			CCommon.SetObjectText(btnClose, CRegional.CommonButtons[(int)ECommonCommanButtonsItems.Close]);
+			CCommon.SetObjectText(btnClose, CRegional.CommonButtons[(int)CCommonButtons.Close]);
 		}
 
 		private void OnCreateForm()

@@ -318,7 +318,7 @@ namespace QuickShop
 			// Set Form Text.
 			if (ProcessType == CReceiptProcessType.Sell)
 			{
-				if (DocumentType == CDocumentType.Unknow)
+				if (DocumentType == CDocumentType.Receipt)
 					CCommon.SetObjectText(this, CRegional.SellReceipts[0]);
 				else if (DocumentType == CDocumentType.Waybill)
 					CCommon.SetObjectText(this, CRegional.SellReceipts[1]);
@@ -329,7 +329,7 @@ namespace QuickShop
 			}
 			else
 			{
-				if (DocumentType == CDocumentType.Unknow)
+				if (DocumentType == CDocumentType.Receipt)
 					CCommon.SetObjectText(this, CRegional.BuyReceipts[0]);
 				else if (DocumentType == CDocumentType.Waybill)
 					CCommon.SetObjectText(this, CRegional.BuyReceipts[1]);
@@ -1088,7 +1088,7 @@ namespace QuickShop
 		/// <summary> Fiş No için yeni bir numara geri döndürür.</summary>
 		public static int GetNewReceiptNo(CReceiptProcessType ProcessType)
 		{
-			return CCommon.GetNewCounterNumber(ProcessType == CReceiptProcessType.Sell ? CCounterNumberType.SellReceiptNo : CCounterNumberType.BuyReceiptNo);
+			return CCommon.GetNewCounterNumber(ProcessType == CReceiptProcessType.Sell ? CCounterNumberType.SellReceipts : CCounterNumberType.BuyReceipts);
 		}
 
 		/// <summary> Fiş Belge No için yeni bir numara geri döndürür.</summary>
@@ -1291,14 +1291,14 @@ namespace QuickShop
 			if (ProcessType == CReceiptProcessType.Sell)
 			{
 				// Ödeme yap, Satış,Kira,Baz fişi iadesine bakılmadan çıkar.
-				if (ReceiptType == (int)CSellReceiptType.Payment)
+				if (ReceiptType == (int)CSellReceiptType.Order)
 					return;
 
 				// Satış,Kira,Baz fişi iadesine bakılarak depodan toptal miktarı çıkartılır.
 				ReturnedReceipt = ((CSellReceiptType)ReceiptType == CSellReceiptType.Return);
 				Rented = ((CSellReceiptType)ReceiptType == CSellReceiptType.Rent);
 				RentReturned = ((CSellReceiptType)ReceiptType == CSellReceiptType.RentReturn);
-				DepotAdd = (((CSellReceiptType)ReceiptType == CSellReceiptType.Forward) || ReturnedReceipt || RentReturned);
+				DepotAdd = (((CSellReceiptType)ReceiptType == CSellReceiptType.DepositReturn) || ReturnedReceipt || RentReturned);
 				// For sales, stock goes down on a normal sale and up on a forward, return or
 				// rent-return receipt; reversing (Add false) flips the direction. Example: a
 				// return added gives DepotAdd true and Add true, so Decrease, which the stock
@@ -1309,12 +1309,12 @@ namespace QuickShop
 			{
 				// Fiş iade alış, alış fişi ise...
 				// Tahsil, Fiş iadesine bakılmadan çıkar.
-				if (ReceiptType == (int)CBuyReceiptType.Collection)
+				if (ReceiptType == (int)CBuyReceiptType.Order)
 					return;
 
 				// Fiş iade,baz alış fişidir. Bakılarak depodan toptal miktarı çıkartılır.
 				ReturnedReceipt = ((CBuyReceiptType)ReceiptType == CBuyReceiptType.Return);
-				DepotAdd = (((CBuyReceiptType)ReceiptType == CBuyReceiptType.Forward) || ReturnedReceipt);
+				DepotAdd = (((CBuyReceiptType)ReceiptType == CBuyReceiptType.DepositReturn) || ReturnedReceipt);
 				// Buy receipts use the opposite mapping to sales: a normal purchase added gives
 				// Increase, and a forward or return purchase added gives Decrease.
 				UpdateType = (((!DepotAdd) && Add) || (DepotAdd && (!Add)) ? CFieldUpdateType.Decrease : CFieldUpdateType.Increase);
@@ -1341,7 +1341,7 @@ namespace QuickShop
 					for (int a = 0; a < dtPayment.DefaultView.Count; a++)
 					{
 						// Eğer cariye senet kesilmiş ise...
-						if ((byte)dtPayment.DefaultView[a]["PaymentType"] == (byte)CPaymentType.Promissory)
+						if ((byte)dtPayment.DefaultView[a]["PaymentType"] == (byte)CPaymentType.OnCredit)
 						{
 							decimal Remainder = (decimal)dtPayment.DefaultView[a]["NetPrice"];
 							// The promissory amount always goes into Currents.Remainder through an

@@ -179,8 +179,8 @@ namespace QuickShop
                 {
                     if (frmChoosePaper.ShowDialog(this) == DialogResult.OK)
                     {
-                        udPaperWidth.Value = frmChoosePaper.PaperWidth;
-                        udPaperHeight.Value = frmChoosePaper.PaperHeight;
+                        udPaperWidth.Value = (decimal)frmChoosePaper.PaperWidth;
+                        udPaperHeight.Value = (decimal)frmChoosePaper.PaperHeight;
                     }
                 }
             }

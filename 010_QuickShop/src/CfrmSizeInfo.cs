@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using Framework.Windows.Forms;
 using Framework.Data;
-using Framework.Data.Sql.OleDb;
 
 namespace QuickShop
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Data.OleDb;
 using Framework.Windows.DataGrid;
 using Framework.Data;
-using Framework.Data.Sql.OleDb;
 
 namespace QuickShop
 {

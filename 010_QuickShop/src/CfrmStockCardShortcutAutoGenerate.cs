@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using Framework.Windows.Forms;
 using Framework.Utils;
 using Framework.Data;
-using Framework.Data.Sql.OleDb;
 
 namespace QuickShop
 {

@@ -11,7 +11,6 @@ namespace QuickShop
 	using Framework.Exception;
 	using Framework.Data;
 	using Framework.Data.Jro;
-	using Framework.Msd;
 	using Framework.Messenger;
 	using Framework.Net.Mail;
 	using Framework.License;

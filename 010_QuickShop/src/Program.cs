@@ -92,8 +92,8 @@ namespace QuickShop
                 DR12["ReceiptNo"] = US1;
                 DR21["ReceiptNo"] = US2;
 
-                DR12["ReceiptType"] = (Byte)ReceiptType.ExitReceipt;
-                DR21["ReceiptType"] = (Byte)ReceiptType.EntryReceipt;
+                DR12["ReceiptType"] = (Byte)CStockReceiptType.Exit;
+                DR21["ReceiptType"] = (Byte)CStockReceiptType.Entry;
 
                 DR12["Message"] = "(Servis Tarafından Oluşturuldu)";
                 DR21["Message"] = "(Servis Tarafından Oluşturuldu)";

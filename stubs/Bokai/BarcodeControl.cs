@@ -368,7 +368,7 @@ namespace Bokai.Barcodes
 		#endregion
 
 		#region Drawing
-		public void Draw(Graphics g, Rectangle Rect, BarcodeDrawFlags Flags, object DrawInfo)
+		public void Draw(Graphics g, RectangleF Rect, BarcodeDrawFlags Flags, object DrawInfo)
 		{
 			bool invalid = DataInvalid;
 			if (invalid && InvalidDataAction == InvalidDataAction.Blank)
