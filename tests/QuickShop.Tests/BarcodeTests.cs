@@ -6,17 +6,11 @@ namespace QuickShop.Tests
 {
 	public class BarcodeTests
 	{
-		/// <summary>A control set up as CCommon.CreateBarcodeControl sets it up.</summary>
+		/// <summary>The control that QuickShop checks and draws its barcodes with.</summary>
 		private static BarcodeControl CreateBarcodeControl()
 		{
-			BarcodeControl Control = new BarcodeControl();
-			Control.HorizontalAlignment = BarcodeHorizontalAlignment.Left;
-			Control.PixelAligned = false;
-			Control.AddOnTextPosition = BarcodeTextPosition.Bottom;
-			Control.BarcodeType = BarcodeType.EAN13;
-			Control.UseDefaultData();
-			Control.UseDefaultAddOnData();
-			return Control;
+			CCommon.CreateBarcodeControl();
+			return CCommon.bcBarcodeControl;
 		}
 
 		private static ZXing.Result DrawAndRead(BarcodeControl Control)

@@ -65,7 +65,7 @@ namespace QuickShop.Tests
 		public void EmptyDatabaseHoldsEveryPhysicalTableAndTheVersion()
 		{
 			FillCatalogue();
-			string FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Data", "Empty", "QuickShop.mdb");
+			string FileName = CCommon.GetEmptyDatabaseFileName();
 			Assert.True(File.Exists(FileName), FileName);
 
 			using (SqliteConnection Connection = new SqliteConnection("Data Source=" + FileName))
