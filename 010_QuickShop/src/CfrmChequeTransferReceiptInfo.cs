@@ -84,7 +84,7 @@ namespace QuickShop
             // saved.
             if (this.dtDetail.DefaultView.Count == 0)
             {
-                MessageBox.Show(this, CRegional.ChequeTransferReceiptInfo_Messages[1][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(this, CRegional.ChequeTransferReceiptInfo_Messages[0][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             this.SetDisplayFieldValues();

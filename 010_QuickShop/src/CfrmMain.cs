@@ -2392,7 +2392,7 @@ namespace QuickShop
 			CCommon.SetObjectText(btnReports, CRegional.Main_Menu[117]);
 			CCommon.SetObjectText(btnProgramSettings, CRegional.Main_Menu[124]);
 			CCommon.SetObjectText(btnHelp, CRegional.Main_Menu[133]);
-			CCommon.SetObjectText(btnClose, CRegional.Main_Menu[75]);
+			CCommon.SetObjectText(btnClose, CRegional.Main_Menu[66]);
 
 			SetShowToolbarText(CCommon.AppearanceSettings.ShowToolbarText);
 			// The report menus are rebuilt in the new language only when the reports database is
