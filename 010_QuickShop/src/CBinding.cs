@@ -208,7 +208,9 @@ namespace QuickShop
           {
             ComboBox CB = Control as ComboBox;
 
-            if (T.Columns[ColumnIndex].DataType == typeof(string) && T.Columns[ColumnIndex].MaxLength != -1)
+            // A combo on a disposed page (an unused properties tab) has lost its edit box on Mono,
+            // whose MaxLength setter then throws; .NET only stores the value.
+            if (T.Columns[ColumnIndex].DataType == typeof(string) && T.Columns[ColumnIndex].MaxLength != -1 && !CB.IsDisposed)
               CB.MaxLength = T.Columns[ColumnIndex].MaxLength;
           }
         }
@@ -230,10 +232,20 @@ namespace QuickShop
     {
       for (int I = 0; I < Control.Controls.Count; I++)
       {
+        // Mono's Clear leaves a removed binding listening to the control's Validating event and to
+        // the table's position; it would write the emptied combo's null value back into the
+        // record, or push the next record into the closed form's emptied combo.
+        foreach (Binding B in Control.Controls[I].DataBindings) { B.DataSourceUpdateMode = DataSourceUpdateMode.Never; B.ControlUpdateMode = ControlUpdateMode.Never; }
         Control.Controls[I].DataBindings.Clear();
         if (Control.Controls[I] is ComboBox)
         {
           (Control.Controls[I] as ComboBox).DataSource = null;
+        }
+        // Mono's grid stays on its table's position after the form is gone, and throws when the
+        // next form of the same table moves it.
+        if (Control.Controls[I] is DataGrid)
+        {
+          (Control.Controls[I] as DataGrid).DataSource = null;
         }
 
         if (Control.Controls[I].HasChildren)

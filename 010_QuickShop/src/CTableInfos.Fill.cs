@@ -818,7 +818,7 @@ namespace QuickShop
 				NewField("MaturityDate", "Vade Tarihi", "Maturity Date", typeof(DateTime)),
 				NewField("CurrencyNo", "Döviz No", "Currency No", typeof(int)),
 				NewField("Price", "Tutar", "Price", typeof(decimal)),
-				NewField("PrevCurrentCurrencyPrice", "Önceki C/H Döviz Kuru", "Prev Current Currency Price", typeof(decimal)),
+				RelationField("PrevCurrentCurrencyPrice", "Önceki C/H Döviz Kuru", "Prev Current Currency Price", typeof(decimal), 0),
 				NewField("StatusType", "Durumu", "Status Type", typeof(byte)),
 				RelationField("StatusName", "Durum Adı", "Status Name", typeof(string), 50),
 				NewField("EndorsementType", "Ciro Tipi", "Endorsement Type", typeof(byte)),
@@ -860,7 +860,7 @@ namespace QuickShop
 				NewField("DocumentDateTime2", "İrsaliye Tarihi / Saati", "Document Date Time 2", typeof(DateTime)),
 				NewField("SendDateTime", "Sevk Tarihi / Saati", "Send Date Time", typeof(DateTime)),
 				NewField("MaturityDate", "Vade Tarihi", "Maturity Date", typeof(DateTime)),
-				NewField("MaturityDay", "Vade Günü", "Maturity Day", typeof(int)),
+				RelationField("MaturityDay", "Vade Günü", "Maturity Day", typeof(int), 0),
 				NewField("DepotNo", "Depo / Mağaza No", "Depot No", typeof(int)),
 				RelationField("Depots.DepotName", "Depo / Mağaza Adı", "Depot Name", typeof(string), 50),
 				NewField("StatusType", "Durumu", "Status Type", typeof(byte)),
@@ -874,8 +874,8 @@ namespace QuickShop
 				NewField("TotalPrice", "Toplam Tutar", "Total Price", typeof(decimal)),
 				NewField("NetTotalPrice", "Net Toplam Tutar", "Net Total Price", typeof(decimal)),
 				NewField("CurrencyTotalPrice", "Döviz Toplam Tutarı", "Currency Total Price", typeof(decimal)),
-				NewField("TotalAmount", "Toplam Miktar", "Total Amount", typeof(double)),
-				NewField("TotalSubAmount", "Toplam Alt Ürün Miktarı", "Total Sub Amount", typeof(double)),
+				RelationField("TotalAmount", "Toplam Miktar", "Total Amount", typeof(double), 0),
+				RelationField("TotalSubAmount", "Toplam Alt Ürün Miktarı", "Total Sub Amount", typeof(double), 0),
 				NewField("TotalPoints", "Toplam Puan", "Total Points", typeof(int)),
 				RelationField("PaymentName", "Ödeme Tipi Adı", "Payment Name", typeof(string), 255)
 			}, new string[] { "ReceiptNo" }, new string[] { "ReceiptNo", "ReceiptDateTime", "ReceiptType" }, new string[][] { new string[] { "ReceiptNo" } }, new string[] { "ReceiptNo", "ReceiptDateTime", "ReceiptType", "CurrentNo", "DocumentType", "DocumentNo", "DepotNo", "StatusType", "NetTotalPrice" }, new string[] { "ReceiptNo", "DocumentNo", "CurrentNo" }, null, true);
@@ -977,10 +977,10 @@ namespace QuickShop
 				NewField("InstallmentCount", "Taksit Sayısı", "Installment Count", typeof(int)),
 				NewField("MaturityDayCount", "Hesaba Geçiş Gün Sayısı", "Maturity Day Count", typeof(int)),
 				NewField("CommisionPercentage", "Komisyon Oranı (%)", "Commission Percentage", typeof(float)),
-				NewField("InstallmentTotal", "Taksit Toplamı", "Installment Total", typeof(decimal)),
-				NewField("RemainingPrice", "Kalan Tutar", "Remaining Price", typeof(decimal)),
-				NewField("PaidInstallmentTotal", "Ödenmiş Taksit Toplamı", "Paid Installment Total", typeof(decimal)),
-				NewField("UnPaidInstallmentTotal", "Ödenmemiş Taksit Toplamı", "Un Paid Installment Total", typeof(decimal)),
+				RelationField("InstallmentTotal", "Taksit Toplamı", "Installment Total", typeof(decimal), 0),
+				RelationField("RemainingPrice", "Kalan Tutar", "Remaining Price", typeof(decimal), 0),
+				RelationField("PaidInstallmentTotal", "Ödenmiş Taksit Toplamı", "Paid Installment Total", typeof(decimal), 0),
+				RelationField("UnPaidInstallmentTotal", "Ödenmemiş Taksit Toplamı", "Un Paid Installment Total", typeof(decimal), 0),
 				NewField("Paid", "Ödendi", "Paid", typeof(bool)),
 				NewField("Message", "Açıklama", "Message", typeof(string), 255)
 			}, null, new string[] { "ReceiptNo", "OrderNo", "PaymentType" }, new string[][] { new string[] { "ReceiptNo", "OrderNo" } }, new string[] { "PaymentType", "DocumentNo", "Price", "Paid" }, new string[] { "DocumentNo" }, null, true);
@@ -1048,7 +1048,7 @@ namespace QuickShop
 				NewField("DocumentDateTime2", "İrsaliye Tarihi / Saati", "Document Date Time 2", typeof(DateTime)),
 				NewField("SendDateTime", "Sevk Tarihi / Saati", "Send Date Time", typeof(DateTime)),
 				NewField("MaturityDate", "Vade Tarihi", "Maturity Date", typeof(DateTime)),
-				NewField("MaturityDay", "Vade Günü", "Maturity Day", typeof(int)),
+				RelationField("MaturityDay", "Vade Günü", "Maturity Day", typeof(int), 0),
 				NewField("DepotNo", "Depo / Mağaza No", "Depot No", typeof(int)),
 				RelationField("Depots.DepotName", "Depo / Mağaza Adı", "Depot Name", typeof(string), 50),
 				NewField("StatusType", "Durumu", "Status Type", typeof(byte)),
@@ -1062,8 +1062,8 @@ namespace QuickShop
 				NewField("TotalPrice", "Toplam Tutar", "Total Price", typeof(decimal)),
 				NewField("NetTotalPrice", "Net Toplam Tutar", "Net Total Price", typeof(decimal)),
 				NewField("CurrencyTotalPrice", "Döviz Toplam Tutarı", "Currency Total Price", typeof(decimal)),
-				NewField("TotalAmount", "Toplam Miktar", "Total Amount", typeof(double)),
-				NewField("TotalSubAmount", "Toplam Alt Ürün Miktarı", "Total Sub Amount", typeof(double)),
+				RelationField("TotalAmount", "Toplam Miktar", "Total Amount", typeof(double), 0),
+				RelationField("TotalSubAmount", "Toplam Alt Ürün Miktarı", "Total Sub Amount", typeof(double), 0),
 				RelationField("PaymentName", "Ödeme Tipi Adı", "Payment Name", typeof(string), 255)
 			}, new string[] { "ReceiptNo" }, new string[] { "ReceiptNo", "ReceiptDateTime", "ReceiptType" }, new string[][] { new string[] { "ReceiptNo" } }, new string[] { "ReceiptNo", "ReceiptDateTime", "ReceiptType", "CurrentNo", "DocumentType", "DocumentNo", "DepotNo", "StatusType", "NetTotalPrice" }, new string[] { "ReceiptNo", "DocumentNo", "CurrentNo" }, null, true);
 
@@ -1143,10 +1143,10 @@ namespace QuickShop
 				NewField("Commision", "Komisyon", "Commission", typeof(decimal)),
 				NewField("NetPrice", "Net Tutar", "Net Price", typeof(decimal)),
 				NewField("InstallmentCount", "Taksit Sayısı", "Installment Count", typeof(int)),
-				NewField("InstallmentTotal", "Taksit Toplamı", "Installment Total", typeof(decimal)),
-				NewField("RemainingPrice", "Kalan Tutar", "Remaining Price", typeof(decimal)),
-				NewField("PaidInstallmentTotal", "Ödenmiş Taksit Toplamı", "Paid Installment Total", typeof(decimal)),
-				NewField("UnPaidInstallmentTotal", "Ödenmemiş Taksit Toplamı", "Un Paid Installment Total", typeof(decimal)),
+				RelationField("InstallmentTotal", "Taksit Toplamı", "Installment Total", typeof(decimal), 0),
+				RelationField("RemainingPrice", "Kalan Tutar", "Remaining Price", typeof(decimal), 0),
+				RelationField("PaidInstallmentTotal", "Ödenmiş Taksit Toplamı", "Paid Installment Total", typeof(decimal), 0),
+				RelationField("UnPaidInstallmentTotal", "Ödenmemiş Taksit Toplamı", "Un Paid Installment Total", typeof(decimal), 0),
 				NewField("Paid", "Ödendi", "Paid", typeof(bool)),
 				NewField("Message", "Açıklama", "Message", typeof(string), 255)
 			}, null, new string[] { "ReceiptNo", "OrderNo", "PaymentType" }, new string[][] { new string[] { "ReceiptNo", "OrderNo" } }, new string[] { "PaymentType", "DocumentNo", "Price", "Paid" }, new string[] { "DocumentNo" }, null, true);
@@ -1409,7 +1409,7 @@ namespace QuickShop
 				NewField("CurrencyTotalPrice", "Döviz Toplam Tutarı", "Currency Total Price", typeof(decimal)),
 				NewField("ReadOnly", "Salt Okunur", "Read Only", typeof(bool)),
 				NewField("Message", "Açıklama", "Message", typeof(string), 255)
-			}, new string[] { "ReceiptNo" }, new string[] { "ReceiptNo", "ReceiptDateTime" }, new string[][] { new string[] { "ReceiptNo" } }, new string[] { "ReceiptNo", "ReceiptDateTime", "ReceiptType", "CurrentNo", "DocumentNo", "NetTotalPrice" }, new string[] { "ReceiptNo", "DocumentNo" }, null, true);
+			}, new string[] { "ReceiptNo" }, new string[] { "ReceiptNo", "ReceiptDateTime" }, new string[][] { new string[] { "ReceiptNo" } }, new string[] { "ReceiptNo", "ReceiptDateTime", "ReceiptType", "CurrentNo", "DocumentNo", "NetTotalPrice", "ReadOnly" }, new string[] { "ReceiptNo", "DocumentNo" }, null, true);
 
 			ChequeReceiptsDetail = new CTableInfo("ChequeReceiptsDetail", GetText("Çek / Senet Fişi Detayları", "Cheque Receipt Details"), new CFieldInfo[]
 			{
@@ -2032,7 +2032,7 @@ namespace QuickShop
 			{
 				NewField("Barcode", "Barkod", "Barcode", typeof(string), 20),
 				RelationField("StockCards.StockName", "Ürün Adı", "Stock Name", typeof(string), 50),
-				NewField("Amount", "Miktar", "Amount", typeof(double))
+				NewField("Amount", "Miktar", "Amount", typeof(int))
 			}, null, new string[] { "Barcode" }, new string[][] { new string[] { "Barcode" } }, new string[] { "Barcode" }, new string[] { "Barcode" }, null, true);
 			#endregion Prints
 

@@ -1371,7 +1371,7 @@ namespace QuickShop
             this.dtDetail.Columns["ReceiptNo"].DefaultValue = ReceiptNo;
             this.dtDetail.Columns["PersonnelNo"].DefaultValue = Row["PersonnelNo"];
 
-            CDataProcesses.FillDataTable(ref this.daDetail, ref this.dtDetailDetail, this.tiDetailDetail,
+            CDataProcesses.FillDataTable(ref this.daDetailDetail, ref this.dtDetailDetail, this.tiDetailDetail,
                 CfrmReceipts.GetDetailDetailQuery(this.ProcessType, ReceiptNo));
 
             CDataProcesses.FillDataTable(ref this.daPayment, ref this.dtPayment, this.tiPayment,
@@ -1491,6 +1491,7 @@ namespace QuickShop
                 CDataProcesses.UpdateRecord(this.BindingContext,
                     this.daMaster, this.dtMaster,
                     this.daDetail, this.dtDetail,
+                    this.daDetailDetail, this.dtDetailDetail,
                     this.daPayment, this.dtPayment,
                     this.daInstallment, this.dtInstallment,
                     new COnProcessRecord(CfrmReceipts.OnSaveRecord),

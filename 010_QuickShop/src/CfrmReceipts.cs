@@ -1301,9 +1301,9 @@ namespace QuickShop
 				DepotAdd = (((CSellReceiptType)ReceiptType == CSellReceiptType.DepositReturn) || ReturnedReceipt || RentReturned);
 				// For sales, stock goes down on a normal sale and up on a forward, return or
 				// rent-return receipt; reversing (Add false) flips the direction. Example: a
-				// return added gives DepotAdd true and Add true, so Decrease, which the stock
+				// return added gives DepotAdd true and Add true, so Increase, which the stock
 				// update treats as putting items back.
-				UpdateType = (((!DepotAdd) && Add) || (DepotAdd && (!Add)) ? CFieldUpdateType.Increase : CFieldUpdateType.Decrease);
+				UpdateType = (((!DepotAdd) && Add) || (DepotAdd && (!Add)) ? CFieldUpdateType.Decrease : CFieldUpdateType.Increase);
 			}
 			else
 			{
@@ -1317,7 +1317,7 @@ namespace QuickShop
 				DepotAdd = (((CBuyReceiptType)ReceiptType == CBuyReceiptType.DepositReturn) || ReturnedReceipt);
 				// Buy receipts use the opposite mapping to sales: a normal purchase added gives
 				// Increase, and a forward or return purchase added gives Decrease.
-				UpdateType = (((!DepotAdd) && Add) || (DepotAdd && (!Add)) ? CFieldUpdateType.Decrease : CFieldUpdateType.Increase);
+				UpdateType = (((!DepotAdd) && Add) || (DepotAdd && (!Add)) ? CFieldUpdateType.Increase : CFieldUpdateType.Decrease);
 			}
 
 			decimal NetTotalPrice = (decimal)Master[dtMaster.Columns["NetTotalPrice"].Ordinal];

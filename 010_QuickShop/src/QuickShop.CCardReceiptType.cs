@@ -4,7 +4,7 @@ namespace QuickShop
 
     #region CardReceiptType
     /// <summary>
-    /// Values follow declaration order from 0, so add new kinds at the end.
+    /// Values follow declaration order from 0 and match the positions in CPartInfos.CardReceiptParts.
     /// </summary>
     public enum CCardReceiptType
     {
@@ -14,8 +14,10 @@ namespace QuickShop
         Depot,
         Current,
         Cheque,
+        ChequeTransfer,
         BankAccount,
-        Prize
+        Prize,
+        Case
     }
     #endregion
 

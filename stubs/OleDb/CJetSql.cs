@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
+using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
@@ -161,7 +162,7 @@ namespace System.Data.OleDb
 		/// result, the position of the OLE DB parameter it takes: OLE DB binds "?" and "@name" by
 		/// position, and a name used twice is the same parameter.
 		/// </summary>
-		public static string Translate(string Sql, List<int> Parameters)
+		public static string Translate(string Sql, List<int> Parameters, SqliteConnection Connection)
 		{
 			Sql = SubstituteSelectAliases(Sql);
 			List<CToken> Tokens = Tokenize(Sql);
@@ -169,6 +170,7 @@ namespace System.Data.OleDb
 			Dictionary<string, int> Names = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 
 			TranslateDelete(Tokens);
+			TranslateBooleanComparisons(Tokens, Connection);
 
 			for (int i = 0; i < Tokens.Count; i++)
 			{
@@ -287,6 +289,61 @@ namespace System.Data.OleDb
 					Replace(Tokens, From, From, "FROM " + Table + " WHERE rowid IN (SELECT " + Table + ".rowid FROM");
 					Tokens[Tokens.Count - 1].After += ")";
 				}
+			}
+		}
+
+		/// <summary>
+		/// Jet stores a Yes/No true as -1 and the code compares with it (CDataProcesses.GetSqlValue:
+		/// "StockCards.Active = -1"); here true is stored as 1. A Yes/No (BIT) column compared
+		/// = -1 or <> -1 is compared with 0 the other way round, which holds for both. The SET part
+		/// of an UPDATE assigns, it does not compare.
+		/// </summary>
+		private static void TranslateBooleanComparisons(List<CToken> Tokens, SqliteConnection Connection)
+		{
+			bool Assigning = IsAt(Tokens, Next(Tokens, -1), "UPDATE");
+
+			for (int i = 0; i < Tokens.Count; i++)
+			{
+				if (Tokens[i].Is("WHERE")) Assigning = false;
+				if (Assigning) continue;
+
+				int Column = Previous(Tokens, i), Minus = Next(Tokens, i), One = Next(Tokens, Minus);
+
+				if (!(Tokens[i].Is("=") || Tokens[i].Is("<>")) || !IsAt(Tokens, Minus, "-") || One == -1 || Tokens[One].Kind != CTokenKind.Number || Tokens[One].Text != "1" ||
+					Column == -1 || Tokens[Column].Kind != CTokenKind.Word) continue;
+
+				int Dot = Previous(Tokens, Column);
+				string Table = IsAt(Tokens, Dot, ".") && Previous(Tokens, Dot) != -1 ? Tokens[Previous(Tokens, Dot)].Text.Trim('[', ']') : null;
+
+				if (IsBooleanColumn(Connection, Table, Tokens[Column].Text.Trim('[', ']')) ?? (Table != null && IsBooleanColumn(Connection, null, Tokens[Column].Text.Trim('[', ']')) == true))
+				{
+					Tokens[i].Text = Tokens[i].Is("=") ? "<>" : "=";
+					Replace(Tokens, Minus, One, "0");
+				}
+			}
+		}
+
+		/// <summary>True when every column of that name (in Table, or in any table) is declared BIT; null when there is none.</summary>
+		private static bool? IsBooleanColumn(SqliteConnection Connection, string Table, string Column)
+		{
+			if (Connection == null || Connection.State != ConnectionState.Open) return null;
+
+			using (SqliteCommand Command = Connection.CreateCommand())
+			{
+				Command.CommandText = "SELECT p.type FROM sqlite_master AS m, pragma_table_info(m.name) AS p WHERE m.type = 'table' AND p.name = @Column COLLATE NOCASE" +
+					(Table == null ? "" : " AND m.name = @Table COLLATE NOCASE");
+				Command.Parameters.AddWithValue("@Column", Column);
+				if (Table != null) Command.Parameters.AddWithValue("@Table", Table);
+
+				bool? Result = null;
+				using (SqliteDataReader Reader = Command.ExecuteReader())
+				{
+					while (Reader.Read())
+					{
+						Result = (Result ?? true) && String.Equals(Convert.ToString(Reader[0]), "BIT", StringComparison.OrdinalIgnoreCase);
+					}
+				}
+				return Result;
 			}
 		}
 

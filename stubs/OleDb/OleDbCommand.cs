@@ -107,7 +107,7 @@ namespace System.Data.OleDb
 			if (_Connection == null) throw new InvalidOperationException("Connection property has not been initialized.");
 
 			List<int> Positions = new List<int>();
-			string Sql = CJetSql.Translate(_CommandText, Positions);
+			string Sql = CJetSql.Translate(_CommandText, Positions, _Connection.SqliteConnection);
 
 			if (Positions.Count > _Parameters.Count)
 			{

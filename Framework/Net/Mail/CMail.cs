@@ -47,7 +47,12 @@ namespace Framework.Net.Mail
 				Url += "&cc=" + Uri.EscapeDataString(Cc);
 			try
 			{
-				Process.Start(new ProcessStartInfo(Url) { UseShellExecute = true });
+				// Mono's shell execute no longer hands a URL to the desktop (mono/mono#19836), so on
+				// Unix the address goes to xdg-open, which opens the user's mail program.
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					Process.Start(new ProcessStartInfo("xdg-open", "\"" + Url + "\"") { UseShellExecute = false });
+				else
+					Process.Start(new ProcessStartInfo(Url) { UseShellExecute = true });
 				return true;
 			}
 			catch (System.Exception Ex)

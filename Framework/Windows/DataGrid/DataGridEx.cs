@@ -37,6 +37,22 @@ namespace Framework.Windows.DataGrid
 			}
 		}
 
+		/// <summary>
+		/// Mono's DataGrid opens the current cell's edit box on entering; in a read-only grid over
+		/// an empty list it looks for a row it never drew and throws. An empty list has no cell to
+		/// edit, so that case is let pass (the Enter event has been raised by then).
+		/// </summary>
+		protected override void OnEnter(EventArgs e)
+		{
+			try
+			{
+				base.OnEnter(e);
+			}
+			catch (IndexOutOfRangeException) when (ListManager == null || ListManager.Count == 0)
+			{
+			}
+		}
+
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			base.OnMouseDown(e);

@@ -1,0 +1,597 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Framework.Misc.Calculator;
+using Framework.Misc.ExternalTool;
+using Framework.Misc.InternetSettings;
+using Framework.Net.Mail;
+using Framework.Sms.SmsExplorer;
+using Framework.Windows.ImageSlider;
+using SmsGateway;
+using Xunit;
+
+namespace QuickShop.Tests
+{
+	/// <summary>
+	/// Tools and settings (J29-J31, J38, J39, J41-J43), driven through the forms and methods that
+	/// CfrmMain's menu handlers call, from behind the licence check. Modal dialogs are answered by a
+	/// timer the way a user would.
+	/// </summary>
+	public class ToolsAndSettingsTests
+	{
+		#region Helpers
+
+		/// <summary>
+		/// Runs Action; each modal form that opens meanwhile is handed once to Answer, message boxes
+		/// are counted and answered No. A form still open long after its answer is cancelled.
+		/// </summary>
+		private static int Answering(Action Action, Action<Form> Answer)
+		{
+			int Messages = 0;
+			Dictionary<Form, int> Answered = new Dictionary<Form, int>();
+			System.Exception Error = null;
+			using (System.Windows.Forms.Timer Timer = new System.Windows.Forms.Timer())
+			{
+				Timer.Interval = 50;
+				Timer.Tick += delegate
+				{
+					Form Top = null;
+					foreach (Form F in Application.OpenForms)
+						if (F.Visible && F.Modal) Top = F;
+					if (Top == null) return;
+					if (Answered.ContainsKey(Top))
+					{
+						if (++Answered[Top] == 100) Top.DialogResult = DialogResult.Cancel;
+						return;
+					}
+					Answered[Top] = 0;
+					if (Top.GetType().Name == "MessageBoxForm")
+					{
+						Messages++;
+						Top.DialogResult = DialogResult.No;
+						return;
+					}
+					try
+					{
+						Answer(Top);
+					}
+					catch (System.Exception Ex)
+					{
+						Error = Ex;
+						Top.DialogResult = DialogResult.Cancel;
+					}
+				};
+				Timer.Start();
+				Action();
+			}
+			if (Error != null) throw new Exception("Answer failed", Error);
+			return Messages;
+		}
+
+		private static Control Find(Form F, string Name)
+		{
+			return F.Controls.Find(Name, true)[0];
+		}
+
+		/// <summary>The button of a form built without control names, by its text.</summary>
+		private static void Press(Form F, string Text)
+		{
+			F.Controls.OfType<Button>().First(B => B.Text == Text).PerformClick();
+		}
+
+		private static void Type(Control Control, string Text)
+		{
+			Control.Text = Text;
+			foreach (Binding B in Control.DataBindings) B.WriteValue();
+		}
+
+		private static T NoneOf<T>(T Sample) where T : class
+		{
+			return null;
+		}
+
+		/// <summary>Adds a row to a table through the data layer the forms save with.</summary>
+		private static void Insert(CTableInfo TableInfo, params object[] Values)
+		{
+			var da = NoneOf(CCommon.daDepots);
+			var cb = NoneOf(CCommon.cbDepots);
+			DataTable dt = null;
+			CDataProcesses.FillDataTable(ref da, ref cb, ref dt, TableInfo, "SELECT * FROM " + TableInfo.TableName + " WHERE RowID = 0");
+			DataRowView Row = dt.DefaultView.AddNew();
+			for (int i = 0; i < Values.Length; i += 2)
+				Row[(string)Values[i]] = Values[i + 1];
+			Row.EndEdit();
+			Assert.True(CDataProcesses.UpdateRecord(null, da, dt, false));
+		}
+
+		private static CfrmMain MainForm()
+		{
+			return CCommon.MainForm ?? new CfrmMain();
+		}
+
+		/// <summary>
+		/// Prints the document's first page onto a 300 dpi bitmap of an A4 page: raises its BeginPrint
+		/// and PrintPage as the print controller does (Mono's PrintDocument.Print needs an installed
+		/// printer, and there is none here).
+		/// </summary>
+		private static Bitmap PrintFirstPage(PrintDocument Document)
+		{
+			Rectangle Bounds = new Rectangle(0, 0, 827, 1169);
+			Bitmap Page = new Bitmap(Bounds.Width * 3, Bounds.Height * 3);
+			Page.SetResolution(300, 300);
+			using (Graphics g = Graphics.FromImage(Page))
+			{
+				g.Clear(Color.White);
+				BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
+				typeof(PrintDocument).GetMethod("OnBeginPrint", Flags).Invoke(Document, new object[] { new PrintEventArgs() });
+				typeof(PrintDocument).GetMethod("OnPrintPage", Flags).Invoke(Document, new object[] { new PrintPageEventArgs(g, Bounds, Bounds, Document.DefaultPageSettings) });
+			}
+			return Page;
+		}
+
+		private static int DarkPixels(Bitmap Image)
+		{
+			int Count = 0;
+			for (int y = 0; y < Image.Height; y += 2)
+				for (int x = 0; x < Image.Width; x += 2)
+					if (Image.GetPixel(x, y).GetBrightness() < 0.5f) Count++;
+			return Count;
+		}
+
+		#endregion Helpers
+
+		#region J29 Calculator
+		/// <summary>
+		/// mniCalculator_Click: the calculator opens with today's currency prices and calls back on close.
+		/// </summary>
+		[Fact]
+		public void Calculator_OpensWithTodaysCurrencyPricesAndCallsBackOnClose()
+		{
+			CTestDatabase.Open();
+			Insert(CTableInfos.Currencies, "CurrencyNo", 1, "CurrencyCode", "USD", "CurrencyName", "Dolar");
+			Insert(CTableInfos.CurrencyPrices, "CurrencyNo", 1, "PriceDateTime", DateTime.Today, "BuyPrice", 34.5m, "SellPrice", 35m);
+			bool Closed = false;
+			CCalculator.Show(CCurrencyProcesses.GetCalculatorExchanges(), delegate { Closed = true; });
+			CCalculatorForm Form = Application.OpenForms.OfType<CCalculatorForm>().Single();
+			foreach (char Key in "69") Form.ProcessChar(Key);
+			Form.btnCalculateExchange.PerformClick();
+			Assert.Equal("2", Form.lblExchangeValue.Text);
+			Form.Close();
+			Assert.True(Closed);
+		}
+		#endregion J29 Calculator
+
+		#region J30 Image slider
+		/// <summary>
+		/// mniSlideSettings_Click and mniSlideActive_Click on the main window's slider: the settings
+		/// dialog saves the folder, and the active slider shows its images.
+		/// </summary>
+		[Fact]
+		public void ImageSlider_SettingsAreSavedAndTheActiveSliderShowsTheFolder()
+		{
+			string Folder = Path.Combine(Path.GetTempPath(), "QuickShopTests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Folder);
+			foreach (string Name in new string[] { "a.png", "b.jpg" })
+				using (Bitmap Image = new Bitmap(40, 30))
+					Image.Save(Path.Combine(Folder, Name), Name.EndsWith("png") ? System.Drawing.Imaging.ImageFormat.Png : System.Drawing.Imaging.ImageFormat.Jpeg);
+			CImageSlider Slider = MainForm().ImageSlider;
+			bool Saved = false;
+			Answering(delegate { Saved = Slider.ShowSettings(); }, delegate(Form F)
+			{
+				CSlideSettingsForm Settings = (CSlideSettingsForm)F;
+				Settings.txtImageFolder.Text = Folder;
+				Settings.txtWaitTime.Text = "60000";
+				((Button)Find(F, "btnOk")).PerformClick();
+			});
+			Assert.True(Saved);
+			Assert.Equal(Folder, CSlideSettings.Load().ImageFolder);
+			Assert.Equal(60000, CSlideSettings.Load().WaitTime);
+			Slider.Active = !Slider.Active;
+			try
+			{
+				Assert.True(Slider.Active);
+				Assert.Equal(2, Slider.ImageFileNames.Count);
+				Assert.NotNull(Slider.Image);
+				Assert.True(Slider.Timer.Enabled);
+			}
+			finally
+			{
+				Slider.Active = false;
+			}
+			Assert.False(Slider.Timer.Enabled);
+		}
+		#endregion J30 Image slider
+
+		#region J31 Printing
+		/// <summary>
+		/// A barcode print setting made through the settings list, then the barcode print form's
+		/// preview: the label drawn on the page reads back as the stock card's barcode.
+		/// </summary>
+		[Fact]
+		public void BarcodePrint_SettingIsSavedAndThePreviewedLabelReadsAsTheBarcode()
+		{
+			CTestDatabase.Open();
+			MainForm();
+			Insert(CTableInfos.StockCards, "Barcode", "8690000123452", "BarcodeType", (byte)0, "StockName", "Çay");
+			using (CfrmBarcodePrintSettings List = new CfrmBarcodePrintSettings())
+			{
+				Answering(delegate { List.ToolbarButtonClick(List.btnNew); }, delegate(Form F)
+				{
+					Type(Find(F, "txtSettingName"), "Etiket");
+					((Button)Find(F, "btnOk")).PerformClick();
+				});
+			}
+			Assert.Equal(1, Convert.ToInt32(CDataProcesses.GetScalar("SELECT COUNT(*) FROM BarcodePrintSettings WHERE SettingName = 'Etiket'")));
+
+			DataTable Source = new DataTable();
+			Source.Columns.Add("Barcode", typeof(string));
+			Source.Columns.Add("Amount", typeof(double));
+			Source.Rows.Add("8690000123452", 1d);
+			using (CfrmBarcodePrint Form = new CfrmBarcodePrint(Source))
+			{
+				Form.Show();
+				Bitmap Page = null;
+				Answering(delegate { Form.ToolbarButtonClick(Form.tlbToolbar.Buttons.Cast<ToolBarButton>().First(B => B.Name == "btnPrintPreview")); }, delegate(Form F)
+				{
+					Page = PrintFirstPage(((PrintPreviewDialog)F).Document);
+					F.Close();
+				});
+				Assert.NotNull(Page);
+				ZXing.BarcodeReader Reader = new ZXing.BarcodeReader();
+				Reader.Options.TryHarder = true;
+				ZXing.Result Result = Reader.Decode(Page);
+				Assert.NotNull(Result);
+				Assert.Equal("8690000123452", Result.Text);
+			}
+		}
+
+		/// <summary>
+		/// A receipt print setting made through the settings list, then the receipt print form's
+		/// preview draws the receipt.
+		/// </summary>
+		[Fact]
+		public void ReceiptPrint_SettingIsSavedAndThePreviewDrawsTheReceipt()
+		{
+			CTestDatabase.Open();
+			MainForm();
+			using (CfrmReceiptPrintSettings List = new CfrmReceiptPrintSettings())
+			{
+				Answering(delegate { List.ToolbarButtonClick(List.btnNew); }, delegate(Form F)
+				{
+					Type(Find(F, "txtSettingName"), "Fatura");
+					((Button)Find(F, "btnOk")).PerformClick();
+				});
+			}
+			Assert.Equal(1, Convert.ToInt32(CDataProcesses.GetScalar("SELECT COUNT(*) FROM ReceiptPrintSettings WHERE SettingName = 'Fatura'")));
+
+			CReceiptInfo Receipt = new CReceiptInfo();
+			Receipt.ReceiptNo = 7;
+			Receipt.ReceiptDateTime = DateTime.Today;
+			Receipt.CurrentName = "Müşteri";
+			using (CfrmReceiptPrint Form = new CfrmReceiptPrint(false, Receipt))
+			{
+				Form.Show();
+				Bitmap Page = null;
+				Answering(delegate { Form.btnPreview.PerformClick(); }, delegate(Form F)
+				{
+					Page = PrintFirstPage(((PrintPreviewDialog)F).Document);
+					F.Close();
+				});
+				Assert.NotNull(Page);
+				Assert.True(DarkPixels(Page) > 0);
+			}
+		}
+
+		/// <summary>
+		/// The paper chooser offers the given size as its own paper, and the list printer draws a
+		/// list's header and rows onto the page.
+		/// </summary>
+		[Fact]
+		public void ListPrint_PaperIsChosenAndTheListIsDrawn()
+		{
+			using (PrintDocument Document = new PrintDocument())
+			{
+				CfrmChoosePaper Chooser = null;
+				// Without an installed printer the chooser tells so and offers the custom size only.
+				Answering(delegate { Chooser = new CfrmChoosePaper(Document, 80, 200); }, delegate(Form F) { F.Close(); });
+				using (Chooser)
+				{
+					Assert.NotEqual(-1, Chooser.cmbPaperSize.SelectedIndex);
+					Assert.Equal(80m, Math.Round(((NumericUpDown)Find(Chooser, "udPaperWidth")).Value));
+					Assert.Equal(200m, Math.Round(((NumericUpDown)Find(Chooser, "udPaperHeight")).Value));
+				}
+			}
+			using (ListView View = new ListView())
+			using (Bitmap Page = new Bitmap(600, 800))
+			using (Graphics g = Graphics.FromImage(Page))
+			{
+				View.Columns.Add("Ürün", 200);
+				View.Columns.Add("Tutar", 100, HorizontalAlignment.Right);
+				for (int i = 0; i < 3; i++)
+					View.Items.Add(new ListViewItem(new string[] { "Çay " + i, "12,50" }));
+				CListViewPrintInfo PrintInfo = new CListViewPrintInfo();
+				PrintInfo.SetDefaults();
+				g.Clear(Color.White);
+				int PageIndex = 0, ItemIndex = 0;
+				Assert.False(new CListViewPrinter().DrawListView(View, PrintInfo, g, ref PageIndex, ref ItemIndex, false));
+				Assert.Equal(2, ItemIndex);
+				Assert.True(DarkPixels(Page) > 0);
+			}
+		}
+		#endregion J31 Printing
+
+		#region J38 Mail and SMS
+		/// <summary>
+		/// mniSendMail_Click: the send-mail dialog with the program's mail server sends to a local
+		/// SMTP listener.
+		/// </summary>
+		[Fact]
+		public void SendMail_TheDialogSendsThroughTheProgramsMailServer()
+		{
+			TcpListener Listener = new TcpListener(IPAddress.Loopback, 0);
+			Listener.Start();
+			StringBuilder Received = new StringBuilder();
+			Thread Server = new Thread(delegate ()
+			{
+				using (TcpClient Client = Listener.AcceptTcpClient())
+				using (NetworkStream Stream = Client.GetStream())
+				using (StreamReader Reader = new StreamReader(Stream, Encoding.ASCII))
+				using (StreamWriter Writer = new StreamWriter(Stream, new UTF8Encoding(false)) { AutoFlush = true, NewLine = "\r\n" })
+				{
+					Writer.WriteLine("220 test");
+					string Line;
+					bool Data = false;
+					while ((Line = Reader.ReadLine()) != null)
+					{
+						Received.AppendLine(Line);
+						if (Data) { if (Line == ".") { Data = false; Writer.WriteLine("250 queued"); } continue; }
+						if (Line.StartsWith("DATA")) { Data = true; Writer.WriteLine("354 go on"); }
+						else if (Line.StartsWith("QUIT")) { Writer.WriteLine("221 bye"); break; }
+						else Writer.WriteLine("250 ok");
+					}
+				}
+				Listener.Stop();
+			}) { IsBackground = true };
+			Server.Start();
+			CCommon.ProgramSettings.MailSettings.MailServer = "127.0.0.1:" + ((IPEndPoint)Listener.LocalEndpoint).Port;
+			CCommon.ProgramSettings.MailSettings.SendMethod = CMailSendMethod.SmtpClient;
+			bool Sent = false;
+			Answering(delegate
+			{
+				Sent = CMailWindowsHelper.ShowSendMail(CCommon.ProgramSettings.MailSettings.MailServer, "", "", "", "", "", new string[] {}, CCommon.ProgramSettings.MailSettings.SendMethod, false);
+			}, delegate(Form F)
+			{
+				TextBox[] Boxes = F.Controls.OfType<TextBox>().ToArray();
+				Boxes[2].Text = "shop@example.com";
+				Boxes[3].Text = "customer@example.com";
+				Boxes[4].Text = "Sipariş";
+				Press(F, F.AcceptButton != null ? ((Button)F.AcceptButton).Text : "Gönder");
+			});
+			Server.Join(5000);
+			Assert.True(Sent);
+			Assert.Contains("RCPT TO:<customer@example.com>", Received.ToString());
+		}
+
+		/// <summary>
+		/// mniSendSms_Click: the SMS window hands one message per recipient to the gateway.
+		/// </summary>
+		[Fact]
+		public void SendSms_TheWindowHandsTheMessageToTheGateway()
+		{
+			CSmsGateway.OutboxDirectory = Path.Combine(Path.GetTempPath(), "QuickShopTests", Guid.NewGuid().ToString("N"));
+			string Status = null;
+			Answering(delegate { CSmsExplorer.Show(null, new string[] { "Ali <5551234567>", "5559876543" }); }, delegate(Form F)
+			{
+				TextBox[] Boxes = F.Controls.OfType<TextBox>().ToArray();
+				Boxes[0].Text = "magaza";
+				Boxes[4].Text = "Siparişiniz hazır";
+				Press(F, "Gönder");
+				Status = F.Controls.OfType<Label>().Last().Text;
+				F.Close();
+			});
+			string[] Sent = Directory.GetFiles(CSmsGateway.OutboxDirectory).Select(File.ReadAllText).ToArray();
+			Assert.Equal(2, Sent.Length);
+			Assert.Contains(Sent, Text => Text.Contains("To: 5551234567") && Text.EndsWith("Siparişiniz hazır"));
+			Assert.Equal("2 mesaj gönderildi.", Status);
+		}
+		#endregion J38 Mail and SMS
+
+		#region J39 Cheque maturity checks
+		/// <summary>
+		/// The five process checks (CheckProcessDayMaturity1-5: collectable cheques, and collected or
+		/// endorsed ones to update with or without rate difference) and the portfolio warning find a
+		/// cheque, come in through a receipt of its kind, once its maturity is due and not before.
+		/// Each finding asks its question (answered No).
+		/// </summary>
+		[Theory]
+		[InlineData(CChequeChooseType.Collectable, 0, 0, 0, -10, true)]
+		[InlineData(CChequeChooseType.Collectable, 0, 0, 0, 30, false)]
+		[InlineData(CChequeChooseType.CollectedUpdatableRateDifferenced, 2, 0, 1, -10, true)]
+		[InlineData(CChequeChooseType.CollectedUpdatableRateDifferenced, 2, 0, 1, 30, false)]
+		[InlineData(CChequeChooseType.CollectedUpdatable, 2, 0, 2, -10, true)]
+		[InlineData(CChequeChooseType.CollectedUpdatable, 2, 0, 2, 30, false)]
+		[InlineData(CChequeChooseType.EndorsedUpdatableRateDifferenced, 1, 1, 1, -10, true)]
+		[InlineData(CChequeChooseType.EndorsedUpdatableRateDifferenced, 1, 1, 1, 30, false)]
+		[InlineData(CChequeChooseType.EndorsedUpdatable, 1, 1, 2, -10, true)]
+		[InlineData(CChequeChooseType.EndorsedUpdatable, 1, 1, 2, 30, false)]
+		public void ChequeMaturity_ChecksFindTheChequesThatAreDue(CChequeChooseType ChooseType, byte StatusType, byte ReceiptType, byte UpdateType, int MaturityDays, bool Due)
+		{
+			CTestDatabase.Open();
+			Insert(CTableInfos.ChequeReceiptsMaster, "ReceiptNo", 1, "ReceiptDateTime", DateTime.Today, "ReceiptType", ReceiptType, "UpdateType", UpdateType, "CurrentNo", 0);
+			Insert(CTableInfos.ChequeReceiptsDetail, "ReceiptNo", 1, "WalletNo", 1, "Choosen", false);
+			Insert(CTableInfos.Cheques, "WalletNo", 1, "ChequeType", (byte)0, "MaturityDate", DateTime.Today.AddDays(MaturityDays), "Price", 100m, "StatusType", StatusType, "CurrencyNo", 0);
+			// The warning's filter as CheckWarningDayMaturity sets it for a setting of 3 days.
+			CSearchInfo FilterInfo = new CSearchInfo(CTableInfos.Cheques);
+			FilterInfo.SearchItems.SetAllActive(false);
+			FilterInfo.SearchItems["MaturityDate"].Set(true, CCompareType.SmallEqual, CCommon.GetNDaysBefore(-3));
+			FilterInfo.SearchItems["StatusType"].Set(true, CCompareType.Equal, (byte)0);
+			bool Warning = false, Process = false;
+			int Messages = Answering(delegate
+			{
+				Warning = CfrmCheques.CheckWarningDayMaturityAndShow(FilterInfo, 3, "Portföy");
+				Process = CfrmCheques.CheckProcessDayMaturityAndShow(ChooseType, 0, "İşlem");
+			}, delegate(Form F) { F.Close(); });
+			Assert.Equal(Due && StatusType == 0, Warning);
+			Assert.Equal(Due, Process);
+			Assert.Equal((Warning ? 1 : 0) + (Process ? 1 : 0), Messages);
+		}
+		#endregion J39 Cheque maturity checks
+
+		#region J41 Settings
+		/// <summary>
+		/// The system, appearance, colour-and-font and internet settings dialogs save what was
+		/// entered, and it loads back.
+		/// </summary>
+		[Fact]
+		public void Settings_TheDialogsSaveAndTheSettingsLoadBack()
+		{
+			CTestDatabase.Open();
+			CCommon.SystemSettings = CSystemSettings.Load();
+			Answering(CfrmSystemSettings.Show, delegate(Form F)
+			{
+				Find(F, "txtExtraInfoCaption").Text = "Raf";
+				((Button)Find(F, "btnOk")).PerformClick();
+			});
+			Assert.Equal("Raf", CSystemSettings.Load().ExtraInfoCaption);
+
+			bool ShowStatusBar = CCommon.AppearanceSettings.ShowStatusBar;
+			Answering(MainForm().mniAppearanceSettings.PerformClick, delegate(Form F)
+			{
+				((CheckBox)Find(F, "chkShowStatusBar")).Checked = !ShowStatusBar;
+				((Button)Find(F, "btnOk")).PerformClick();
+			});
+			Assert.Equal(!ShowStatusBar, CAppearanceSettings.Load().ShowStatusBar);
+			Assert.Equal(!ShowStatusBar, CCommon.AppearanceSettings.ShowStatusBar);
+
+			Answering(MainForm().mniColorAndFontSettings.PerformClick, delegate(Form F)
+			{
+				Find(F, "btnTextColor").BackColor = Color.Navy;
+				((Button)Find(F, "btnOk")).PerformClick();
+			});
+			Assert.Equal(Color.Navy.ToArgb(), CColorAndFontSettings.Load().GridColor.ForeColor.ToColor().ToArgb());
+
+			Answering(MainForm().mniInternetSettings.PerformClick, delegate(Form F)
+			{
+				F.Controls.OfType<CheckBox>().First().Checked = true;
+				TextBox[] Boxes = F.Controls.OfType<TextBox>().ToArray();
+				Boxes[0].Text = "127.0.0.1";
+				Boxes[1].Text = "3128";
+				Press(F, "Tamam");
+			});
+			Assert.Equal(new Uri("http://127.0.0.1:3128/"), ((WebProxy)CInternetSettings.Load().GetWebProxy()).Address);
+		}
+
+		/// <summary>
+		/// The main window's show caption, menu, toolbar, toolbar text and status bar menu items
+		/// switch each part off and on again.
+		/// </summary>
+		[Fact]
+		public void Appearance_TheMainWindowsShowItemsSwitchThePartsOffAndOn()
+		{
+			CfrmMain Main = MainForm();
+			Main.SetShowCaption(true);
+			Main.SetShowMenu(true);
+			Main.SetShowToolbar(true);
+			Main.SetShowToolbarText(true);
+			Main.SetShowStatusBar(true);
+			foreach (MenuItem Item in new MenuItem[] { Main.mniShowCaption, Main.mniShowMenu, Main.mniShowToolbarText, Main.mniShowToolbar, Main.mniShowStatusBar })
+				Item.PerformClick();
+			Assert.Equal(FormBorderStyle.None, Main.FormBorderStyle);
+			Assert.Null(Main.Menu);
+			Assert.All(Main.tlbToolbar.Buttons.Cast<ToolBarButton>(), B => Assert.Equal("", B.Text));
+			Assert.False(CCommon.AppearanceSettings.ShowToolbar || CCommon.AppearanceSettings.ShowStatusBar);
+			foreach (MenuItem Item in new MenuItem[] { Main.mniShowCaption, Main.mniShowMenu, Main.mniShowToolbar, Main.mniShowToolbarText, Main.mniShowStatusBar })
+				Item.PerformClick();
+			Assert.Equal(FormBorderStyle.Sizable, Main.FormBorderStyle);
+			Assert.Same(Main.mnMenu, Main.Menu);
+			Assert.Contains(Main.tlbToolbar.Buttons.Cast<ToolBarButton>(), B => B.Text != "");
+			Assert.True(CCommon.AppearanceSettings.ShowToolbar && CCommon.AppearanceSettings.ShowStatusBar);
+		}
+		#endregion J41 Settings
+
+		#region J42 External tools
+		/// <summary>
+		/// mniExternalTools_Click: a tool added in the definitions dialog is saved, becomes a menu
+		/// item of the Tools menu, and runs from it.
+		/// </summary>
+		[Fact]
+		public void ExternalTools_ADefinedToolIsSavedListedInTheMenuAndRuns()
+		{
+			string Mark = Path.Combine(Path.GetTempPath(), "QuickShopTests", Guid.NewGuid().ToString("N"));
+			CfrmMain Main = MainForm();
+			CCommon.ExternalToolSettings.Tools.Clear();
+			Answering(delegate { CExternalToolHelper.Show(CCommon.ExternalToolSettings, delegate { Main.CreateExternalToolsMenuItems(); }); }, delegate(Form F)
+			{
+				Press(F, "Ekle");
+				TextBox[] Boxes = F.Controls.OfType<TextBox>().ToArray();
+				Boxes[0].Text = "İşaret";
+				Boxes[1].Text = "/bin/sh";
+				Boxes[2].Text = "-c \"mkdir -p '" + Mark + "'\"";
+				Press(F, "Tamam");
+			});
+			Assert.Equal("İşaret", CExternalToolSettings.Load().Tools.Single().Title);
+			MenuItem Item = Main.mniTools.MenuItems[2];
+			Assert.Equal("İşaret", Item.Text);
+			CExternalToolHelper.RunTool(CCommon.ExternalToolSettings, (CExternalToolInfo)Item.Tag);
+			for (int i = 0; i < 50 && !Directory.Exists(Mark); i++) Thread.Sleep(100);
+			Assert.True(Directory.Exists(Mark));
+		}
+		#endregion J42 External tools
+
+		#region J43 Requests, about and help
+		/// <summary>
+		/// The help menu's requests item opens the user's mail program (xdg-open, stood in for by a
+		/// script) with a mail to support, about opens, and help looks for its files.
+		/// </summary>
+		[Fact]
+		public void Help_RequestsMailSupportAboutOpensAndHelpLooksForItsFiles()
+		{
+			CfrmMain Main = MainForm();
+			string Folder = Path.Combine(Path.GetTempPath(), "QuickShopTests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Folder);
+			File.WriteAllText(Path.Combine(Folder, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + Path.Combine(Folder, "opened.txt") + "\"\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Folder, "xdg-open")).WaitForExit();
+			string OldPath = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", Folder + Path.PathSeparator + OldPath);
+			try
+			{
+				Main.mniRequests.PerformClick();
+				for (int i = 0; i < 50 && !File.Exists(Path.Combine(Folder, "opened.txt")); i++) Thread.Sleep(100);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", OldPath);
+			}
+			string Opened = File.ReadAllText(Path.Combine(Folder, "opened.txt"));
+			Assert.StartsWith("mailto:info@support.example?subject=", Opened);
+			Assert.Contains(Uri.EscapeDataString(" - " + CRegional.Main_Messages[15][CCommon.LanguageIndex]), Opened);
+
+			string Title = null;
+			Answering(Main.mniAbout.PerformClick, delegate(Form F)
+			{
+				Title = F.Text;
+				F.Close();
+			});
+			Assert.StartsWith(Application.ProductName, Title);
+
+			string Message = null;
+			Answering(Main.mniHelpContents.PerformClick, delegate(Form F)
+			{
+				Message = Find(F, "lblMessage").Text;
+				F.Close();
+			});
+			Assert.Contains(Path.Combine("Help", "CfrmMain") + ".htm", Message.Replace('\\', Path.DirectorySeparatorChar));
+		}
+		#endregion J43 Requests, about and help
+	}
+}
