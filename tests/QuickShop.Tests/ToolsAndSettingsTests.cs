@@ -472,6 +472,9 @@ namespace QuickShop.Tests
 			});
 			Assert.Equal(!ShowStatusBar, CAppearanceSettings.Load().ShowStatusBar);
 			Assert.Equal(!ShowStatusBar, CCommon.AppearanceSettings.ShowStatusBar);
+			// The user's own setting is put back.
+			CCommon.AppearanceSettings.ShowStatusBar = ShowStatusBar;
+			CCommon.AppearanceSettings.Save();
 
 			Answering(MainForm().mniColorAndFontSettings.PerformClick, delegate(Form F)
 			{
