@@ -112,6 +112,19 @@ namespace QuickShop
 		public static int MaxLocksPerFileAndMaxBufferSize = 50000000;
 		public static bool HandTerminalMode = false;
 		public static CMessengerClient MessengerClient = null;
+		//
+		public static short HORZSIZE = 4;
+		public static short VERTSIZE = 6;
+		public static short HORZRES = 8;
+		public static short VERTRES = 10;
+		public static short PHYSICALOFFSETX = 112;
+		public static short PHYSICALOFFSETY = 113;
+		//
+		// gdi32's GetDeviceCaps, through the Framework helper written for Mono.
+		public static short GetDeviceCaps(int hDc, short funct)
+		{
+			return CWin32Helper.GetDeviceCaps(hDc, funct);
+		}
 
 		/// <summary>
 		/// The order matters here. The Jet limits are raised before any database is opened, and the
@@ -1733,16 +1746,45 @@ namespace QuickShop
 			pdDocument.DefaultPageSettings.Landscape = (Orientation == Orientation.Horizontal);
 		}
 
-		/// <summary>
-		/// The printer's hard margins, which the printers subtract so that labels and receipts land
-		/// where the preview puts them. The Windows original read the device's physical offset
-		/// (gdi32 GetDeviceCaps PHYSICALOFFSETX/Y); Mono's print surfaces, like the preview's,
-		/// start at the paper's edge, so there is no offset to take off.
-		/// </summary>
+		public static void GetHardMargins(IntPtr hDc, ref float left, ref float top, ref float right, ref float bottom)
+		{
+			// Hardmargins from user selected printer (account for users that may switch printers in dialog)
+			float leftt = Convert.ToSingle(GetDeviceCaps(hDc.ToInt32(), CCommon.PHYSICALOFFSETX)); // hard x margin in pixels
+			float topp = Convert.ToSingle(GetDeviceCaps(hDc.ToInt32(), CCommon.PHYSICALOFFSETY)); // hard y margin in pixels
+			float pageWidthPixels = Convert.ToSingle(GetDeviceCaps(hDc.ToInt32(), CCommon.HORZRES)); // the width of paper in pixels
+			float pageHeightPixels = Convert.ToSingle(GetDeviceCaps(hDc.ToInt32(), CCommon.VERTRES)); // the height of paper in pixels
+			// Despite their names, these two values are the page size in inches (device
+			// millimetres / 25.4). MM2Pixels is therefore pixels per inch.
+			float pageWidthMillims = Convert.ToSingle(GetDeviceCaps(hDc.ToInt32(), CCommon.HORZSIZE)) / 25.4f; // the width of paper in inches
+			float pageHeightMillims = Convert.ToSingle(GetDeviceCaps(hDc.ToInt32(), CCommon.VERTSIZE)) / 25.4f; // the height of paper in inches
+			float MM2Pixels = pageWidthPixels / pageWidthMillims;
+
+			// Calculate the scaling to px for user paper
+			left = (leftt / MM2Pixels) * 100;
+			top = (topp / MM2Pixels) * 100;
+			bottom = top + (pageHeightMillims * 100);
+			right = left + (pageWidthMillims * 100);
+		}
+
 		public static void SetPaperSpaces(Graphics g, ref float PaperLeftSpace, ref float PaperTopSpace)
 		{
-			PaperLeftSpace = 0;
-			PaperTopSpace = 0;
+			// The device context must be released in the finally, or the Graphics object cannot be
+			// used again.
+			IntPtr Handle = g.GetHdc();
+			try
+			{
+				float left = 0;
+				float top = 0;
+				float right = 0;
+				float bottom = 0;
+				GetHardMargins(Handle, ref left, ref top, ref right, ref bottom);
+				PaperLeftSpace = PixelToMillimeter(Convert.ToInt32(left));
+				PaperTopSpace = PixelToMillimeter(Convert.ToInt32(top));
+			}
+			finally
+			{
+				g.ReleaseHdc(Handle);
+			}
 		}
 
 		public static void SetPriceToDataTable(DataTable Table, string DestPriceFieldName, string DestVATFieldName, string PriceFieldName, string VATFieldName, string VATInsideFieldName)

@@ -6,7 +6,7 @@ using System.Threading;
 namespace Framework.Win32
 {
 	/// <summary>
-	/// Drive and sound helpers, written with managed APIs so they also work on Mono.
+	/// Drive, device and sound helpers, written with managed APIs so they also work on Mono.
 	/// </summary>
 	public static class CWin32Helper
 	{
@@ -27,6 +27,28 @@ namespace Framework.Win32
 		}
 
 		#endregion CDriveType
+
+		#region Device Capabilities
+
+		/// <summary>
+		/// gdi32's GetDeviceCaps for the print surfaces that the callers ask about. Mono's print and
+		/// preview surfaces start at the paper's edge, so the physical offsets (PHYSICALOFFSETX 112,
+		/// PHYSICALOFFSETY 113) are 0; the page is given as A4 at 100 dots an inch (HORZSIZE 4 and
+		/// VERTSIZE 6 in millimetres, HORZRES 8 and VERTRES 10 in dots), the units GDI+ prints in.
+		/// </summary>
+		public static short GetDeviceCaps(int hDc, short Index)
+		{
+			switch (Index)
+			{
+				case 4: return 210;
+				case 6: return 297;
+				case 8: return 827;
+				case 10: return 1169;
+				default: return 0;
+			}
+		}
+
+		#endregion Device Capabilities
 
 		#region Drives
 
