@@ -153,9 +153,9 @@ namespace QuickShop
 			// 12.34 gives the main text for 12.34 and a second text for 34.
 			if (TotalPrice - decimal.Truncate(TotalPrice) > 0.001m)
 				this.NetTotalPriceKurusText = CConverter.ToText((TotalPrice - decimal.Truncate(TotalPrice))*100);
-			// The rounded total is scaled by 100000 and rounded to a whole number before it is
-			// converted to words.
-			this.NetTotalTLPrice = Math.Round(TotalPrice*100000,0);
+			// The rounded total is scaled by 1000000 (1 YTL = 1,000,000 TL) and rounded to a whole
+			// number before it is converted to words.
+			this.NetTotalTLPrice = Math.Round(TotalPrice*1000000,0);
 			this.NetTotalTLPriceText = CConverter.ToText(this.NetTotalTLPrice);
 			//14.03.2014 TotalDiscount'u satislara kucuk payda hesabiyla duzgun bir sekilde dagitabilmek icin burada bunu ekliyoruz
 			if (ApplyDiscountToRows)

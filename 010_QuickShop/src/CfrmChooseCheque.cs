@@ -550,7 +550,7 @@ namespace QuickShop
 			// The choose-type name is taken from the array by the enum's integer value, so the
 			// enum order and the array order must match.
 			if( FilterType == CChequeFilterType.ChooseType )
-				Text = CDefinitions.ChequeChooseTypes[ (int)ChooseType ] + " - " + Text;
+				Text = CDefinitions.ChequeChooseTypes[ (int)ChooseType ][CCommon.LanguageIndex] + " - " + Text;
 
 			// Gerekli Satırlar Veri Tabanından yüklenir
 			LoadRecords();

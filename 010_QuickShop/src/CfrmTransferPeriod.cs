@@ -564,6 +564,7 @@ namespace QuickShop
 								// lines of 3 and 2 give 5.
 								rwReceipt["TotalAmount"] = totalPrice;
 								rwReceipt.EndEdit();
+								CDataProcesses.UpdateRecord(false, null, dataAdapterStockReceiptsMaster, dtStockReceiptsMaster, dataAdapterStockReceiptsDetail, dtStockReceiptsDetail, false);
 							}
 						}
 					}

@@ -230,6 +230,7 @@ namespace QuickShop.Tests
 			// current's remainder as a debt opening.
 			Assert.Equal((int)CStockReceiptType.Open, Convert.ToInt32(Execute(Connection, "SELECT ReceiptType FROM StockReceiptsMaster")));
 			Assert.Equal(1L, Convert.ToInt64(Execute(Connection, "SELECT COUNT(*) FROM StockReceiptsMaster")));
+			Assert.Equal(5.0, Convert.ToDouble(Execute(Connection, "SELECT TotalAmount FROM StockReceiptsMaster")));
 			Assert.Equal(5.0, Convert.ToDouble(Execute(Connection, "SELECT Amount FROM StockReceiptsDetail WHERE Barcode = ?", "B1")));
 			Assert.Equal((int)CCurrentReceiptType.DebtOpen, Convert.ToInt32(Execute(Connection, "SELECT ReceiptType FROM CurrentReceipts WHERE CurrentNo = ?", 1)));
 			Assert.Equal(40m, Convert.ToDecimal(Execute(Connection, "SELECT Price FROM CurrentReceipts WHERE CurrentNo = ?", 1)));
