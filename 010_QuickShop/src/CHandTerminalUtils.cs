@@ -106,8 +106,10 @@ namespace QuickShop
             ProcessStartInfo startInfo = new ProcessStartInfo {
                 WindowStyle = ProcessWindowStyle.Hidden,
                 CreateNoWindow = true,
-                WorkingDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"HandTerminal\Zebex\"),
-                FileName = "upl.exe",
+                // Mono takes no backslashes in a process's working folder, and it looks for a bare
+                // program name in the current folder, not in WorkingDirectory as the shell does.
+                WorkingDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HandTerminal", "Zebex"),
+                FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HandTerminal", "Zebex", "upl.exe"),
                 Arguments = FileName + " " + TableIndex.ToString()
             };
             try
@@ -156,8 +158,10 @@ namespace QuickShop
             ProcessStartInfo startInfo = new ProcessStartInfo {
                 WindowStyle = ProcessWindowStyle.Hidden,
                 CreateNoWindow = true,
-                WorkingDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"HandTerminal\Zebex\"),
-                FileName = "downl.exe",
+                // Mono takes no backslashes in a process's working folder, and it looks for a bare
+                // program name in the current folder, not in WorkingDirectory as the shell does.
+                WorkingDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HandTerminal", "Zebex"),
+                FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HandTerminal", "Zebex", "downl.exe"),
                 Arguments = FileName
             };
             try

@@ -403,9 +403,12 @@ namespace QuickShop
                     // The wait grows with the number of rows, half a second per product, so with
                     // 200 products the tool gets 100 seconds before it is killed.
                     Process.WaitForExit(Table.DefaultView.Count * 1000 / 2);
-                    if (!Process.HasExited)
+                    // A tool that ends with an error code (no scale answered) is reported as one
+                    // that had to be killed.
+                    if (!Process.HasExited || Process.ExitCode != 0)
                     {
-                        Process.Kill();
+                        if (!Process.HasExited)
+                            Process.Kill();
                         MessageBox.Show(this, "Teraziye aktarım işlemi doğru bir biçimde tamamlanmamış olabilir, lütfen teraziye verilerin doğru aktarıldığını teraziden kontrol edin !" + Environment.NewLine + "(IP = " + ScaleInfo.IP + " - Port = " + ScaleInfo.Port.ToString() + " - Model = " + ScaleInfo.Model.ToString() + ")", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
