@@ -2,33 +2,35 @@
 -- Column type names map to the CLR types the code casts to through Mono.Data.Sqlite:
 -- INT Int32, SMALLINT Int16, TINYINT Byte, BIT Boolean, REAL Single, DOUBLE Double,
 -- CURRENCY Decimal, DATETIME DateTime, VARCHAR(n)/TEXT String, IMAGE Byte[].
+-- Text columns are COLLATE NOCASE: Jet compares and sorts text without regard to case, and the
+-- Jet stand-in (stubs/OleDb/CJetText.cs) makes NOCASE fold the case of every letter, not only ASCII.
 
 CREATE TABLE [Branches] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[BranchNo] INT,
-	[BranchName] VARCHAR(50),
-	[SpecialCode] VARCHAR(20),
+	[BranchName] VARCHAR(50) COLLATE NOCASE,
+	[SpecialCode] VARCHAR(20) COLLATE NOCASE,
 	[Active] BIT DEFAULT 0,
-	[Concerned] VARCHAR(50),
-	[Phone] VARCHAR(20),
-	[Phone2] VARCHAR(20),
-	[Phone3] VARCHAR(20),
-	[Fax] VARCHAR(20),
-	[Address] VARCHAR(255),
-	[PostCode] VARCHAR(10),
-	[District] VARCHAR(30),
-	[City] VARCHAR(30),
-	[EMail] VARCHAR(50),
-	[WebAddress] VARCHAR(50),
-	[TaxDepartment] VARCHAR(30),
-	[TaxNo] VARCHAR(20),
+	[Concerned] VARCHAR(50) COLLATE NOCASE,
+	[Phone] VARCHAR(20) COLLATE NOCASE,
+	[Phone2] VARCHAR(20) COLLATE NOCASE,
+	[Phone3] VARCHAR(20) COLLATE NOCASE,
+	[Fax] VARCHAR(20) COLLATE NOCASE,
+	[Address] VARCHAR(255) COLLATE NOCASE,
+	[PostCode] VARCHAR(10) COLLATE NOCASE,
+	[District] VARCHAR(30) COLLATE NOCASE,
+	[City] VARCHAR(30) COLLATE NOCASE,
+	[EMail] VARCHAR(50) COLLATE NOCASE,
+	[WebAddress] VARCHAR(50) COLLATE NOCASE,
+	[TaxDepartment] VARCHAR(30) COLLATE NOCASE,
+	[TaxNo] VARCHAR(20) COLLATE NOCASE,
 	[DefaultDepotNo] INT,
 	[SellType] TINYINT,
 	[Area] DOUBLE,
 	[CreditCardCommision] REAL,
 	[TicketCommision] REAL,
 	[OnCreditCommision] REAL,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -40,11 +42,11 @@ CREATE TABLE [Periods] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[BranchNo] INT,
 	[PeriodNo] INT,
-	[PeriodName] VARCHAR(50),
+	[PeriodName] VARCHAR(50) COLLATE NOCASE,
 	[StartDate] DATETIME,
 	[EndDate] DATETIME,
 	[Active] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -55,23 +57,23 @@ CREATE TABLE [Periods] (
 CREATE TABLE [Depots] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[DepotNo] INT,
-	[DepotName] VARCHAR(50),
-	[Concerned] VARCHAR(50),
-	[Phone] VARCHAR(20),
-	[Phone2] VARCHAR(20),
-	[Phone3] VARCHAR(20),
-	[Fax] VARCHAR(20),
-	[Address] VARCHAR(255),
-	[PostCode] VARCHAR(10),
-	[District] VARCHAR(30),
-	[City] VARCHAR(30),
-	[EMail] VARCHAR(50),
-	[WebAddress] VARCHAR(50),
+	[DepotName] VARCHAR(50) COLLATE NOCASE,
+	[Concerned] VARCHAR(50) COLLATE NOCASE,
+	[Phone] VARCHAR(20) COLLATE NOCASE,
+	[Phone2] VARCHAR(20) COLLATE NOCASE,
+	[Phone3] VARCHAR(20) COLLATE NOCASE,
+	[Fax] VARCHAR(20) COLLATE NOCASE,
+	[Address] VARCHAR(255) COLLATE NOCASE,
+	[PostCode] VARCHAR(10) COLLATE NOCASE,
+	[District] VARCHAR(30) COLLATE NOCASE,
+	[City] VARCHAR(30) COLLATE NOCASE,
+	[EMail] VARCHAR(50) COLLATE NOCASE,
+	[WebAddress] VARCHAR(50) COLLATE NOCASE,
 	[NegativeAmountWarnType] TINYINT,
 	[MinimumAmountWarnType] TINYINT,
 	[MaximumAmountWarnType] TINYINT,
 	[Area] DOUBLE,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -82,23 +84,23 @@ CREATE TABLE [Depots] (
 CREATE TABLE [Companies] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[CompanyNo] INT,
-	[CompanyName] VARCHAR(50),
-	[Concerned] VARCHAR(50),
-	[Phone] VARCHAR(20),
-	[Phone2] VARCHAR(20),
-	[Phone3] VARCHAR(20),
-	[Fax] VARCHAR(20),
-	[Address] VARCHAR(255),
-	[PostCode] VARCHAR(10),
-	[District] VARCHAR(30),
-	[City] VARCHAR(30),
-	[EMail] VARCHAR(50),
-	[WebAddress] VARCHAR(50),
-	[TaxDepartment] VARCHAR(30),
-	[TaxNo] VARCHAR(20),
+	[CompanyName] VARCHAR(50) COLLATE NOCASE,
+	[Concerned] VARCHAR(50) COLLATE NOCASE,
+	[Phone] VARCHAR(20) COLLATE NOCASE,
+	[Phone2] VARCHAR(20) COLLATE NOCASE,
+	[Phone3] VARCHAR(20) COLLATE NOCASE,
+	[Fax] VARCHAR(20) COLLATE NOCASE,
+	[Address] VARCHAR(255) COLLATE NOCASE,
+	[PostCode] VARCHAR(10) COLLATE NOCASE,
+	[District] VARCHAR(30) COLLATE NOCASE,
+	[City] VARCHAR(30) COLLATE NOCASE,
+	[EMail] VARCHAR(50) COLLATE NOCASE,
+	[WebAddress] VARCHAR(50) COLLATE NOCASE,
+	[TaxDepartment] VARCHAR(30) COLLATE NOCASE,
+	[TaxNo] VARCHAR(20) COLLATE NOCASE,
 	[Producer] BIT DEFAULT 0,
 	[Seller] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -109,10 +111,10 @@ CREATE TABLE [Companies] (
 CREATE TABLE [Trademarks] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[TrademarkNo] INT,
-	[TrademarkName] VARCHAR(50),
+	[TrademarkName] VARCHAR(50) COLLATE NOCASE,
 	[OwnTrademark] BIT DEFAULT 0,
 	[CompanyNo] INT,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -123,8 +125,8 @@ CREATE TABLE [Trademarks] (
 CREATE TABLE [StockGroups] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[GroupNo] INT,
-	[GroupName] VARCHAR(50),
-	[Message] VARCHAR(255),
+	[GroupName] VARCHAR(50) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -135,8 +137,8 @@ CREATE TABLE [StockGroups] (
 CREATE TABLE [Seasons] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[SeasonNo] INT,
-	[SeasonName] VARCHAR(50),
-	[Message] VARCHAR(255),
+	[SeasonName] VARCHAR(50) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -147,8 +149,8 @@ CREATE TABLE [Seasons] (
 CREATE TABLE [Sections] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[SectionNo] INT,
-	[SectionName] VARCHAR(50),
-	[Message] VARCHAR(255),
+	[SectionName] VARCHAR(50) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -159,8 +161,8 @@ CREATE TABLE [Sections] (
 CREATE TABLE [VATs] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[VAT] REAL,
-	[VATName] VARCHAR(50),
-	[Message] VARCHAR(255),
+	[VATName] VARCHAR(50) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -171,8 +173,8 @@ CREATE TABLE [VATs] (
 CREATE TABLE [Units] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[UnitNo] INT,
-	[UnitName] VARCHAR(50),
-	[Message] VARCHAR(255),
+	[UnitName] VARCHAR(50) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -183,9 +185,9 @@ CREATE TABLE [Units] (
 CREATE TABLE [Colors] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ColorNo] INT,
-	[ColorName] VARCHAR(50),
+	[ColorName] VARCHAR(50) COLLATE NOCASE,
 	[Color] INT,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -196,8 +198,8 @@ CREATE TABLE [Colors] (
 CREATE TABLE [Sizes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[SizeNo] INT,
-	[SizeName] VARCHAR(50),
-	[Message] VARCHAR(255),
+	[SizeName] VARCHAR(50) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -209,8 +211,8 @@ CREATE TABLE [IncomesExpenses] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[IncomeExpenseType] TINYINT,
 	[IncomeExpenseNo] INT,
-	[IncomeExpenseName] VARCHAR(50),
-	[Message] VARCHAR(255),
+	[IncomeExpenseName] VARCHAR(50) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -222,10 +224,10 @@ CREATE TABLE [Banks] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[BankNo] INT,
 	[BankCode] INT,
-	[BankName] VARCHAR(50),
-	[EMail] VARCHAR(50),
-	[WebAddress] VARCHAR(50),
-	[Message] VARCHAR(255),
+	[BankName] VARCHAR(50) COLLATE NOCASE,
+	[EMail] VARCHAR(50) COLLATE NOCASE,
+	[WebAddress] VARCHAR(50) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -238,18 +240,18 @@ CREATE TABLE [BankBranches] (
 	[BankNo] INT,
 	[BranchNo] INT,
 	[BranchCode] INT,
-	[BranchName] VARCHAR(50),
-	[Concerned] VARCHAR(50),
-	[Phone] VARCHAR(20),
-	[Phone2] VARCHAR(20),
-	[Phone3] VARCHAR(20),
-	[Fax] VARCHAR(20),
-	[Address] VARCHAR(255),
-	[PostCode] VARCHAR(10),
-	[District] VARCHAR(30),
-	[City] VARCHAR(30),
-	[EMail] VARCHAR(50),
-	[Message] VARCHAR(255),
+	[BranchName] VARCHAR(50) COLLATE NOCASE,
+	[Concerned] VARCHAR(50) COLLATE NOCASE,
+	[Phone] VARCHAR(20) COLLATE NOCASE,
+	[Phone2] VARCHAR(20) COLLATE NOCASE,
+	[Phone3] VARCHAR(20) COLLATE NOCASE,
+	[Fax] VARCHAR(20) COLLATE NOCASE,
+	[Address] VARCHAR(255) COLLATE NOCASE,
+	[PostCode] VARCHAR(10) COLLATE NOCASE,
+	[District] VARCHAR(30) COLLATE NOCASE,
+	[City] VARCHAR(30) COLLATE NOCASE,
+	[EMail] VARCHAR(50) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -260,10 +262,10 @@ CREATE TABLE [BankBranches] (
 CREATE TABLE [BankCards] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[CardNo] INT,
-	[CardName] VARCHAR(50),
+	[CardName] VARCHAR(50) COLLATE NOCASE,
 	[BankNo] INT,
 	[CardType] TINYINT,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -274,11 +276,11 @@ CREATE TABLE [BankCards] (
 CREATE TABLE [BankPOSDevices] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[DeviceNo] INT,
-	[DeviceName] VARCHAR(50),
+	[DeviceName] VARCHAR(50) COLLATE NOCASE,
 	[BankAccountNo] INT,
-	[Phone] VARCHAR(20),
-	[Password_] VARCHAR(20),
-	[Message] VARCHAR(255),
+	[Phone] VARCHAR(20) COLLATE NOCASE,
+	[Password_] VARCHAR(20) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -291,7 +293,7 @@ CREATE TABLE [BankPOSDeviceCards] (
 	[DeviceNo] INT,
 	[OrderNo] INT,
 	[CardNo] INT,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -307,7 +309,7 @@ CREATE TABLE [BankPOSDeviceCardInstallments] (
 	[InstallmentCount] INT,
 	[MaturityDayCount] INT,
 	[CommisionPercentage] REAL,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -318,11 +320,11 @@ CREATE TABLE [BankPOSDeviceCardInstallments] (
 CREATE TABLE [Prizes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[PrizeNo] INT,
-	[Barcode] VARCHAR(20),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
 	[SellTotal] CURRENCY,
 	[Points] INT,
 	[Amount] DOUBLE,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -333,7 +335,7 @@ CREATE TABLE [Prizes] (
 CREATE TABLE [StockCardShortcuts] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ShortcutNo] INT,
-	[Barcode] VARCHAR(20),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -357,7 +359,7 @@ CREATE TABLE [DiscountsMaster] (
 	[Friday] BIT DEFAULT 0,
 	[Saturday] BIT DEFAULT 0,
 	[Sunday] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -370,7 +372,7 @@ CREATE TABLE [DiscountsDetail] (
 	[DiscountType] TINYINT,
 	[DiscountNo] INT,
 	[OrderNo] INT,
-	[Barcode] VARCHAR(20),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
 	[DiscountPerc] REAL,
 	[DiscountPerc2] REAL,
 	[DiscountPerc3] REAL,
@@ -405,7 +407,7 @@ CREATE TABLE [CampaignsMaster] (
 	[OnCredit] BIT DEFAULT 0,
 	[Amount] DOUBLE,
 	[FreeAmount] DOUBLE,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -418,7 +420,7 @@ CREATE TABLE [CampaignsDetail] (
 	[CampaignType] TINYINT,
 	[CampaignNo] INT,
 	[OrderNo] INT,
-	[Barcode] VARCHAR(20),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -429,10 +431,10 @@ CREATE TABLE [CampaignsDetail] (
 CREATE TABLE [RentDefinitionsMaster] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[DefinitionNo] INT,
-	[DefinitionName] VARCHAR(50),
+	[DefinitionName] VARCHAR(50) COLLATE NOCASE,
 	[TakeGuarantyPrice] BIT DEFAULT 0,
 	[GuarantyPrice] CURRENCY,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -458,7 +460,7 @@ CREATE TABLE [AutomaticReportSendDefinitionsMaster] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[DefinitionNo] INT,
 	[ReportNo] INT,
-	[ReportName] VARCHAR(255),
+	[ReportName] VARCHAR(255) COLLATE NOCASE,
 	[Active] BIT DEFAULT 0,
 	[UseDateRange] BIT DEFAULT 0,
 	[StartDate] DATETIME,
@@ -475,7 +477,7 @@ CREATE TABLE [AutomaticReportSendDefinitionsMaster] (
 	[EMail] BIT DEFAULT 0,
 	[Fax] BIT DEFAULT 0,
 	[SMS] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -497,15 +499,15 @@ CREATE TABLE [AutomaticReportSendDefinitionsDetail] (
 
 CREATE TABLE [StockCards] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
-	[Barcode] VARCHAR(20),
-	[StockName] VARCHAR(50),
-	[StockName2] VARCHAR(50),
-	[SpecialCode] VARCHAR(20),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
+	[StockName] VARCHAR(50) COLLATE NOCASE,
+	[StockName2] VARCHAR(50) COLLATE NOCASE,
+	[SpecialCode] VARCHAR(20) COLLATE NOCASE,
 	[StockCardType] TINYINT,
 	[StockSellType] TINYINT,
 	[FollowMethod] TINYINT,
 	[Active] BIT DEFAULT 0,
-	[SubBarcode] VARCHAR(20),
+	[SubBarcode] VARCHAR(20) COLLATE NOCASE,
 	[SubAmount] DOUBLE,
 	[BuyVATInside] BIT DEFAULT 0,
 	[SellVATInside] BIT DEFAULT 0,
@@ -554,18 +556,18 @@ CREATE TABLE [StockCards] (
 	[Ticket] BIT DEFAULT 0,
 	[OnCredit] BIT DEFAULT 0,
 	[RentDefinitionNo] INT,
-	[PictureFileName] VARCHAR(255),
+	[PictureFileName] VARCHAR(255) COLLATE NOCASE,
 	[Property1] DATETIME,
 	[Property2] INT,
 	[Property3] INT,
 	[Property4] CURRENCY,
 	[Property5] CURRENCY,
-	[Property6] VARCHAR(50),
-	[Property7] VARCHAR(50),
-	[Property8] VARCHAR(50),
-	[Property9] VARCHAR(50),
-	[Property10] VARCHAR(50),
-	[Properties] TEXT,
+	[Property6] VARCHAR(50) COLLATE NOCASE,
+	[Property7] VARCHAR(50) COLLATE NOCASE,
+	[Property8] VARCHAR(50) COLLATE NOCASE,
+	[Property9] VARCHAR(50) COLLATE NOCASE,
+	[Property10] VARCHAR(50) COLLATE NOCASE,
+	[Properties] TEXT COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -575,7 +577,7 @@ CREATE TABLE [StockCards] (
 
 CREATE TABLE [DepotAmounts] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
-	[Barcode] VARCHAR(20),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
 	[DepotNo] INT,
 	[Amount] DOUBLE,
 	[DepositAmount] DOUBLE,
@@ -591,9 +593,9 @@ CREATE TABLE [DepotAmounts] (
 
 CREATE TABLE [ProductComponents] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
-	[ParentBarcode] VARCHAR(20),
+	[ParentBarcode] VARCHAR(20) COLLATE NOCASE,
 	[OrderNo] INT,
-	[Barcode] VARCHAR(20),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
 	[Amount] DOUBLE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
@@ -605,25 +607,25 @@ CREATE TABLE [ProductComponents] (
 CREATE TABLE [Currents] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[CurrentNo] INT,
-	[CurrentName] VARCHAR(50),
+	[CurrentName] VARCHAR(50) COLLATE NOCASE,
 	[CurrentType] TINYINT,
-	[SpecialCode] VARCHAR(20),
+	[SpecialCode] VARCHAR(20) COLLATE NOCASE,
 	[Remainder] CURRENCY,
 	[CurrencyNo] INT,
 	[Active] BIT DEFAULT 0,
-	[Concerned] VARCHAR(50),
-	[Phone] VARCHAR(20),
-	[Phone2] VARCHAR(20),
-	[Phone3] VARCHAR(20),
-	[Fax] VARCHAR(20),
-	[Address] VARCHAR(255),
-	[PostCode] VARCHAR(10),
-	[District] VARCHAR(30),
-	[City] VARCHAR(30),
-	[EMail] VARCHAR(50),
-	[WebAddress] VARCHAR(50),
-	[TaxDepartment] VARCHAR(30),
-	[TaxNo] VARCHAR(20),
+	[Concerned] VARCHAR(50) COLLATE NOCASE,
+	[Phone] VARCHAR(20) COLLATE NOCASE,
+	[Phone2] VARCHAR(20) COLLATE NOCASE,
+	[Phone3] VARCHAR(20) COLLATE NOCASE,
+	[Fax] VARCHAR(20) COLLATE NOCASE,
+	[Address] VARCHAR(255) COLLATE NOCASE,
+	[PostCode] VARCHAR(10) COLLATE NOCASE,
+	[District] VARCHAR(30) COLLATE NOCASE,
+	[City] VARCHAR(30) COLLATE NOCASE,
+	[EMail] VARCHAR(50) COLLATE NOCASE,
+	[WebAddress] VARCHAR(50) COLLATE NOCASE,
+	[TaxDepartment] VARCHAR(30) COLLATE NOCASE,
+	[TaxNo] VARCHAR(20) COLLATE NOCASE,
 	[PaymentControlType] TINYINT,
 	[MinPaymentPerc] REAL,
 	[PaymentDay] TINYINT,
@@ -645,8 +647,8 @@ CREATE TABLE [Currents] (
 	[Property3] INT,
 	[Property4] CURRENCY,
 	[Property5] CURRENCY,
-	[PictureFileName] VARCHAR(255),
-	[Message] VARCHAR(255),
+	[PictureFileName] VARCHAR(255) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -657,27 +659,27 @@ CREATE TABLE [Currents] (
 CREATE TABLE [Personnels] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[PersonnelNo] INT,
-	[Name] VARCHAR(30),
-	[Surname] VARCHAR(30),
-	[Duty] VARCHAR(30),
-	[Department] VARCHAR(30),
-	[SpecialCode] VARCHAR(20),
+	[Name] VARCHAR(30) COLLATE NOCASE,
+	[Surname] VARCHAR(30) COLLATE NOCASE,
+	[Duty] VARCHAR(30) COLLATE NOCASE,
+	[Department] VARCHAR(30) COLLATE NOCASE,
+	[SpecialCode] VARCHAR(20) COLLATE NOCASE,
 	[CurrencyNo] INT,
 	[Remainder] CURRENCY,
 	[Active] BIT DEFAULT 0,
-	[Concerned] VARCHAR(50),
-	[Phone] VARCHAR(20),
-	[Phone2] VARCHAR(20),
-	[Phone3] VARCHAR(20),
-	[Fax] VARCHAR(20),
-	[Address] VARCHAR(255),
-	[PostCode] VARCHAR(10),
-	[District] VARCHAR(30),
-	[City] VARCHAR(30),
-	[EMail] VARCHAR(50),
-	[WebAddress] VARCHAR(50),
-	[TaxDepartment] VARCHAR(30),
-	[TaxNo] VARCHAR(20),
+	[Concerned] VARCHAR(50) COLLATE NOCASE,
+	[Phone] VARCHAR(20) COLLATE NOCASE,
+	[Phone2] VARCHAR(20) COLLATE NOCASE,
+	[Phone3] VARCHAR(20) COLLATE NOCASE,
+	[Fax] VARCHAR(20) COLLATE NOCASE,
+	[Address] VARCHAR(255) COLLATE NOCASE,
+	[PostCode] VARCHAR(10) COLLATE NOCASE,
+	[District] VARCHAR(30) COLLATE NOCASE,
+	[City] VARCHAR(30) COLLATE NOCASE,
+	[EMail] VARCHAR(50) COLLATE NOCASE,
+	[WebAddress] VARCHAR(50) COLLATE NOCASE,
+	[TaxDepartment] VARCHAR(30) COLLATE NOCASE,
+	[TaxNo] VARCHAR(20) COLLATE NOCASE,
 	[StartDate] DATETIME,
 	[WorkDurationType] TINYINT,
 	[Salary] CURRENCY,
@@ -687,8 +689,8 @@ CREATE TABLE [Personnels] (
 	[Property3] INT,
 	[Property4] CURRENCY,
 	[Property5] CURRENCY,
-	[PictureFileName] VARCHAR(255),
-	[Message] VARCHAR(255),
+	[PictureFileName] VARCHAR(255) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -699,15 +701,15 @@ CREATE TABLE [Personnels] (
 CREATE TABLE [BankAccounts] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[BankAccountNo] INT,
-	[AccountNo] VARCHAR(30),
-	[AccountName] VARCHAR(50),
+	[AccountNo] VARCHAR(30) COLLATE NOCASE,
+	[AccountName] VARCHAR(50) COLLATE NOCASE,
 	[BankNo] INT,
 	[BranchNo] INT,
-	[SpecialCode] VARCHAR(20),
+	[SpecialCode] VARCHAR(20) COLLATE NOCASE,
 	[CurrencyNo] INT,
 	[Remainder] CURRENCY,
 	[Active] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -721,7 +723,7 @@ CREATE TABLE [Cheques] (
 	[ChequeType] TINYINT,
 	[PursuitNo] INT,
 	[OwnCheque] BIT DEFAULT 0,
-	[SpecialCode] VARCHAR(20),
+	[SpecialCode] VARCHAR(20) COLLATE NOCASE,
 	[ArrangeDate] DATETIME,
 	[MaturityDate] DATETIME,
 	[CurrencyNo] INT,
@@ -731,15 +733,15 @@ CREATE TABLE [Cheques] (
 	[BankAccountNo] INT,
 	[BankNo] INT,
 	[BranchNo] INT,
-	[AccountNo] VARCHAR(30),
-	[ChequeNo] VARCHAR(30),
-	[DebtorName] VARCHAR(50),
-	[PaymentPlace] VARCHAR(50),
-	[TaxDepartment] VARCHAR(30),
-	[TaxNo] VARCHAR(20),
+	[AccountNo] VARCHAR(30) COLLATE NOCASE,
+	[ChequeNo] VARCHAR(30) COLLATE NOCASE,
+	[DebtorName] VARCHAR(50) COLLATE NOCASE,
+	[PaymentPlace] VARCHAR(50) COLLATE NOCASE,
+	[TaxDepartment] VARCHAR(30) COLLATE NOCASE,
+	[TaxNo] VARCHAR(20) COLLATE NOCASE,
 	[DepotNo] INT,
 	[InBlackList] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -767,8 +769,8 @@ CREATE TABLE [SellReceiptsMaster] (
 	[MaturityDate] DATETIME,
 	[DepotNo] INT,
 	[StatusType] TINYINT,
-	[Message] VARCHAR(255),
-	[Message2] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
+	[Message2] VARCHAR(255) COLLATE NOCASE,
 	[RowDiscount] CURRENCY,
 	[Discount] CURRENCY,
 	[TotalDiscount] CURRENCY,
@@ -788,9 +790,9 @@ CREATE TABLE [SellReceiptsDetail] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptNo] INT,
 	[OrderNo] INT,
-	[Barcode] VARCHAR(20),
-	[SerialNo] VARCHAR(30),
-	[ExtraInfo] VARCHAR(50),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
+	[SerialNo] VARCHAR(30) COLLATE NOCASE,
+	[ExtraInfo] VARCHAR(50) COLLATE NOCASE,
 	[Amount] DOUBLE,
 	[Price] CURRENCY,
 	[BuyPrice] CURRENCY,
@@ -820,7 +822,7 @@ CREATE TABLE [SellReceiptsDetailDetail] (
 	[OrderNo] INT,
 	[DetailNo] INT,
 	[Type] INT,
-	[Value1] VARCHAR(30),
+	[Value1] VARCHAR(30) COLLATE NOCASE,
 	[Value2] DOUBLE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
@@ -845,7 +847,7 @@ CREATE TABLE [SellReceiptsPayment] (
 	[MaturityDayCount] INT,
 	[CommisionPercentage] REAL,
 	[Paid] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -863,7 +865,7 @@ CREATE TABLE [SellReceiptsInstallment] (
 	[MaturityDate] DATETIME,
 	[Price] CURRENCY,
 	[Paid] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -891,8 +893,8 @@ CREATE TABLE [BuyReceiptsMaster] (
 	[MaturityDate] DATETIME,
 	[DepotNo] INT,
 	[StatusType] TINYINT,
-	[Message] VARCHAR(255),
-	[Message2] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
+	[Message2] VARCHAR(255) COLLATE NOCASE,
 	[RowDiscount] CURRENCY,
 	[Discount] CURRENCY,
 	[TotalDiscount] CURRENCY,
@@ -911,9 +913,9 @@ CREATE TABLE [BuyReceiptsDetail] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptNo] INT,
 	[OrderNo] INT,
-	[Barcode] VARCHAR(20),
-	[SerialNo] VARCHAR(30),
-	[ExtraInfo] VARCHAR(50),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
+	[SerialNo] VARCHAR(30) COLLATE NOCASE,
+	[ExtraInfo] VARCHAR(50) COLLATE NOCASE,
 	[Amount] DOUBLE,
 	[Price] CURRENCY,
 	[BuyPrice] CURRENCY,
@@ -942,7 +944,7 @@ CREATE TABLE [BuyReceiptsDetailDetail] (
 	[OrderNo] INT,
 	[DetailNo] INT,
 	[Type] INT,
-	[Value1] VARCHAR(30),
+	[Value1] VARCHAR(30) COLLATE NOCASE,
 	[Value2] DOUBLE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
@@ -963,7 +965,7 @@ CREATE TABLE [BuyReceiptsPayment] (
 	[NetPrice] CURRENCY,
 	[InstallmentCount] INT,
 	[Paid] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -981,7 +983,7 @@ CREATE TABLE [BuyReceiptsInstallment] (
 	[MaturityDate] DATETIME,
 	[Price] CURRENCY,
 	[Paid] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -998,7 +1000,7 @@ CREATE TABLE [StockReceiptsMaster] (
 	[DocumentDateTime] DATETIME,
 	[DepotNo] INT,
 	[TotalAmount] DOUBLE,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1010,9 +1012,9 @@ CREATE TABLE [StockReceiptsDetail] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptNo] INT,
 	[OrderNo] INT,
-	[Barcode] VARCHAR(20),
-	[SerialNo] VARCHAR(30),
-	[ExtraInfo] VARCHAR(50),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
+	[SerialNo] VARCHAR(30) COLLATE NOCASE,
+	[ExtraInfo] VARCHAR(50) COLLATE NOCASE,
 	[Amount] DOUBLE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
@@ -1027,7 +1029,7 @@ CREATE TABLE [StockReceiptsDetailDetail] (
 	[OrderNo] INT,
 	[DetailNo] INT,
 	[Type] INT,
-	[Value1] VARCHAR(30),
+	[Value1] VARCHAR(30) COLLATE NOCASE,
 	[Value2] DOUBLE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
@@ -1046,7 +1048,7 @@ CREATE TABLE [DepotReceiptsMaster] (
 	[SourceDepotNo] INT,
 	[TargetDepotNo] INT,
 	[TotalAmount] DOUBLE,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1058,9 +1060,9 @@ CREATE TABLE [DepotReceiptsDetail] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptNo] INT,
 	[OrderNo] INT,
-	[Barcode] VARCHAR(20),
-	[SerialNo] VARCHAR(30),
-	[ExtraInfo] VARCHAR(50),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
+	[SerialNo] VARCHAR(30) COLLATE NOCASE,
+	[ExtraInfo] VARCHAR(50) COLLATE NOCASE,
 	[Amount] DOUBLE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
@@ -1075,7 +1077,7 @@ CREATE TABLE [DepotReceiptsDetailDetail] (
 	[OrderNo] INT,
 	[DetailNo] INT,
 	[Type] INT,
-	[Value1] VARCHAR(30),
+	[Value1] VARCHAR(30) COLLATE NOCASE,
 	[Value2] DOUBLE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
@@ -1093,7 +1095,7 @@ CREATE TABLE [Counts] (
 	[TotalAmount] DOUBLE,
 	[ZerounCounted] BIT DEFAULT 0,
 	[Finished] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1110,7 +1112,7 @@ CREATE TABLE [CountReceiptsMaster] (
 	[DocumentNo] INT,
 	[DocumentDateTime] DATETIME,
 	[TotalAmount] DOUBLE,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1123,9 +1125,9 @@ CREATE TABLE [CountReceiptsDetail] (
 	[CountNo] INT,
 	[ReceiptNo] INT,
 	[OrderNo] INT,
-	[Barcode] VARCHAR(20),
-	[SerialNo] VARCHAR(30),
-	[ExtraInfo] VARCHAR(50),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
+	[SerialNo] VARCHAR(30) COLLATE NOCASE,
+	[ExtraInfo] VARCHAR(50) COLLATE NOCASE,
 	[Amount] DOUBLE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
@@ -1141,7 +1143,7 @@ CREATE TABLE [CountReceiptsDetailDetail] (
 	[OrderNo] INT,
 	[DetailNo] INT,
 	[Type] INT,
-	[Value1] VARCHAR(30),
+	[Value1] VARCHAR(30) COLLATE NOCASE,
 	[Value2] DOUBLE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
@@ -1174,7 +1176,7 @@ CREATE TABLE [CurrentReceipts] (
 	[InstallmentReceiptNo] INT,
 	[InstallmentPaymentNo] INT,
 	[InstallmentNo] INT,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1196,7 +1198,7 @@ CREATE TABLE [PersonnelReceipts] (
 	[CurrencyPrice] CURRENCY,
 	[Price] CURRENCY,
 	[CurrencyTotalPrice] CURRENCY,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1226,7 +1228,7 @@ CREATE TABLE [ChequeReceiptsMaster] (
 	[NetTotalPrice] CURRENCY,
 	[CurrencyTotalPrice] CURRENCY,
 	[ReadOnly] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1241,7 +1243,7 @@ CREATE TABLE [ChequeReceiptsDetail] (
 	[WalletNo] INT,
 	[PursuitNo] INT,
 	[OwnCheque] BIT DEFAULT 0,
-	[SpecialCode] VARCHAR(20),
+	[SpecialCode] VARCHAR(20) COLLATE NOCASE,
 	[ArrangeDate] DATETIME,
 	[MaturityDate] DATETIME,
 	[CurrencyNo] INT,
@@ -1252,15 +1254,15 @@ CREATE TABLE [ChequeReceiptsDetail] (
 	[BankAccountNo] INT,
 	[BankNo] INT,
 	[BranchNo] INT,
-	[AccountNo] VARCHAR(30),
-	[ChequeNo] VARCHAR(30),
-	[DebtorName] VARCHAR(50),
-	[PaymentPlace] VARCHAR(50),
-	[TaxDepartment] VARCHAR(30),
-	[TaxNo] VARCHAR(20),
+	[AccountNo] VARCHAR(30) COLLATE NOCASE,
+	[ChequeNo] VARCHAR(30) COLLATE NOCASE,
+	[DebtorName] VARCHAR(50) COLLATE NOCASE,
+	[PaymentPlace] VARCHAR(50) COLLATE NOCASE,
+	[TaxDepartment] VARCHAR(30) COLLATE NOCASE,
+	[TaxNo] VARCHAR(20) COLLATE NOCASE,
 	[DepotNo] INT,
 	[InBlackList] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[Choosen] BIT DEFAULT 0,
 	[Expense] CURRENCY,
 	[NetPrice] CURRENCY,
@@ -1280,7 +1282,7 @@ CREATE TABLE [ChequeTransferReceiptsMaster] (
 	[SourceDepotNo] INT,
 	[TargetDepotNo] INT,
 	[ChequeCount] INT,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1295,7 +1297,7 @@ CREATE TABLE [ChequeTransferReceiptsDetail] (
 	[WalletNo] INT,
 	[PursuitNo] INT,
 	[OwnCheque] BIT DEFAULT 0,
-	[SpecialCode] VARCHAR(20),
+	[SpecialCode] VARCHAR(20) COLLATE NOCASE,
 	[ArrangeDate] DATETIME,
 	[MaturityDate] DATETIME,
 	[CurrencyNo] INT,
@@ -1306,15 +1308,15 @@ CREATE TABLE [ChequeTransferReceiptsDetail] (
 	[BankAccountNo] INT,
 	[BankNo] INT,
 	[BranchNo] INT,
-	[AccountNo] VARCHAR(30),
-	[ChequeNo] VARCHAR(30),
-	[DebtorName] VARCHAR(50),
-	[PaymentPlace] VARCHAR(50),
-	[TaxDepartment] VARCHAR(30),
-	[TaxNo] VARCHAR(20),
+	[AccountNo] VARCHAR(30) COLLATE NOCASE,
+	[ChequeNo] VARCHAR(30) COLLATE NOCASE,
+	[DebtorName] VARCHAR(50) COLLATE NOCASE,
+	[PaymentPlace] VARCHAR(50) COLLATE NOCASE,
+	[TaxDepartment] VARCHAR(30) COLLATE NOCASE,
+	[TaxNo] VARCHAR(20) COLLATE NOCASE,
 	[DepotNo] INT,
 	[InBlackList] BIT DEFAULT 0,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1340,7 +1342,7 @@ CREATE TABLE [BankAccountReceipts] (
 	[NetPrice] CURRENCY,
 	[PaymentReceiptNo] INT,
 	[PaymentNo] INT,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1361,7 +1363,7 @@ CREATE TABLE [IncomeExpenseReceipts] (
 	[CurrencyNo] INT,
 	[CurrencyPrice] CURRENCY,
 	[Price] CURRENCY,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1377,13 +1379,13 @@ CREATE TABLE [PrizeReceipts] (
 	[DocumentDateTime] DATETIME,
 	[DepotNo] INT,
 	[CurrentNo] INT,
-	[Barcode] VARCHAR(20),
-	[SerialNo] VARCHAR(30),
-	[ExtraInfo] VARCHAR(50),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
+	[SerialNo] VARCHAR(30) COLLATE NOCASE,
+	[ExtraInfo] VARCHAR(50) COLLATE NOCASE,
 	[SellTotal] CURRENCY,
 	[Points] INT,
 	[Amount] DOUBLE,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1401,7 +1403,7 @@ CREATE TABLE [CaseReceipts] (
 	[DepotNo] INT,
 	[CurrencyNo] INT,
 	[Price] CURRENCY,
-	[Message] VARCHAR(255),
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1412,9 +1414,9 @@ CREATE TABLE [CaseReceipts] (
 CREATE TABLE [Currencies] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[CurrencyNo] INT,
-	[CurrencyCode] VARCHAR(5),
-	[CurrencyName] VARCHAR(30),
-	[Message] VARCHAR(255),
+	[CurrencyCode] VARCHAR(5) COLLATE NOCASE,
+	[CurrencyName] VARCHAR(30) COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1440,8 +1442,8 @@ CREATE TABLE [CurrencyPrices] (
 CREATE TABLE [ReceiptPrintSettings] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[SettingNo] INT,
-	[SettingName] VARCHAR(50),
-	[Setting] TEXT,
+	[SettingName] VARCHAR(50) COLLATE NOCASE,
+	[Setting] TEXT COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1452,8 +1454,8 @@ CREATE TABLE [ReceiptPrintSettings] (
 CREATE TABLE [BarcodePrintSettings] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[SettingNo] INT,
-	[SettingName] VARCHAR(50),
-	[Setting] TEXT,
+	[SettingName] VARCHAR(50) COLLATE NOCASE,
+	[Setting] TEXT COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1463,7 +1465,7 @@ CREATE TABLE [BarcodePrintSettings] (
 
 CREATE TABLE [LastPrintedBarcodes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
-	[Barcode] VARCHAR(20),
+	[Barcode] VARCHAR(20) COLLATE NOCASE,
 	[Amount] INT,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
@@ -1475,13 +1477,13 @@ CREATE TABLE [LastPrintedBarcodes] (
 CREATE TABLE [Users] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[UserNo] INT,
-	[UserName_] VARCHAR(20),
-	[Password_] VARCHAR(20),
+	[UserName_] VARCHAR(20) COLLATE NOCASE,
+	[Password_] VARCHAR(20) COLLATE NOCASE,
 	[PersonnelNo] INT,
 	[Active] BIT DEFAULT 0,
-	[Rights] TEXT,
-	[Message] VARCHAR(255),
-	[PictureFileName] VARCHAR(255) DEFAULT '',
+	[Rights] TEXT COLLATE NOCASE,
+	[Message] VARCHAR(255) COLLATE NOCASE,
+	[PictureFileName] VARCHAR(255) COLLATE NOCASE DEFAULT '',
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1492,7 +1494,7 @@ CREATE TABLE [Users] (
 CREATE TABLE [Settings] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[Type] INT,
-	[Value_] TEXT,
+	[Value_] TEXT COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,
 	[RowAddUserNo] INT,
 	[RowEditDateTime] DATETIME,
@@ -1503,169 +1505,169 @@ CREATE TABLE [Settings] (
 CREATE TABLE [_BankAccountReceiptTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptType] TINYINT,
-	[ReceiptName] VARCHAR(50)
+	[ReceiptName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_BankCardTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[CardType] TINYINT,
-	[CardName] VARCHAR(50)
+	[CardName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_BarcodeTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[BarcodeType] TINYINT,
-	[BarcodeName] VARCHAR(50)
+	[BarcodeName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_BuyReceiptTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptType] TINYINT,
-	[ReceiptName] VARCHAR(50)
+	[ReceiptName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_ChequeTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ChequeType] TINYINT,
-	[ChequeName] VARCHAR(50)
+	[ChequeName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_ChequeCurrentUpdateTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[UpdateType] TINYINT,
-	[UpdateName] VARCHAR(50)
+	[UpdateName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_ChequeEndorsementTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[EndorsementType] TINYINT,
-	[EndorsementName] VARCHAR(50)
+	[EndorsementName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_ChequeReceiptTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptType] TINYINT,
-	[ReceiptName] VARCHAR(100)
+	[ReceiptName] VARCHAR(100) COLLATE NOCASE
 );
 
 CREATE TABLE [_ChequeStatusTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[StatusType] TINYINT,
-	[StatusName] VARCHAR(50)
+	[StatusName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_CompanyReceiptTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptType] TINYINT,
-	[ReceiptName] VARCHAR(50)
+	[ReceiptName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_CountReceiptTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptType] TINYINT,
-	[ReceiptName] VARCHAR(50)
+	[ReceiptName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_CurrentTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[CurrentType] TINYINT,
-	[CurrentTypeName] VARCHAR(50)
+	[CurrentTypeName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_CurrentReceiptTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptType] TINYINT,
-	[ReceiptName] VARCHAR(50)
+	[ReceiptName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_DocumentTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[DocumentType] TINYINT,
-	[DocumentName] VARCHAR(50)
+	[DocumentName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_PaymentControlTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ControlType] TINYINT,
-	[ControlName] VARCHAR(50)
+	[ControlName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_PaymentTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[PaymentType] TINYINT,
-	[PaymentName] VARCHAR(50)
+	[PaymentName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_PriceTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[PriceType] TINYINT,
-	[PriceName] VARCHAR(50)
+	[PriceName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_SellReceiptTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptType] TINYINT,
-	[ReceiptName] VARCHAR(50)
+	[ReceiptName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_ReceiptStatusTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[StatusType] TINYINT,
-	[StatusName] VARCHAR(50)
+	[StatusName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_StockCardTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[StockCardType] TINYINT,
-	[StockCardTypeName] VARCHAR(50)
+	[StockCardTypeName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_StockReceiptTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptType] TINYINT,
-	[ReceiptName] VARCHAR(50)
+	[ReceiptName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_StockSellTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[StockSellType] TINYINT,
-	[StockSellName] VARCHAR(50)
+	[StockSellName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_StockCardFollowMethods] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[FollowMethod] TINYINT,
-	[FollowMethodName] VARCHAR(50)
+	[FollowMethodName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_PersonnelReceiptTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptType] TINYINT,
-	[ReceiptName] VARCHAR(50)
+	[ReceiptName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_CaseReceiptTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptType] TINYINT,
-	[ReceiptName] VARCHAR(50)
+	[ReceiptName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_CurrentPaymentTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[PaymentType] TINYINT,
-	[PaymentName] VARCHAR(50)
+	[PaymentName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_DepotReceiptTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ReceiptType] TINYINT,
-	[ReceiptName] VARCHAR(50)
+	[ReceiptName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [_WorkDurationTypes] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[DurationType] TINYINT,
-	[DurationName] VARCHAR(50)
+	[DurationName] VARCHAR(50) COLLATE NOCASE
 );
 
 CREATE TABLE [Version] (

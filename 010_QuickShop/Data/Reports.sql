@@ -1,31 +1,32 @@
 -- QuickShop empty reports database (Data/Reports/Reports.mdb), SQLite.
 -- Folders and items of the report tree (CCommon.LoadReports, CucReportTree); the name columns
--- carry one suffix per language (CCommon.GetReportLanguageColumnName).
+-- carry one suffix per language (CCommon.GetReportLanguageColumnName). Text columns are COLLATE NOCASE
+-- as in QuickShop.sql: Jet compares and sorts text without regard to case.
 
 CREATE TABLE [rbFolder] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[FolderId] INT,
 	[ParentId] INT,
-	[FolderName] VARCHAR(255),
-	[FolderNameEnglish] VARCHAR(255),
-	[FolderNameGerman] VARCHAR(255),
-	[FolderNameRussian] VARCHAR(255)
+	[FolderName] VARCHAR(255) COLLATE NOCASE,
+	[FolderNameEnglish] VARCHAR(255) COLLATE NOCASE,
+	[FolderNameGerman] VARCHAR(255) COLLATE NOCASE,
+	[FolderNameRussian] VARCHAR(255) COLLATE NOCASE
 );
 
 CREATE TABLE [rbItem] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
 	[ItemId] INT,
 	[FolderId] INT,
-	[ItemName] VARCHAR(255),
-	[ItemNameEnglish] VARCHAR(255),
-	[ItemNameGerman] VARCHAR(255),
-	[ItemNameRussian] VARCHAR(255)
+	[ItemName] VARCHAR(255) COLLATE NOCASE,
+	[ItemNameEnglish] VARCHAR(255) COLLATE NOCASE,
+	[ItemNameGerman] VARCHAR(255) COLLATE NOCASE,
+	[ItemNameRussian] VARCHAR(255) COLLATE NOCASE
 );
 
 -- Reports assigned to the parts of the program (CfrmReportAssignments, CCommon.PreparePartReportsMenu).
 CREATE TABLE [ReportAssignments] (
 	RowID INTEGER PRIMARY KEY AUTOINCREMENT,
-	[PartName] VARCHAR(50),
+	[PartName] VARCHAR(50) COLLATE NOCASE,
 	[SeqNo] INT,
 	[ReportNo] INT,
 	[Shortcut] INT,

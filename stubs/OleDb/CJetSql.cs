@@ -330,8 +330,8 @@ namespace System.Data.OleDb
 
 			using (SqliteCommand Command = Connection.CreateCommand())
 			{
-				Command.CommandText = "SELECT p.type FROM sqlite_master AS m, pragma_table_info(m.name) AS p WHERE m.type = 'table' AND p.name = @Column COLLATE NOCASE" +
-					(Table == null ? "" : " AND m.name = @Table COLLATE NOCASE");
+				Command.CommandText = "SELECT p.type FROM sqlite_master AS m, pragma_table_info(m.name) AS p WHERE m.type = 'table' AND lower(p.name) = lower(@Column)" +
+					(Table == null ? "" : " AND lower(m.name) = lower(@Table)");
 				Command.Parameters.AddWithValue("@Column", Column);
 				if (Table != null) Command.Parameters.AddWithValue("@Table", Table);
 

@@ -18,6 +18,13 @@ namespace System.Data.OleDb
 
 		#region Constructors
 
+		static OleDbConnection()
+		{
+			// Jet's text comparison, sorting and LIKE (CJetText.cs) on every connection opened after this.
+			SqliteFunction.RegisterFunction(typeof(CJetNoCase));
+			SqliteFunction.RegisterFunction(typeof(CJetLike));
+		}
+
 		public OleDbConnection()
 		{
 		}

@@ -161,6 +161,7 @@ namespace QuickShop.Tests
 		[InlineData("SELECT Name FROM Items WHERE Active = False", "Armut")]
 		[InlineData("SELECT Name FROM Items WHERE Name LIKE 'K*'", "Kiraz")]
 		[InlineData("SELECT Name FROM Items WHERE Name LIKE '?lma'", "Elma")]
+		[InlineData("SELECT N FROM (SELECT 'Şeftali' AS N) WHERE N LIKE 'şef*'", "Şeftali")]
 		[InlineData("SELECT Name & ' - ' & Amount FROM Items WHERE RowID = 1", "Elma - 10")]
 		[InlineData("SELECT IIF(Active <> 0, '(A) ', '') + IIF(Amount > 5, '(B)', '') FROM Items WHERE RowID = 1", "(A) (B)")]
 		[InlineData("SELECT MAX(VAL(MID(Name, 2, 100))) FROM (SELECT 'X12' AS Name)", 12.0)]

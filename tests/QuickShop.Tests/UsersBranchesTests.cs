@@ -277,6 +277,29 @@ namespace QuickShop.Tests
 			CCommon.UserInfo = new CUserInfo();
 		}
 
+		/// <summary>
+		/// Jet compares text without regard to case, for every letter: a user name that differs
+		/// from an existing one only in case ("SA" beside "sa", "ŞULE" beside "şule") is refused.
+		/// </summary>
+		[Fact]
+		public void AUserNameThatDiffersOnlyInCaseIsRefused()
+		{
+			Open();
+			Execute("INSERT INTO Users (UserNo, UserName_, Active) VALUES (2, 'şule', 1)");
+			foreach (string Name in new string[] { "SA", "ŞULE" })
+			{
+				Assert.Equal(new string[] { CRegional.UserInfo_Messages[1][CCommon.LanguageIndex] }, AddThroughList<CfrmUsers>(CfrmUsers.Show, Form =>
+				{
+					if (!(Form is CfrmUserInfo)) return false;
+					Type(Form, "txtUserName", Name);
+					Click(Form, "btnOk");
+					if (Form.Visible) Click(Form, "btnCancel");
+					return true;
+				}));
+			}
+			Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Users")));
+		}
+
 		[Fact]
 		public void ARentDefinitionIsSavedWithItsDayTier()
 		{
