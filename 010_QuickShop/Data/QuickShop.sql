@@ -1402,6 +1402,7 @@ CREATE TABLE [CaseReceipts] (
 	[DocumentDateTime] DATETIME,
 	[DepotNo] INT,
 	[CurrencyNo] INT,
+	[CurrencyPrice] CURRENCY,
 	[Price] CURRENCY,
 	[Message] VARCHAR(255) COLLATE NOCASE,
 	[RowAddDateTime] DATETIME,

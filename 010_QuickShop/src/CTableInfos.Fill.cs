@@ -582,7 +582,7 @@ namespace QuickShop
 				RelationField("Units.UnitName", "Birim Adı", "Unit Name", typeof(string), 50),
 				RelationField("Colors.ColorName", "Renk Adı", "Color Name", typeof(string), 50),
 				RelationField("Sizes.SizeName", "Boyut Adı", "Size Name", typeof(string), 50)
-			}, null, new string[] { "Barcode", "StockName" }, new string[][] { new string[] { "Barcode" } }, new string[] { "Barcode", "StockName", "StockName2", "SpecialCode", "StockCardType", "Active", "GroupNo", "TrademarkNo", "SeasonNo", "SectionNo", "ColorNo", "SizeNo", "ProducerCompanyNo", "SellerCompanyNo", "SellPrice", "BuyPrice", "Amount" }, new string[] { "Barcode", "StockName", "StockName2", "SpecialCode" }, null, true);
+			}, null, new string[] { "Barcode", "StockName" }, new string[][] { new string[] { "Barcode" } }, new string[] { "Barcode", "StockName", "StockName2", "SpecialCode", "StockCardType", "Active", "Scale", "GroupNo", "TrademarkNo", "SeasonNo", "SectionNo", "ColorNo", "SizeNo", "ProducerCompanyNo", "SellerCompanyNo", "SellPrice", "BuyPrice", "Amount" }, new string[] { "Barcode", "StockName", "StockName2", "SpecialCode" }, null, true);
 
 			StockCards_Choose = new CTableInfo("StockCards", GetText("Ürünler", "Stock Cards"), new CFieldInfo[]
 			{
@@ -825,7 +825,9 @@ namespace QuickShop
 				RelationField("EndorsementName", "Ciro Tipi Adı", "Endorsement Name", typeof(string), 50),
 				NewField("BankAccountNo", "Banka Hesabı No", "Bank Account No", typeof(int)),
 				NewField("BankNo", "Banka No", "Bank No", typeof(int)),
+				RelationField("Banks.BankName", "Banka Adı", "Bank Name", typeof(string), 50),
 				NewField("BranchNo", "Şube No", "Branch No", typeof(int)),
+				RelationField("BankBranches.BranchName", "Şube Adı", "Branch Name", typeof(string), 50),
 				NewField("AccountNo", "Hesap Numarası", "Account No", typeof(string), 30),
 				NewField("ChequeNo", "Çek / Senet No", "Cheque No", typeof(string), 30),
 				NewField("DebtorName", "Borçlu Adı", "Debtor Name", typeof(string), 50),
@@ -835,7 +837,7 @@ namespace QuickShop
 				NewField("DepotNo", "Depo / Mağaza No", "Depot No", typeof(int)),
 				NewField("InBlackList", "Kara Listede", "In Black List", typeof(bool)),
 				NewField("Message", "Açıklama", "Message", typeof(string), 255)
-			}, new string[] { "WalletNo" }, new string[] { "WalletNo", "ChequeType", "MaturityDate" }, new string[][] { new string[] { "WalletNo" } }, new string[] { "WalletNo", "PursuitNo", "ChequeType", "StatusType", "MaturityDate", "Price", "ChequeNo", "DebtorName", "DepotNo" }, new string[] { "WalletNo", "PursuitNo", "ChequeNo", "DebtorName" }, null, true);
+			}, new string[] { "WalletNo" }, new string[] { "WalletNo", "ChequeType", "MaturityDate" }, new string[][] { new string[] { "WalletNo" } }, new string[] { "WalletNo", "PursuitNo", "ChequeType", "SpecialCode", "StatusType", "EndorsementType", "MaturityDate", "Price", "BankName", "BranchName", "AccountNo", "ChequeNo", "DebtorName", "DepotNo", "InBlackList" }, new string[] { "WalletNo", "PursuitNo", "ChequeNo", "DebtorName" }, null, true);
 			#endregion Definitions
 
 			#region Receipts
@@ -1608,6 +1610,7 @@ namespace QuickShop
 				NewField("DocumentDateTime", "Evrak Tarihi / Saati", "Document Date Time", typeof(DateTime)),
 				NewField("DepotNo", "Depo / Mağaza No", "Depot No", typeof(int)),
 				NewField("CurrencyNo", "Döviz No", "Currency No", typeof(int)),
+				NewField("CurrencyPrice", "Döviz Kuru", "Currency Price", typeof(decimal)),
 				NewField("Price", "Tutar", "Price", typeof(decimal)),
 				NewField("Message", "Açıklama", "Message", typeof(string), 255)
 			}, new string[] { "ReceiptNo" }, new string[] { "ReceiptNo", "ReceiptDateTime" }, new string[][] { new string[] { "ReceiptNo" } }, new string[] { "ReceiptNo", "ReceiptDateTime", "ReceiptType", "DocumentNo", "Price" }, new string[] { "ReceiptNo", "DocumentNo" }, null, true);

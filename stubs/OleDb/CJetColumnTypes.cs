@@ -95,7 +95,7 @@ namespace System.Data.OleDb
 		}
 
 		private static readonly string[] JoinWords = { "FROM", "JOIN", "(", "," };
-		private static readonly string[] EndWords = { "WHERE", "GROUP", "ORDER", "HAVING", "LIMIT", "UNION", ")" };
+		private static readonly string[] EndWords = { "WHERE", "GROUP", "ORDER", "HAVING", "LIMIT", "UNION" };
 
 		private void AddTables(int From, List<KeyValuePair<string, string>> Scope)
 		{
