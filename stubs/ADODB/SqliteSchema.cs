@@ -31,6 +31,15 @@ namespace ADODB
 			return JetType.Trim();
 		}
 
+		/// <summary>
+		/// A column's type as it is declared: text compares without regard to case, as in Jet
+		/// (stubs/OleDb/CJetText.cs); pragma table_info gives the type without its collation.
+		/// </summary>
+		internal static string GetColumnType(string Type)
+		{
+			return Regex.IsMatch(Type, "CHAR|TEXT|MEMO", RegexOptions.IgnoreCase) ? Type + " COLLATE NOCASE" : Type;
+		}
+
 		internal static DataTableReader Query(SqliteConnection Connection, string Sql)
 		{
 			using (SqliteCommand Command = Connection.CreateCommand())
@@ -160,7 +169,7 @@ namespace ADODB
 			List<string> Parts = new List<string>();
 			foreach (SqliteColumnDef Column in Table.Columns)
 			{
-				string Part = Quote(Column.Name) + " " + Column.Type;
+				string Part = Quote(Column.Name) + " " + GetColumnType(Column.Type);
 				if (InlineKey && string.Equals(Column.Name, Table.PrimaryKey[0], StringComparison.OrdinalIgnoreCase))
 				{
 					// An AutoNumber column: SQLite's rowid alias.

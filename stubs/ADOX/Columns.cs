@@ -69,7 +69,7 @@ namespace ADOX
 			if ((FTable != null) && FTable.Created)
 			{
 				SqliteColumnDef Definition = Column.GetDefinition(true);
-				SqliteSchema.Execute(FTable.Connection, "ALTER TABLE " + SqliteSchema.Quote(FTable.Name) + " ADD COLUMN " + SqliteSchema.Quote(Definition.Name) + " " + Definition.Type);
+				SqliteSchema.Execute(FTable.Connection, "ALTER TABLE " + SqliteSchema.Quote(FTable.Name) + " ADD COLUMN " + SqliteSchema.Quote(Definition.Name) + " " + SqliteSchema.GetColumnType(Definition.Type));
 			}
 			Column.ParentTable = FTable;
 			Items.Add(Column);

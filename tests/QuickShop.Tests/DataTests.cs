@@ -95,7 +95,8 @@ namespace QuickShop.Tests
 			Assert.Equal(0.0, (double)CAdoxHelper.GetField(Rows, "Amount").Value);
 			Assert.Equal(new DateTime(1899, 12, 30), (DateTime)CAdoxHelper.GetField(Rows, "Day").Value);
 			Assert.Equal(2, (int)Rows.Fields["MAXVAL"].Value);
-			Assert.Equal(7.0, (double)Execute(Reopened, "SELECT Amount FROM Items WHERE Name = 'Elma'").Fields[0].Value);
+			// Text compares without regard to case, as in Jet, also in an added and a rebuilt column.
+			Assert.Equal(7.0, (double)Execute(Reopened, "SELECT Amount FROM Items WHERE Name = 'ELMA'").Fields[0].Value);
 
 			Assert.True(Helper.DeleteIndex(Items, "ItemName"));
 			Assert.True(Helper.DeleteColumn(Items, "Name"));
