@@ -338,6 +338,9 @@ namespace QuickShop
 				CGrid.SetColumnProperties ( dgDataGrid, CTableInfos.Currencies );
 				foreach ( string FieldName in CCurrencyProcesses.CurrencyPriceFieldNames )
 					dgDataGrid.TableStyles[0].GridColumnStyles.Add ( CGrid.GetColumnStyle ( dgDataGrid, CTableInfos.CurrencyPrices[FieldName], Table.Columns[FieldName] ) );
+				// Mono lays out only the column styles that the grid holds when it is bound.
+				dgDataGrid.DataSource = null;
+				dgDataGrid.DataSource = Table;
 			}
 
 			// The first load starts on the given currency; a reload keeps the row.
