@@ -130,22 +130,53 @@ namespace QuickShop.Tests
 			Assert.Equal("sa", GetValue("SELECT UserName_ FROM Users WHERE UserNo = 1"));
 		}
 
+		/// <summary>
+		/// Types Text into a cell of the table processes grid as a user does: the cell is entered,
+		/// edited and left with Enter.
+		/// </summary>
+		private static void TypeIntoCell(DataGridView Grid, int ColumnIndex, int RowIndex, string Text)
+		{
+			Grid.CurrentCell = Grid[ColumnIndex, RowIndex];
+			Grid.BeginEdit(true);
+			Grid.EditingControl.Text = Text;
+			Grid.EndEdit();
+		}
+
+		/// <summary>
+		/// In each of two tables a row is typed into the new-row line and saved, then changed and
+		/// saved again in the same visit, and the table's first row is deleted; after the switch
+		/// the grid shows the second table's row and its new-row line.
+		/// </summary>
 		[Fact]
-		public void TableProcessesChangeARowOfTheChosenTable()
+		public void TableProcessesAddChangeAndDeleteRowsOfTwoTables()
 		{
 			CTestDatabase.Open();
 			GetValue("INSERT INTO Seasons (SeasonNo, SeasonName) VALUES (1, 'Yaz')");
+			GetValue("INSERT INTO Units (UnitNo, UnitName) VALUES (1, 'Adet')");
 
 			using (Framework.Data.Windows.DatabaseManager.Library.CDatabaseManagerForm DatabaseManager = new Framework.Data.Windows.DatabaseManager.Library.CDatabaseManagerForm(CCommon.Connection, Framework.Data.Windows.DatabaseManager.Library.CDatabaseType.JetOLEDB40AndBeyond))
 			{
+				DatabaseManager.Show();
 				ListBox Tables = (ListBox)typeof(Framework.Data.Windows.DatabaseManager.Library.CDatabaseManagerForm).GetField("lbTables", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(DatabaseManager);
-				Tables.SelectedItem = "Seasons";
 				DataGridView Grid = (DataGridView)typeof(Framework.Data.Windows.DatabaseManager.Library.CDatabaseManagerForm).GetField("dgTable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(DatabaseManager);
-				((System.Data.DataTable)Grid.DataSource).Rows[0]["SeasonName"] = "Kış";
-				ClickButton(DatabaseManager, "btnSave_Click");
+				foreach (string TableName in new[] { "Seasons", "Units" })
+				{
+					AnswerDialogs(() => Tables.SelectedItem = TableName);
+					Assert.Equal(2, Grid.Rows.Count);
+					TypeIntoCell(Grid, 1, Grid.NewRowIndex, "7");
+					TypeIntoCell(Grid, 2, 1, "Kış");
+					ClickButton(DatabaseManager, "btnSave_Click");
+					TypeIntoCell(Grid, 2, 1, "Bahar");
+					Grid.ClearSelection();
+					Grid.Rows[0].Selected = true;
+					typeof(DataGridView).GetMethod("ProcessDeleteKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid, new object[] { Keys.Delete });
+					ClickButton(DatabaseManager, "btnSave_Click");
+				}
 			}
 
-			Assert.Equal("Kış", GetValue("SELECT SeasonName FROM Seasons WHERE SeasonNo = 1"));
+			Assert.Equal("7 Bahar", GetValue("SELECT SeasonNo & ' ' & SeasonName FROM Seasons"));
+			Assert.Equal("7 Bahar", GetValue("SELECT UnitNo & ' ' & UnitName FROM Units"));
+			Assert.Equal(2, Convert.ToInt32(GetValue("SELECT (SELECT COUNT(*) FROM Seasons) + (SELECT COUNT(*) FROM Units)")));
 		}
 
 		[Theory]

@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
@@ -137,12 +138,61 @@ namespace Framework.Data.Windows.DatabaseManager.Library
 		private void LoadTable(string TableName)
 		{
 			DataAdapter = new OleDbDataAdapter("SELECT * FROM " + QuoteName(TableName), Connection);
+			DataAdapter.RowUpdated += new OleDbRowUpdatedEventHandler(DataAdapter_RowUpdated);
 			OleDbCommandBuilder CommandBuilder = new OleDbCommandBuilder(DataAdapter);
 			CommandBuilder.QuotePrefix = "[";
 			CommandBuilder.QuoteSuffix = "]";
 			Table = new DataTable(TableName);
 			DataAdapter.Fill(Table);
-			dgTable.DataSource = Table;
+			// Mono's DataGridView bound to a table adds a row typed into its new-row line twice and
+			// loses the value, so the grid holds copies of the rows, each with its DataRow in Tag;
+			// GetGridChanges hands them back.
+			dgTable.Rows.Clear();
+			dgTable.Columns.Clear();
+			foreach (DataColumn Column in Table.Columns)
+			{
+				DataGridViewColumn GridColumn = (Column.DataType == typeof(bool)) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+				GridColumn.HeaderText = Column.ColumnName;
+				GridColumn.ValueType = Column.DataType;
+				dgTable.Columns.Add(GridColumn);
+			}
+			foreach (DataRow Row in Table.Rows)
+			{
+				dgTable.Rows[dgTable.Rows.Add(Row.ItemArray)].Tag = Row;
+			}
+		}
+
+		/// <summary>
+		/// Rows typed into the grid are added to the table, changed values are set and rows
+		/// deleted from the grid are deleted.
+		/// </summary>
+		private void GetGridChanges()
+		{
+			HashSet<DataRow> Rows = new HashSet<DataRow>();
+			foreach (DataGridViewRow GridRow in dgTable.Rows)
+			{
+				if (!GridRow.IsNewRow)
+				{
+					DataRow Row = (DataRow)GridRow.Tag ?? Table.Rows.Add();
+					GridRow.Tag = Row;
+					for (int i = 0; i < Table.Columns.Count; i++)
+					{
+						object Value = GridRow.Cells[i].Value ?? DBNull.Value;
+						if (!Value.Equals(Row[i]))
+						{
+							Row[i] = Value;
+						}
+					}
+					Rows.Add(Row);
+				}
+			}
+			foreach (DataRow Row in Table.Select())
+			{
+				if (!Rows.Contains(Row))
+				{
+					Row.Delete();
+				}
+			}
 		}
 
 		/// <summary>
@@ -150,7 +200,13 @@ namespace Framework.Data.Windows.DatabaseManager.Library
 		/// </summary>
 		private bool SaveChanges(bool Ask)
 		{
-			if ((Table == null) || (Table.GetChanges() == null))
+			if (Table == null)
+			{
+				return true;
+			}
+			dgTable.EndEdit();
+			GetGridChanges();
+			if (Table.GetChanges() == null)
 			{
 				return true;
 			}
@@ -169,8 +225,15 @@ namespace Framework.Data.Windows.DatabaseManager.Library
 			}
 			try
 			{
-				dgTable.EndEdit();
 				DataAdapter.Update(Table);
+				// The grid shows the RowIDs given to the added rows.
+				foreach (DataGridViewRow GridRow in dgTable.Rows)
+				{
+					if (GridRow.Tag != null)
+					{
+						GridRow.SetValues(((DataRow)GridRow.Tag).ItemArray);
+					}
+				}
 				return true;
 			}
 			catch (System.Exception Exc)
@@ -202,6 +265,18 @@ namespace Framework.Data.Windows.DatabaseManager.Library
 			catch (System.Exception Exc)
 			{
 				MessageBox.Show(this, Exc.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		/// <summary>
+		/// An added row takes the AutoNumber RowID just given to it, so it can be changed or
+		/// deleted again before the table is loaded anew.
+		/// </summary>
+		private void DataAdapter_RowUpdated(object sender, OleDbRowUpdatedEventArgs e)
+		{
+			if ((e.StatementType == StatementType.Insert) && e.Row.Table.Columns.Contains("RowID"))
+			{
+				e.Row["RowID"] = new OleDbCommand("SELECT @@IDENTITY", e.Command.Connection, e.Command.Transaction).ExecuteScalar();
 			}
 		}
 
