@@ -515,7 +515,10 @@ namespace QuickShop
 				cmbBranchName.ValueMember = "BranchNo";
 				cmbBranchName.DisplayMember = "BranchName";
 				// The binding is set again after each reload because replacing the data source
-				// drops the selected branch link to the row.
+				// drops the selected branch link to the row. Mono leaves the replaced binding
+				// listening to the combo, where it would write the combo emptied on closing back
+				// into BranchNo, so the old one is stopped first.
+				foreach (Binding B in cmbBranchName.DataBindings) B.DataSourceUpdateMode = DataSourceUpdateMode.Never;
 				CBinding.SetDataBinding(cmbBranchName, "SelectedValue", Table, "BranchNo");
 			}
 		}

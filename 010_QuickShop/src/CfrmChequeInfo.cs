@@ -1091,7 +1091,11 @@ namespace QuickShop
 			cmbBranchName.ValueMember = "BranchNo";
 			cmbBranchName.DisplayMember = "BranchName";
 			// The bindings are set again after the data sources are replaced, so the selected
-			// branch is re-read from the bound row against the new item list.
+			// branch is re-read from the bound row against the new item list. Mono leaves a
+			// replaced binding listening to the combo, where it would write the combo emptied on
+			// closing back into BranchNo, so the old ones are stopped first.
+			foreach (Binding binding in cmbBranchNo.DataBindings) binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+			foreach (Binding binding in cmbBranchName.DataBindings) binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
 			CBinding.SetDataBinding(cmbBranchNo, "SelectedValue", dtBankBound, "BranchNo");
 			CBinding.SetDataBinding(cmbBranchName, "SelectedValue", dtBankBound, "BranchNo");
 		}

@@ -216,6 +216,7 @@ namespace QuickShop.Tests
 				});
 				List.ToolbarButtonClick((ToolBarButton)ListType.GetField("btnNew").GetValue(List));
 				Assert.True(Error == null, Error);
+				Assert.Null(GetList(List).GetChanges());	// nothing written after the save, that the next save would store
 				ListType.GetMethod("LoadRecords").Invoke(List, null);
 				DataTable Table = GetList(List);
 				Assert.Equal(1, Table.Rows.Count);
@@ -236,13 +237,16 @@ namespace QuickShop.Tests
 		}
 		/// <summary>
 		/// A cheque taken in by a cheque receipt (rows as the receipt writes them) is listed by
-		/// the cheque list, edited in its card and saved by the card's OK button.
+		/// the cheque list, edited in its card (a bank, then its branch) and saved by the card's
+		/// OK button; closing the card leaves the branch in the list's row.
 		/// </summary>
 		[Fact]
 		public void ChequeListedAndEditedInItsCard()
 		{
 			Open();
 			InsertCheque();
+			CDataProcesses.ExecuteNonQuery("INSERT INTO Banks (BankNo, BankName) VALUES (1, 'Banka')");
+			CDataProcesses.ExecuteNonQuery("INSERT INTO BankBranches (BankNo, BranchNo, BranchName) VALUES (1, 1, 'Merkez')");
 			using(CfrmCheques List = new CfrmCheques(null))
 			{
 				DataTable Table = GetList(List);
@@ -251,10 +255,13 @@ namespace QuickShop.Tests
 				OnDialog<CfrmChequeInfo>(delegate(CfrmChequeInfo Card)
 				{
 					Type(Card.txtDebtorName, "Yeni Borçlu");
+					Enter(Card, "cmbBankName#1");
+					Enter(Card, "cmbBranchName#1");
 					Press(Card, "btnOk");
 				});
 				List.ToolbarButtonClick(List.btnEdit);
 				Assert.True(Error == null, Error);
+				Assert.Equal(1, Table.Rows[0]["BranchNo"]);
 				List.LoadRecords();
 				Assert.Equal("Yeni Borçlu", GetList(List).Rows[0]["DebtorName"]);
 			}
