@@ -123,6 +123,30 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
+		#region J11 Definitions
+		/// <summary>
+		/// A new unit cancelled in its card leaves the list on rows it has: the user moves on to
+		/// another row.
+		/// </summary>
+		[Fact]
+		public void ListMovesOnAfterACancelledNewRecord()
+		{
+			Open();
+			CDataProcesses.ExecuteNonQuery("INSERT INTO Units (UnitNo, UnitName) VALUES (1, 'Adet')");
+			CDataProcesses.ExecuteNonQuery("INSERT INTO Units (UnitNo, UnitName) VALUES (2, 'Koli')");
+			using(CfrmUnits List = new CfrmUnits())
+			{
+				List.Show();
+				OnDialog<CfrmUnitInfo>(delegate(CfrmUnitInfo Card) { Press(Card, "btnCancel"); });
+				List.ToolbarButtonClick(List.btnNew);
+				Assert.True(Error == null, Error);
+				DataGrid Grid = (DataGrid)List.Controls.Find("dgDataGrid", true)[0];
+				Grid.CurrentRowIndex = 0;
+				Assert.Equal(0, Grid.CurrentRowIndex);
+			}
+		}
+		#endregion
+
 		#region J17 Stock cards
 		/// <summary>
 		/// Cards made from the list's New button: a product with its prices and a second barcode
@@ -268,8 +292,8 @@ namespace QuickShop.Tests
 		}
 
 		/// <summary>
-		/// The cheque receipts' batch update (its New menu's last item) takes a chosen cheque and
-		/// writes an "entered cheque update" receipt for its current.
+		/// The cheque receipts' batch update (its New menu's last item) opens its cheque chooser,
+		/// takes a chosen cheque and writes an "entered cheque update" receipt for its current.
 		/// </summary>
 		[Fact]
 		public void BatchChequeUpdateWritesAnUpdateReceipt()
@@ -283,9 +307,13 @@ namespace QuickShop.Tests
 			{
 				OnDialog<CfrmBatchChequeUpdate>(delegate(CfrmBatchChequeUpdate Batch)
 				{
+					// Its "choose cheque" button leaves the empty grid first.
+					Batch.Controls.Find("dgDataGrid", true)[0].Focus();
+					Batch.ToolbarButtonClick(((ToolBar)Batch.Controls.Find("tlbToolbar", true)[0]).Buttons["btnChooseCheque"]);
 					Batch.OnChooseCheque(Rows);
 					Press(Batch, "btnOk");
 				});
+				OnDialog<CfrmChooseCheque>(delegate(CfrmChooseCheque Choose) { Choose.Close(); });
 				OnYes();
 				Menu.MenuItemCollection Items = List.btnNew.DropDownMenu.MenuItems;
 				Items[Items.Count - 1].PerformClick();

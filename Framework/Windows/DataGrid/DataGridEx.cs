@@ -23,6 +23,8 @@ namespace Framework.Windows.DataGrid
 
 		private Point LastClickPoint;
 
+		private CurrencyManager FollowedListManager;
+
 		#endregion
 
 		#region Event Functions
@@ -51,6 +53,40 @@ namespace Framework.Windows.DataGrid
 			catch (IndexOutOfRangeException) when (ListManager == null || ListManager.Count == 0)
 			{
 			}
+		}
+
+		/// <summary>
+		/// Mono's grid leaves its edit state on after the failed edit on entering, so leaving the
+		/// empty grid ends that edit on a row it never drew and throws the same way.
+		/// </summary>
+		protected override void OnLeave(EventArgs e)
+		{
+			try
+			{
+				base.OnLeave(e);
+			}
+			catch (IndexOutOfRangeException) when (ListManager == null || ListManager.Count == 0)
+			{
+			}
+		}
+
+		/// <summary>
+		/// When a cancelled new row (or the last row) goes, Mono's list manager moves back with
+		/// CurrentChanged only, where .NET also raises PositionChanged; the grid would stay on the
+		/// row that is gone and throw when the user moves to another row. It follows the list here.
+		/// </summary>
+		protected override void OnDataSourceChanged(EventArgs e)
+		{
+			base.OnDataSourceChanged(e);
+			if (FollowedListManager != null) FollowedListManager.CurrentChanged -= new EventHandler(ListManager_CurrentChanged);
+			// Not ListManager: on Mono its getter sets the data source again, which comes back here.
+			FollowedListManager = DataSource == null || BindingContext == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
+			if (FollowedListManager != null) FollowedListManager.CurrentChanged += new EventHandler(ListManager_CurrentChanged);
+		}
+
+		private void ListManager_CurrentChanged(object sender, EventArgs e)
+		{
+			if (IsHandleCreated && FollowedListManager.Position >= 0 && CurrentRowIndex >= FollowedListManager.Count) CurrentRowIndex = FollowedListManager.Position;
 		}
 
 		protected override void OnMouseDown(MouseEventArgs e)
