@@ -279,6 +279,9 @@ namespace QuickShop
 			lblVersion.Text = "Versiyonu " + CCommon.ProductVersion;
 			lblDatabaseVersion.Text = "Veritabanı Versiyonu " + CCommon.DatabaseVersion;
 			lblCompany.Text = Application.CompanyName;
+			// libgdiplus leaves the 24-bit picture blank on screen when it is drawn at its own size;
+			// a 32-bit copy of it draws.
+			pbAbout.Image = new Bitmap(pbAbout.Image);
 
 		}
 

@@ -27,6 +27,12 @@ namespace QuickShop
 
 			lblMessage.Text = Message;
 			Text = Caption;
+			// The box grows to the message's lines with its button below them, sized again now
+			// that it has its caption: Mono sized it while it had none (no control box, no text
+			// yet) and takes the caption out of that size, and it draws the font larger.
+			lblMessage.Height = Math.Max(lblMessage.Height, TextRenderer.MeasureText(Message, lblMessage.Font, new System.Drawing.Size(lblMessage.Width, 0), TextFormatFlags.WordBreak).Height);
+			btnOk.Top = lblMessage.Bottom + 8;
+			ClientSize = new System.Drawing.Size(424, btnOk.Bottom + 7);
 		}
 
 		protected override void Dispose(bool disposing)

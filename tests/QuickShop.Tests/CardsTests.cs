@@ -322,5 +322,47 @@ namespace QuickShop.Tests
 			Assert.Equal(1, Convert.ToInt32(CDataProcesses.GetScalar("SELECT COUNT(*) FROM ChequeReceiptsMaster WHERE CurrentNo = 1 AND ReceiptType = " + ((int)CChequeReceiptType.UpdateEntered).ToString())));
 		}
 		#endregion
+
+		#region J43 About, help
+		/// <summary>
+		/// The About box of the Help menu shows its picture on the screen: the picture's top is the
+		/// blue of Resources/About.png, not the picture box's white.
+		/// </summary>
+		[Fact]
+		public void AboutBoxShowsItsPicture()
+		{
+			Open();
+			System.Drawing.Bitmap Screen = new System.Drawing.Bitmap(1, 1);
+			OnDialog<CfrmAbout>(delegate(CfrmAbout About)
+			{
+				for(int I = 0; I < 10; I++) { Application.DoEvents(); System.Threading.Thread.Sleep(30); }	// shown and painted
+				using(System.Drawing.Graphics Graphics = System.Drawing.Graphics.FromImage(Screen))
+					Graphics.CopyFromScreen(About.Controls.Find("pbAbout", true)[0].PointToScreen(new System.Drawing.Point(5, 5)), System.Drawing.Point.Empty, Screen.Size);
+				About.Close();
+			});
+			CCommon.MainForm.mniAbout_Click(null, null);
+			Assert.True(Error == null, Error);
+			Assert.True(Screen.GetPixel(0, 0).B > 128 && Screen.GetPixel(0, 0).R < 100, Screen.GetPixel(0, 0).ToString());
+		}
+
+		/// <summary>
+		/// Help without its help files says so in the box that only its button closes; the box
+		/// holds all the message's lines and, below them, its button.
+		/// </summary>
+		[Fact]
+		public void HelpNotFoundBoxHoldsItsMessageAndButton()
+		{
+			Open();
+			OnDialog<CfrmMessageBox>(delegate(CfrmMessageBox Box)
+			{
+				Control Message = Box.Controls.Find("lblMessage", true)[0], Button = Box.Controls.Find("btnOk", true)[0];
+				Assert.True(TextRenderer.MeasureText(Message.Text, Message.Font, new System.Drawing.Size(Message.Width, 0), TextFormatFlags.WordBreak).Height <= Message.Height);
+				Assert.True(Button.Top >= Message.Bottom && Box.ClientRectangle.Contains(Button.Bounds));
+				Press(Box, "btnOk");
+			});
+			CCommon.MainForm.mniHelpContents_Click(null, null);
+			Assert.True(Error == null, Error);
+		}
+		#endregion
 	}
 }
