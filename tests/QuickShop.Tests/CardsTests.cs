@@ -123,6 +123,30 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
+		#region J11 Definitions
+		/// <summary>
+		/// A new unit cancelled in its card leaves the list on rows it has: the user moves on to
+		/// another row.
+		/// </summary>
+		[Fact]
+		public void ListMovesOnAfterACancelledNewRecord()
+		{
+			Open();
+			CDataProcesses.ExecuteNonQuery("INSERT INTO Units (UnitNo, UnitName) VALUES (1, 'Adet')");
+			CDataProcesses.ExecuteNonQuery("INSERT INTO Units (UnitNo, UnitName) VALUES (2, 'Koli')");
+			using(CfrmUnits List = new CfrmUnits())
+			{
+				List.Show();
+				OnDialog<CfrmUnitInfo>(delegate(CfrmUnitInfo Card) { Press(Card, "btnCancel"); });
+				List.ToolbarButtonClick(List.btnNew);
+				Assert.True(Error == null, Error);
+				DataGrid Grid = (DataGrid)List.Controls.Find("dgDataGrid", true)[0];
+				Grid.CurrentRowIndex = 0;
+				Assert.Equal(0, Grid.CurrentRowIndex);
+			}
+		}
+		#endregion
+
 		#region J17 Stock cards
 		/// <summary>
 		/// Cards made from the list's New button: a product with its prices and a second barcode
@@ -216,6 +240,7 @@ namespace QuickShop.Tests
 				});
 				List.ToolbarButtonClick((ToolBarButton)ListType.GetField("btnNew").GetValue(List));
 				Assert.True(Error == null, Error);
+				Assert.Null(GetList(List).GetChanges());	// nothing written after the save, that the next save would store
 				ListType.GetMethod("LoadRecords").Invoke(List, null);
 				DataTable Table = GetList(List);
 				Assert.Equal(1, Table.Rows.Count);
@@ -236,13 +261,16 @@ namespace QuickShop.Tests
 		}
 		/// <summary>
 		/// A cheque taken in by a cheque receipt (rows as the receipt writes them) is listed by
-		/// the cheque list, edited in its card and saved by the card's OK button.
+		/// the cheque list, edited in its card (a bank, then its branch) and saved by the card's
+		/// OK button; closing the card leaves the branch in the list's row.
 		/// </summary>
 		[Fact]
 		public void ChequeListedAndEditedInItsCard()
 		{
 			Open();
 			InsertCheque();
+			CDataProcesses.ExecuteNonQuery("INSERT INTO Banks (BankNo, BankName) VALUES (1, 'Banka')");
+			CDataProcesses.ExecuteNonQuery("INSERT INTO BankBranches (BankNo, BranchNo, BranchName) VALUES (1, 1, 'Merkez')");
 			using(CfrmCheques List = new CfrmCheques(null))
 			{
 				DataTable Table = GetList(List);
@@ -251,18 +279,21 @@ namespace QuickShop.Tests
 				OnDialog<CfrmChequeInfo>(delegate(CfrmChequeInfo Card)
 				{
 					Type(Card.txtDebtorName, "Yeni Borçlu");
+					Enter(Card, "cmbBankName#1");
+					Enter(Card, "cmbBranchName#1");
 					Press(Card, "btnOk");
 				});
 				List.ToolbarButtonClick(List.btnEdit);
 				Assert.True(Error == null, Error);
+				Assert.Equal(1, Table.Rows[0]["BranchNo"]);
 				List.LoadRecords();
 				Assert.Equal("Yeni Borçlu", GetList(List).Rows[0]["DebtorName"]);
 			}
 		}
 
 		/// <summary>
-		/// The cheque receipts' batch update (its New menu's last item) takes a chosen cheque and
-		/// writes an "entered cheque update" receipt for its current.
+		/// The cheque receipts' batch update (its New menu's last item) opens its cheque chooser,
+		/// takes a chosen cheque and writes an "entered cheque update" receipt for its current.
 		/// </summary>
 		[Fact]
 		public void BatchChequeUpdateWritesAnUpdateReceipt()
@@ -276,15 +307,61 @@ namespace QuickShop.Tests
 			{
 				OnDialog<CfrmBatchChequeUpdate>(delegate(CfrmBatchChequeUpdate Batch)
 				{
+					// Its "choose cheque" button leaves the empty grid first.
+					Batch.Controls.Find("dgDataGrid", true)[0].Focus();
+					Batch.ToolbarButtonClick(((ToolBar)Batch.Controls.Find("tlbToolbar", true)[0]).Buttons["btnChooseCheque"]);
 					Batch.OnChooseCheque(Rows);
 					Press(Batch, "btnOk");
 				});
+				OnDialog<CfrmChooseCheque>(delegate(CfrmChooseCheque Choose) { Choose.Close(); });
 				OnYes();
 				Menu.MenuItemCollection Items = List.btnNew.DropDownMenu.MenuItems;
 				Items[Items.Count - 1].PerformClick();
 			}
 			Assert.True(Error == null, Error);
 			Assert.Equal(1, Convert.ToInt32(CDataProcesses.GetScalar("SELECT COUNT(*) FROM ChequeReceiptsMaster WHERE CurrentNo = 1 AND ReceiptType = " + ((int)CChequeReceiptType.UpdateEntered).ToString())));
+		}
+		#endregion
+
+		#region J43 About, help
+		/// <summary>
+		/// The About box of the Help menu shows its picture on the screen: the picture's top is the
+		/// blue of Resources/About.png, not the picture box's white.
+		/// </summary>
+		[Fact]
+		public void AboutBoxShowsItsPicture()
+		{
+			Open();
+			System.Drawing.Bitmap Screen = new System.Drawing.Bitmap(1, 1);
+			OnDialog<CfrmAbout>(delegate(CfrmAbout About)
+			{
+				for(int I = 0; I < 10; I++) { Application.DoEvents(); System.Threading.Thread.Sleep(30); }	// shown and painted
+				using(System.Drawing.Graphics Graphics = System.Drawing.Graphics.FromImage(Screen))
+					Graphics.CopyFromScreen(About.Controls.Find("pbAbout", true)[0].PointToScreen(new System.Drawing.Point(5, 5)), System.Drawing.Point.Empty, Screen.Size);
+				About.Close();
+			});
+			CCommon.MainForm.mniAbout_Click(null, null);
+			Assert.True(Error == null, Error);
+			Assert.True(Screen.GetPixel(0, 0).B > 128 && Screen.GetPixel(0, 0).R < 100, Screen.GetPixel(0, 0).ToString());
+		}
+
+		/// <summary>
+		/// Help without its help files says so in the box that only its button closes; the box
+		/// holds all the message's lines and, below them, its button.
+		/// </summary>
+		[Fact]
+		public void HelpNotFoundBoxHoldsItsMessageAndButton()
+		{
+			Open();
+			OnDialog<CfrmMessageBox>(delegate(CfrmMessageBox Box)
+			{
+				Control Message = Box.Controls.Find("lblMessage", true)[0], Button = Box.Controls.Find("btnOk", true)[0];
+				Assert.True(TextRenderer.MeasureText(Message.Text, Message.Font, new System.Drawing.Size(Message.Width, 0), TextFormatFlags.WordBreak).Height <= Message.Height);
+				Assert.True(Button.Top >= Message.Bottom && Box.ClientRectangle.Contains(Button.Bounds));
+				Press(Box, "btnOk");
+			});
+			CCommon.MainForm.mniHelpContents_Click(null, null);
+			Assert.True(Error == null, Error);
 		}
 		#endregion
 	}
