@@ -2149,6 +2149,7 @@ namespace QuickShop
 				return;
 
 			CDataProcesses.FillDataTable(ref DataAdapter, ref dtGroupStockCards, CTableInfos.StockCards, GetQuery((int)dtStockGroups.DefaultView[cmbGroupNo.SelectedIndex]["GroupNo"]));
+			((CurrencyManager)this.BindingContext[dtGroupStockCards]).Refresh();
 			// The grid's data source is cleared and set again, so the grid rebinds to the reloaded
 			// table.
 			this.dgGroupStockCards.DataSource = null;
@@ -2257,6 +2258,9 @@ namespace QuickShop
 		public void LoadRecords()
 		{
 			CDataProcesses.FillDataTable(ref DataAdapter, ref CommandBuilder, ref dtFilteredStockCards, CTableInfos.StockCards, GetQuery(FilterInfo.GetSearchCriteria()));
+			// On Mono the refilled list keeps position -1 and the grid its old rows; Refresh puts
+			// both on the new rows, as the group list's refill does too.
+			((CurrencyManager)this.BindingContext[dtFilteredStockCards]).Refresh();
 			CCommon.SetControlTextAndToolTip(ttToolTip, lblFilter, CCommon.GetSearchToolbarExplanation(FilterInfo, dtFilteredStockCards));
 		}
 		#endregion

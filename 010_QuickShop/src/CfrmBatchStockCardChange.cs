@@ -2439,6 +2439,7 @@ namespace QuickShop
 
 			CDataProcesses.FillDataTable(ref DataAdapter,ref CommandBuilder,ref dtGroupStockCards,CTableInfos.StockCards,
 				GetQuery((int)dtStockGroups_.DefaultView[cmbGroupNo_.SelectedIndex]["GroupNo"]));
+			((CurrencyManager)this.BindingContext[dtGroupStockCards]).Refresh();
 		}
 		/// <summary>
 		/// Clears every editor before binding it to the new table, so values from the other tab do
@@ -2546,6 +2547,9 @@ namespace QuickShop
 		{
 			CDataProcesses.FillDataTable(ref DataAdapter,ref CommandBuilder,ref dtFilteredStockCards,CTableInfos.StockCards,
 				GetQuery(FilterInfo.GetSearchCriteria()));
+			// On Mono the refilled list keeps position -1 and the grid its old rows; Refresh puts
+			// both on the new rows, as the group list's refill does too.
+			((CurrencyManager)this.BindingContext[dtFilteredStockCards]).Refresh();
 
 			CCommon.SetControlTextAndToolTip(ttToolTip,lblFilter,CCommon.GetSearchToolbarExplanation(FilterInfo,dtFilteredStockCards));
 		}

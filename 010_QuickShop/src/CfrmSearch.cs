@@ -253,6 +253,9 @@ namespace QuickShop
                     {
                         ValueComboBox.DataSource = ((Array)SearchItem.FieldInfo.DataSource.DataSource).Clone();
                     }
+                    // Its own BindingContext fills the list now; on Mono a combo without one is still
+                    // empty when the binding below pushes its value, and the dialog fails to open.
+                    ValueComboBox.BindingContext = new System.Windows.Forms.BindingContext();
                     // Numeric fields allow only list picks, so free text can never reach a numeric
                     // column.
                     if (CUtils.IsNumericType(SearchItem.FieldInfo.DataType))
@@ -276,6 +279,7 @@ namespace QuickShop
                     {
                         ValueComboBox.DataSource = ((Array)SearchItem.FieldInfo.DataSource.DataSource).Clone();
                     }
+                    ValueComboBox.BindingContext = new System.Windows.Forms.BindingContext();
                     if (CUtils.IsNumericType(SearchItem.FieldInfo.DataType))
                     {
                         ValueComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
