@@ -1726,7 +1726,9 @@ namespace QuickShop
 			if (pdDocument.PrinterSettings.IsValid)
 			{
 				PaperSize[] Sizes = new PaperSize[pdDocument.PrinterSettings.PaperSizes.Count];
-				pdDocument.PrinterSettings.PaperSizes.CopyTo(Sizes, 0);
+				// Mono's PaperSizeCollection.CopyTo is not implemented; its indexer is.
+				for (int i = 0; i < Sizes.Length; i++)
+					Sizes[i] = pdDocument.PrinterSettings.PaperSizes[i];
 				for (int i = 0; i < Sizes.Length; i++)
 				{
 					if (Sizes[i].Width == PaperWidth && Sizes[i].Height == PaperHeight)

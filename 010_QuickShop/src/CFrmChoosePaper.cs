@@ -309,7 +309,8 @@ namespace QuickShop
 				// If the printer list cannot be read, the error is shown and the combo keeps only
 				// the custom entry added below.
 				PaperSize [] PaperSizes = new PaperSize[pdDocument.PrinterSettings.PaperSizes.Count];
-				pdDocument.PrinterSettings.PaperSizes.CopyTo(PaperSizes,0);
+				for(int i=0; i < PaperSizes.Length; i++)
+					PaperSizes[i] = pdDocument.PrinterSettings.PaperSizes[i];
 				
 				for(int i=0; i < PaperSizes.Length; i++)
 					cmbPaperSize.Items.Add(new CPaperSize(PaperSizes[i]));

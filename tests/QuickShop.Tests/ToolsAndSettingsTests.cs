@@ -15,6 +15,7 @@ using Framework.Misc.Calculator;
 using Framework.Misc.ExternalTool;
 using Framework.Misc.InternetSettings;
 using Framework.Net.Mail;
+using Framework.Registry;
 using Framework.Sms.SmsExplorer;
 using Framework.Windows.ImageSlider;
 using SmsGateway;
@@ -83,6 +84,12 @@ namespace QuickShop.Tests
 			return F.Controls.Find(Name, true)[0];
 		}
 
+		/// <summary>Runs a form's click handler, for a button that is not on show.</summary>
+		private static void Handle(Form F, string HandlerName)
+		{
+			F.GetType().GetMethod(HandlerName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F, new object[] { null, EventArgs.Empty });
+		}
+
 		/// <summary>The button of a form built without control names, by its text.</summary>
 		private static void Press(Form F, string Text)
 		{
@@ -120,32 +127,36 @@ namespace QuickShop.Tests
 		}
 
 		/// <summary>
-		/// Prints the document's first page onto a 300 dpi bitmap of an A4 page: raises its BeginPrint
-		/// and PrintPage as the print controller does (Mono's PrintDocument.Print needs an installed
-		/// printer, and there is none here).
+		/// Runs Print, which prints to the default printer, the CUPS PDF queue (README, "Install"),
+		/// and returns the PDF that cups-pdf writes for the job into ~/PDF.
 		/// </summary>
-		private static Bitmap PrintFirstPage(PrintDocument Document)
+		private static string PrintedPdf(Action Print)
 		{
-			Rectangle Bounds = new Rectangle(0, 0, 827, 1169);
-			Bitmap Page = new Bitmap(Bounds.Width * 3, Bounds.Height * 3);
-			Page.SetResolution(300, 300);
-			using (Graphics g = Graphics.FromImage(Page))
-			{
-				g.Clear(Color.White);
-				BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-				typeof(PrintDocument).GetMethod("OnBeginPrint", Flags).Invoke(Document, new object[] { new PrintEventArgs() });
-				typeof(PrintDocument).GetMethod("OnPrintPage", Flags).Invoke(Document, new object[] { new PrintPageEventArgs(g, Bounds, Bounds, Document.DefaultPageSettings) });
-			}
-			return Page;
+			string Folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+			Func<string[]> Pdfs = () => Directory.Exists(Folder) ? Directory.GetFiles(Folder, "*.pdf") : new string[0];
+			string[] Before = Pdfs();
+			Print();
+			for (int i = 0; i < 300; i++, Thread.Sleep(100))
+				foreach (string FileName in Pdfs().Except(Before))
+					if (Run("pdfinfo", FileName).Contains("Pages:")) return FileName;
+			throw new Exception("Nothing was printed into " + Folder);
 		}
 
-		private static int DarkPixels(Bitmap Image)
+		/// <summary>The standard output of a poppler-utils program.</summary>
+		private static string Run(string Program, params string[] Arguments)
 		{
-			int Count = 0;
-			for (int y = 0; y < Image.Height; y += 2)
-				for (int x = 0; x < Image.Width; x += 2)
-					if (Image.GetPixel(x, y).GetBrightness() < 0.5f) Count++;
-			return Count;
+			using (System.Diagnostics.Process Process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Program, "\"" + string.Join("\" \"", Arguments) + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+			{
+				string Output = Process.StandardOutput.ReadToEnd();
+				Process.WaitForExit();
+				return Output;
+			}
+		}
+
+		/// <summary>Presses OK on Mono's print dialog (the default printer chosen) or file dialog.</summary>
+		private static void PressOk(Form F)
+		{
+			F.AcceptButton.PerformClick();
 		}
 
 		#endregion Helpers
@@ -214,11 +225,12 @@ namespace QuickShop.Tests
 
 		#region J31 Printing
 		/// <summary>
-		/// A barcode print setting made through the settings list, then the barcode print form's
-		/// preview: the label drawn on the page reads back as the stock card's barcode.
+		/// A barcode print setting made through the settings list, then the barcode print form
+		/// prints to the PDF queue: the label on the printed page reads back as the stock card's
+		/// barcode.
 		/// </summary>
 		[Fact]
-		public void BarcodePrint_SettingIsSavedAndThePreviewedLabelReadsAsTheBarcode()
+		public void BarcodePrint_SettingIsSavedAndThePrintedLabelReadsAsTheBarcode()
 		{
 			CTestDatabase.Open();
 			MainForm();
@@ -240,27 +252,26 @@ namespace QuickShop.Tests
 			using (CfrmBarcodePrint Form = new CfrmBarcodePrint(Source))
 			{
 				Form.Show();
-				Bitmap Page = null;
-				Answering(delegate { Form.ToolbarButtonClick(Form.tlbToolbar.Buttons.Cast<ToolBarButton>().First(B => B.Name == "btnPrintPreview")); }, delegate(Form F)
+				string Pdf = PrintedPdf(delegate { Answering(delegate { Form.ToolbarButtonClick(Form.tlbToolbar.Buttons.Cast<ToolBarButton>().First(B => B.Name == "btnPrint")); }, PressOk); });
+				string Png = Path.Combine(Path.GetTempPath(), Path.GetFileName(Pdf));
+				Run("pdftoppm", "-r", "300", "-png", "-singlefile", Pdf, Png);
+				using (Bitmap Page = new Bitmap(Png + ".png"))
 				{
-					Page = PrintFirstPage(((PrintPreviewDialog)F).Document);
-					F.Close();
-				});
-				Assert.NotNull(Page);
-				ZXing.BarcodeReader Reader = new ZXing.BarcodeReader();
-				Reader.Options.TryHarder = true;
-				ZXing.Result Result = Reader.Decode(Page);
-				Assert.NotNull(Result);
-				Assert.Equal("8690000123452", Result.Text);
+					ZXing.BarcodeReader Reader = new ZXing.BarcodeReader();
+					Reader.Options.TryHarder = true;
+					ZXing.Result Result = Reader.Decode(Page);
+					Assert.NotNull(Result);
+					Assert.Equal("8690000123452", Result.Text);
+				}
 			}
 		}
 
 		/// <summary>
-		/// A receipt print setting made through the settings list, then the receipt print form's
-		/// preview draws the receipt.
+		/// A receipt print setting made through the settings list, then the receipt print form
+		/// prints the receipt to the PDF queue.
 		/// </summary>
 		[Fact]
-		public void ReceiptPrint_SettingIsSavedAndThePreviewDrawsTheReceipt()
+		public void ReceiptPrint_SettingIsSavedAndTheReceiptIsPrinted()
 		{
 			CTestDatabase.Open();
 			MainForm();
@@ -277,55 +288,62 @@ namespace QuickShop.Tests
 			CReceiptInfo Receipt = new CReceiptInfo();
 			Receipt.ReceiptNo = 7;
 			Receipt.ReceiptDateTime = DateTime.Today;
-			Receipt.CurrentName = "Müşteri";
+			Receipt.CurrentName = "Ahmet Kaya";
 			using (CfrmReceiptPrint Form = new CfrmReceiptPrint(false, Receipt))
 			{
 				Form.Show();
-				Bitmap Page = null;
-				Answering(delegate { Form.btnPreview.PerformClick(); }, delegate(Form F)
-				{
-					Page = PrintFirstPage(((PrintPreviewDialog)F).Document);
-					F.Close();
-				});
-				Assert.NotNull(Page);
-				Assert.True(DarkPixels(Page) > 0);
+				string Pdf = PrintedPdf(delegate { Answering(Form.btnPrint.PerformClick, PressOk); });
+				Assert.Contains("Ahmet Kaya", Run("pdftotext", Pdf, "-"));
 			}
 		}
 
 		/// <summary>
-		/// The paper chooser offers the given size as its own paper, and the list printer draws a
-		/// list's header and rows onto the page.
+		/// On a quick screen's settings the paper chooser offers the printer's papers; A5 is chosen,
+		/// and the screen's list printed to the PDF queue comes out on an A5 page with its header.
+		/// (Its rows are clipped away on Mono: libgdiplus ignores the page unit of printer clips.)
 		/// </summary>
 		[Fact]
-		public void ListPrint_PaperIsChosenAndTheListIsDrawn()
+		public void ListPrint_APaperOfThePrinterIsChosenAndTheListIsPrintedOnIt()
 		{
-			using (PrintDocument Document = new PrintDocument())
+			CTestDatabase.Open();
+			MainForm();
+			Insert(CTableInfos.StockCards, "Barcode", "2500", "StockName", "Kalem", "Amount", 10d, "Active", true, "SellPrice", 7.5m);
+			try
 			{
-				CfrmChoosePaper Chooser = null;
-				// Without an installed printer the chooser tells so and offers the custom size only.
-				Answering(delegate { Chooser = new CfrmChoosePaper(Document, 80, 200); }, delegate(Form F) { F.Close(); });
-				using (Chooser)
+				using (CfrmQuickScreen Form = new CfrmQuickScreen(CQuickScreenType.Sell))
 				{
-					Assert.NotEqual(-1, Chooser.cmbPaperSize.SelectedIndex);
-					Assert.Equal(80m, Math.Round(((NumericUpDown)Find(Chooser, "udPaperWidth")).Value));
-					Assert.Equal(200m, Math.Round(((NumericUpDown)Find(Chooser, "udPaperHeight")).Value));
+					Form.Show();
+					foreach (char Key in "2*2500\r")
+						Form.ProcessChar(Key);
+					Answering(Form.mniSettings.PerformClick, delegate(Form F)
+					{
+						if (F is CfrmChoosePaper)
+						{
+							ComboBox Papers = ((CfrmChoosePaper)F).cmbPaperSize;
+							Papers.SelectedIndex = Papers.Items.Cast<object>().ToList().FindIndex(P => P.ToString().StartsWith("[A5]"));
+							((CfrmChoosePaper)F).btnOk.PerformClick();
+						}
+						else if (F is CfrmQuickScreenSettings)
+						{
+							// Posted, so the timer answers the chooser that it opens.
+							F.BeginInvoke(new Action(delegate
+							{
+								Handle(F, "btnChoosePaperWidth_Click");
+								((Button)Find(F, "btnOk")).PerformClick();
+							}));
+						}
+						else F.Close();
+					});
+					Assert.Equal(148, Form.Settings.PrintInfo.PaperWidth);
+					string Pdf = PrintedPdf(delegate { Answering(Form.mniPrint.PerformClick, PressOk); });
+					// The name column's header; its dotless ı has no text in the PDF's Type 3 font.
+					Assert.Contains("Ürün Ad", Run("pdftotext", Pdf, "-"));
+					Assert.Matches(@"Page size: +4(19|20)[.\d]* x 59\d", Run("pdfinfo", Pdf));
 				}
 			}
-			using (ListView View = new ListView())
-			using (Bitmap Page = new Bitmap(600, 800))
-			using (Graphics g = Graphics.FromImage(Page))
+			finally
 			{
-				View.Columns.Add("Ürün", 200);
-				View.Columns.Add("Tutar", 100, HorizontalAlignment.Right);
-				for (int i = 0; i < 3; i++)
-					View.Items.Add(new ListViewItem(new string[] { "Çay " + i, "12,50" }));
-				CListViewPrintInfo PrintInfo = new CListViewPrintInfo();
-				PrintInfo.SetDefaults();
-				g.Clear(Color.White);
-				int PageIndex = 0, ItemIndex = 0;
-				Assert.False(new CListViewPrinter().DrawListView(View, PrintInfo, g, ref PageIndex, ref ItemIndex, false));
-				Assert.Equal(2, ItemIndex);
-				Assert.True(DarkPixels(Page) > 0);
+				CRegistryHelper.Delete(CRegistryHelper.AppSubKey, "SellScreenSettings");
 			}
 		}
 		#endregion J31 Printing
