@@ -407,7 +407,7 @@ namespace QuickShop
 			if (chkSendMail.Checked)
 			{
 				CMailSettings MailSettings = CCommon.ProgramSettings.MailSettings;
-				CMailWindowsHelper.ShowSendMail(MailSettings.MailServer, MailSettings.DisplayName, MailSettings.From, GetMailTo(), Text + " - " + CCommon.BranchInfo.BranchName, "", new string[] { FileName }, MailSettings.SendMethod, false);
+				CMailWindowsHelper.ShowSendMail(MailSettings.MailServer + ":" + MailSettings.Port, MailSettings.DisplayName, MailSettings.From, GetMailTo(), Text + " - " + CCommon.BranchInfo.BranchName, "", new string[] { FileName }, MailSettings.SendMethod, false);
 			}
 		}
 	}

@@ -3791,7 +3791,7 @@ namespace QuickShop
 		{
 			if(!CLicense.CheckRight(CLicenseRight.Parts, true))
 				return;
-			CMailWindowsHelper.ShowSendMail(CCommon.ProgramSettings.MailSettings.MailServer, "", "", "", "", "", new string[] {}, CCommon.ProgramSettings.MailSettings.SendMethod, false);
+			CMailWindowsHelper.ShowSendMail(CCommon.ProgramSettings.MailSettings.MailServer + ":" + CCommon.ProgramSettings.MailSettings.Port, "", "", "", "", "", new string[] {}, CCommon.ProgramSettings.MailSettings.SendMethod, false);
 		}
 		#endregion mniSendMail_Click
 

@@ -350,12 +350,13 @@ namespace QuickShop.Tests
 
 		#region J38 Mail and SMS
 		/// <summary>
-		/// mniSendMail_Click: the send-mail dialog with the program's mail server sends to a local
-		/// SMTP listener.
+		/// A data export sent by mail (as mniSendMail_Click also sends): the send-mail dialog sends
+		/// through the server and the port of the mail settings, an SMTP listener on 127.0.0.1.
 		/// </summary>
 		[Fact]
-		public void SendMail_TheDialogSendsThroughTheProgramsMailServer()
+		public void SendMail_TheExportIsSentThroughTheServerAndPortOfTheMailSettings()
 		{
+			CTestDatabase.Open();
 			TcpListener Listener = new TcpListener(IPAddress.Loopback, 0);
 			Listener.Start();
 			StringBuilder Received = new StringBuilder();
@@ -381,23 +382,24 @@ namespace QuickShop.Tests
 				Listener.Stop();
 			}) { IsBackground = true };
 			Server.Start();
-			CCommon.ProgramSettings.MailSettings.MailServer = "127.0.0.1:" + ((IPEndPoint)Listener.LocalEndpoint).Port;
-			CCommon.ProgramSettings.MailSettings.SendMethod = CMailSendMethod.SmtpClient;
-			bool Sent = false;
-			Answering(delegate
+			CMailSettings MailSettings = CCommon.ProgramSettings.MailSettings;
+			MailSettings.MailServer = "127.0.0.1";
+			MailSettings.Port = ((IPEndPoint)Listener.LocalEndpoint).Port;
+			MailSettings.From = "shop@example.com";
+			MailSettings.To = "office@example.com";
+			MailSettings.SendMethod = CMailSendMethod.SmtpClient;
+			using (CfrmDataExport Export = new CfrmDataExport(CDataExportType.Definitions))
 			{
-				Sent = CMailWindowsHelper.ShowSendMail(CCommon.ProgramSettings.MailSettings.MailServer, "", "", "", "", "", new string[] {}, CCommon.ProgramSettings.MailSettings.SendMethod, false);
-			}, delegate(Form F)
-			{
-				TextBox[] Boxes = F.Controls.OfType<TextBox>().ToArray();
-				Boxes[2].Text = "shop@example.com";
-				Boxes[3].Text = "customer@example.com";
-				Boxes[4].Text = "Sipariş";
-				Press(F, F.AcceptButton != null ? ((Button)F.AcceptButton).Text : "Gönder");
-			});
+				// The save dialog takes the file name offered; the send-mail dialog is sent (posted, so
+				// the timer answers a failure's message box).
+				Answering(delegate { Handle(Export, "btnExport_Click"); }, delegate(Form F)
+				{
+					if (F is CSendMailForm) F.BeginInvoke(new Action(delegate { Press(F, "Gönder"); }));
+					else PressOk(F);
+				});
+			}
 			Server.Join(5000);
-			Assert.True(Sent);
-			Assert.Contains("RCPT TO:<customer@example.com>", Received.ToString());
+			Assert.Contains("RCPT TO:<office@example.com>", Received.ToString());
 		}
 
 		/// <summary>
