@@ -4361,6 +4361,9 @@ namespace QuickShop
 		#region mniRequests_Click
 		private void mniRequests_Click(object sender, EventArgs e)
 		{
+			// CMailWindowsHelper's static constructor has not run when nothing has touched it yet,
+			// so its error handler is set here for a mail program that cannot be started.
+			CMail.Error = new CExceptionEventHandler(CMailWindowsHelper.OnError);
 			CMail.MailToSendMail("info@support.example", System.Windows.Forms.Application.ProductName+ " - " + CRegional.Main_Messages[15][CCommon.LanguageIndex], null, null);
 		}
 		#endregion

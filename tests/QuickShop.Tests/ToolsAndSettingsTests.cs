@@ -573,31 +573,45 @@ namespace QuickShop.Tests
 
 		#region J43 Requests, about and help
 		/// <summary>
-		/// The help menu's requests item opens the user's mail program (xdg-open, stood in for by a
-		/// script) with a mail to support, about opens, and help looks for its files.
+		/// The help menu's requests item: without a mail program the error shows, with one (xdg-open,
+		/// stood in for by a script) it opens a mail to support. About opens, and help opens its
+		/// page through xdg-open.
 		/// </summary>
 		[Fact]
-		public void Help_RequestsMailSupportAboutOpensAndHelpLooksForItsFiles()
+		public void Help_RequestsMailSupportAboutOpensAndHelpOpensItsPage()
 		{
 			CfrmMain Main = MainForm();
 			string Folder = Path.Combine(Path.GetTempPath(), "QuickShopTests", Guid.NewGuid().ToString("N"));
+			string Opened = Path.Combine(Folder, "opened.txt");
 			Directory.CreateDirectory(Folder);
-			File.WriteAllText(Path.Combine(Folder, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + Path.Combine(Folder, "opened.txt") + "\"\n");
-			System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Folder, "xdg-open")).WaitForExit();
 			string OldPath = Environment.GetEnvironmentVariable("PATH");
-			Environment.SetEnvironmentVariable("PATH", Folder + Path.PathSeparator + OldPath);
 			try
 			{
+				// As at the start, before anything has touched CMailWindowsHelper.
+				CMail.Error = null;
+				Environment.SetEnvironmentVariable("PATH", Folder);
+				Assert.Equal(1, Answering(Main.mniRequests.PerformClick, delegate(Form F) { F.Close(); }));
+
+				File.WriteAllText(Path.Combine(Folder, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + Opened + "\"\n");
+				Environment.SetEnvironmentVariable("PATH", Folder + Path.PathSeparator + OldPath);
+				System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Folder, "xdg-open")).WaitForExit();
 				Main.mniRequests.PerformClick();
-				for (int i = 0; i < 50 && !File.Exists(Path.Combine(Folder, "opened.txt")); i++) Thread.Sleep(100);
+				for (int i = 0; i < 50 && !File.Exists(Opened); i++) Thread.Sleep(100);
+				string Mail = File.ReadAllText(Opened);
+				Assert.StartsWith("mailto:info@support.example?subject=", Mail);
+				Assert.Contains(Uri.EscapeDataString(" - " + CRegional.Main_Messages[15][CCommon.LanguageIndex]), Mail);
+
+				File.Delete(Opened);
+				Answering(Main.mniHelpContents.PerformClick, delegate(Form F) { F.Close(); });
+				for (int i = 0; i < 50 && !File.Exists(Opened); i++) Thread.Sleep(100);
+				string Page = File.ReadAllText(Opened).Trim();
+				Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "CfrmMain.htm"), Page);
+				Assert.Contains("<title>", File.ReadAllText(Page));
 			}
 			finally
 			{
 				Environment.SetEnvironmentVariable("PATH", OldPath);
 			}
-			string Opened = File.ReadAllText(Path.Combine(Folder, "opened.txt"));
-			Assert.StartsWith("mailto:info@support.example?subject=", Opened);
-			Assert.Contains(Uri.EscapeDataString(" - " + CRegional.Main_Messages[15][CCommon.LanguageIndex]), Opened);
 
 			string Title = null;
 			Answering(Main.mniAbout.PerformClick, delegate(Form F)
@@ -606,14 +620,6 @@ namespace QuickShop.Tests
 				F.Close();
 			});
 			Assert.StartsWith(Application.ProductName, Title);
-
-			string Message = null;
-			Answering(Main.mniHelpContents.PerformClick, delegate(Form F)
-			{
-				Message = Find(F, "lblMessage").Text;
-				F.Close();
-			});
-			Assert.Contains(Path.Combine("Help", "CfrmMain") + ".htm", Message.Replace('\\', Path.DirectorySeparatorChar));
 		}
 		#endregion J43 Requests, about and help
 	}
