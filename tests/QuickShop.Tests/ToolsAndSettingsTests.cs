@@ -15,6 +15,7 @@ using Framework.Misc.Calculator;
 using Framework.Misc.ExternalTool;
 using Framework.Misc.InternetSettings;
 using Framework.Net.Mail;
+using Framework.Registry;
 using Framework.Sms.SmsExplorer;
 using Framework.Windows.ImageSlider;
 using SmsGateway;
@@ -83,6 +84,12 @@ namespace QuickShop.Tests
 			return F.Controls.Find(Name, true)[0];
 		}
 
+		/// <summary>Runs a form's click handler, for a button that is not on show.</summary>
+		private static void Handle(Form F, string HandlerName)
+		{
+			F.GetType().GetMethod(HandlerName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F, new object[] { null, EventArgs.Empty });
+		}
+
 		/// <summary>The button of a form built without control names, by its text.</summary>
 		private static void Press(Form F, string Text)
 		{
@@ -120,32 +127,36 @@ namespace QuickShop.Tests
 		}
 
 		/// <summary>
-		/// Prints the document's first page onto a 300 dpi bitmap of an A4 page: raises its BeginPrint
-		/// and PrintPage as the print controller does (Mono's PrintDocument.Print needs an installed
-		/// printer, and there is none here).
+		/// Runs Print, which prints to the default printer, the CUPS PDF queue (README, "Install"),
+		/// and returns the PDF that cups-pdf writes for the job into ~/PDF.
 		/// </summary>
-		private static Bitmap PrintFirstPage(PrintDocument Document)
+		private static string PrintedPdf(Action Print)
 		{
-			Rectangle Bounds = new Rectangle(0, 0, 827, 1169);
-			Bitmap Page = new Bitmap(Bounds.Width * 3, Bounds.Height * 3);
-			Page.SetResolution(300, 300);
-			using (Graphics g = Graphics.FromImage(Page))
-			{
-				g.Clear(Color.White);
-				BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-				typeof(PrintDocument).GetMethod("OnBeginPrint", Flags).Invoke(Document, new object[] { new PrintEventArgs() });
-				typeof(PrintDocument).GetMethod("OnPrintPage", Flags).Invoke(Document, new object[] { new PrintPageEventArgs(g, Bounds, Bounds, Document.DefaultPageSettings) });
-			}
-			return Page;
+			string Folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+			Func<string[]> Pdfs = () => Directory.Exists(Folder) ? Directory.GetFiles(Folder, "*.pdf") : new string[0];
+			string[] Before = Pdfs();
+			Print();
+			for (int i = 0; i < 300; i++, Thread.Sleep(100))
+				foreach (string FileName in Pdfs().Except(Before))
+					if (Run("pdfinfo", FileName).Contains("Pages:")) return FileName;
+			throw new Exception("Nothing was printed into " + Folder);
 		}
 
-		private static int DarkPixels(Bitmap Image)
+		/// <summary>The standard output of a poppler-utils program.</summary>
+		private static string Run(string Program, params string[] Arguments)
 		{
-			int Count = 0;
-			for (int y = 0; y < Image.Height; y += 2)
-				for (int x = 0; x < Image.Width; x += 2)
-					if (Image.GetPixel(x, y).GetBrightness() < 0.5f) Count++;
-			return Count;
+			using (System.Diagnostics.Process Process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Program, "\"" + string.Join("\" \"", Arguments) + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+			{
+				string Output = Process.StandardOutput.ReadToEnd();
+				Process.WaitForExit();
+				return Output;
+			}
+		}
+
+		/// <summary>Presses OK on Mono's print dialog (the default printer chosen) or file dialog.</summary>
+		private static void PressOk(Form F)
+		{
+			F.AcceptButton.PerformClick();
 		}
 
 		#endregion Helpers
@@ -214,11 +225,12 @@ namespace QuickShop.Tests
 
 		#region J31 Printing
 		/// <summary>
-		/// A barcode print setting made through the settings list, then the barcode print form's
-		/// preview: the label drawn on the page reads back as the stock card's barcode.
+		/// A barcode print setting made through the settings list, then the barcode print form
+		/// prints to the PDF queue: the label on the printed page reads back as the stock card's
+		/// barcode.
 		/// </summary>
 		[Fact]
-		public void BarcodePrint_SettingIsSavedAndThePreviewedLabelReadsAsTheBarcode()
+		public void BarcodePrint_SettingIsSavedAndThePrintedLabelReadsAsTheBarcode()
 		{
 			CTestDatabase.Open();
 			MainForm();
@@ -240,27 +252,26 @@ namespace QuickShop.Tests
 			using (CfrmBarcodePrint Form = new CfrmBarcodePrint(Source))
 			{
 				Form.Show();
-				Bitmap Page = null;
-				Answering(delegate { Form.ToolbarButtonClick(Form.tlbToolbar.Buttons.Cast<ToolBarButton>().First(B => B.Name == "btnPrintPreview")); }, delegate(Form F)
+				string Pdf = PrintedPdf(delegate { Answering(delegate { Form.ToolbarButtonClick(Form.tlbToolbar.Buttons.Cast<ToolBarButton>().First(B => B.Name == "btnPrint")); }, PressOk); });
+				string Png = Path.Combine(Path.GetTempPath(), Path.GetFileName(Pdf));
+				Run("pdftoppm", "-r", "300", "-png", "-singlefile", Pdf, Png);
+				using (Bitmap Page = new Bitmap(Png + ".png"))
 				{
-					Page = PrintFirstPage(((PrintPreviewDialog)F).Document);
-					F.Close();
-				});
-				Assert.NotNull(Page);
-				ZXing.BarcodeReader Reader = new ZXing.BarcodeReader();
-				Reader.Options.TryHarder = true;
-				ZXing.Result Result = Reader.Decode(Page);
-				Assert.NotNull(Result);
-				Assert.Equal("8690000123452", Result.Text);
+					ZXing.BarcodeReader Reader = new ZXing.BarcodeReader();
+					Reader.Options.TryHarder = true;
+					ZXing.Result Result = Reader.Decode(Page);
+					Assert.NotNull(Result);
+					Assert.Equal("8690000123452", Result.Text);
+				}
 			}
 		}
 
 		/// <summary>
-		/// A receipt print setting made through the settings list, then the receipt print form's
-		/// preview draws the receipt.
+		/// A receipt print setting made through the settings list, then the receipt print form
+		/// prints the receipt to the PDF queue.
 		/// </summary>
 		[Fact]
-		public void ReceiptPrint_SettingIsSavedAndThePreviewDrawsTheReceipt()
+		public void ReceiptPrint_SettingIsSavedAndTheReceiptIsPrinted()
 		{
 			CTestDatabase.Open();
 			MainForm();
@@ -277,67 +288,75 @@ namespace QuickShop.Tests
 			CReceiptInfo Receipt = new CReceiptInfo();
 			Receipt.ReceiptNo = 7;
 			Receipt.ReceiptDateTime = DateTime.Today;
-			Receipt.CurrentName = "Müşteri";
+			Receipt.CurrentName = "Ahmet Kaya";
 			using (CfrmReceiptPrint Form = new CfrmReceiptPrint(false, Receipt))
 			{
 				Form.Show();
-				Bitmap Page = null;
-				Answering(delegate { Form.btnPreview.PerformClick(); }, delegate(Form F)
-				{
-					Page = PrintFirstPage(((PrintPreviewDialog)F).Document);
-					F.Close();
-				});
-				Assert.NotNull(Page);
-				Assert.True(DarkPixels(Page) > 0);
+				string Pdf = PrintedPdf(delegate { Answering(Form.btnPrint.PerformClick, PressOk); });
+				Assert.Contains("Ahmet Kaya", Run("pdftotext", Pdf, "-"));
 			}
 		}
 
 		/// <summary>
-		/// The paper chooser offers the given size as its own paper, and the list printer draws a
-		/// list's header and rows onto the page.
+		/// On a quick screen's settings the paper chooser offers the printer's papers; A5 is chosen,
+		/// and the screen's list printed to the PDF queue comes out on an A5 page with its header.
+		/// (Its rows are clipped away on Mono: libgdiplus ignores the page unit of printer clips.)
 		/// </summary>
 		[Fact]
-		public void ListPrint_PaperIsChosenAndTheListIsDrawn()
+		public void ListPrint_APaperOfThePrinterIsChosenAndTheListIsPrintedOnIt()
 		{
-			using (PrintDocument Document = new PrintDocument())
+			CTestDatabase.Open();
+			MainForm();
+			Insert(CTableInfos.StockCards, "Barcode", "2500", "StockName", "Kalem", "Amount", 10d, "Active", true, "SellPrice", 7.5m);
+			try
 			{
-				CfrmChoosePaper Chooser = null;
-				// Without an installed printer the chooser tells so and offers the custom size only.
-				Answering(delegate { Chooser = new CfrmChoosePaper(Document, 80, 200); }, delegate(Form F) { F.Close(); });
-				using (Chooser)
+				using (CfrmQuickScreen Form = new CfrmQuickScreen(CQuickScreenType.Sell))
 				{
-					Assert.NotEqual(-1, Chooser.cmbPaperSize.SelectedIndex);
-					Assert.Equal(80m, Math.Round(((NumericUpDown)Find(Chooser, "udPaperWidth")).Value));
-					Assert.Equal(200m, Math.Round(((NumericUpDown)Find(Chooser, "udPaperHeight")).Value));
+					Form.Show();
+					foreach (char Key in "2*2500\r")
+						Form.ProcessChar(Key);
+					Answering(Form.mniSettings.PerformClick, delegate(Form F)
+					{
+						if (F is CfrmChoosePaper)
+						{
+							ComboBox Papers = ((CfrmChoosePaper)F).cmbPaperSize;
+							Papers.SelectedIndex = Papers.Items.Cast<object>().ToList().FindIndex(P => P.ToString().StartsWith("[A5]"));
+							((CfrmChoosePaper)F).btnOk.PerformClick();
+						}
+						else if (F is CfrmQuickScreenSettings)
+						{
+							// Posted, so the timer answers the chooser that it opens.
+							F.BeginInvoke(new Action(delegate
+							{
+								Handle(F, "btnChoosePaperWidth_Click");
+								((Button)Find(F, "btnOk")).PerformClick();
+							}));
+						}
+						else F.Close();
+					});
+					Assert.Equal(148, Form.Settings.PrintInfo.PaperWidth);
+					string Pdf = PrintedPdf(delegate { Answering(Form.mniPrint.PerformClick, PressOk); });
+					// The name column's header; its dotless ı has no text in the PDF's Type 3 font.
+					Assert.Contains("Ürün Ad", Run("pdftotext", Pdf, "-"));
+					Assert.Matches(@"Page size: +4(19|20)[.\d]* x 59\d", Run("pdfinfo", Pdf));
 				}
 			}
-			using (ListView View = new ListView())
-			using (Bitmap Page = new Bitmap(600, 800))
-			using (Graphics g = Graphics.FromImage(Page))
+			finally
 			{
-				View.Columns.Add("Ürün", 200);
-				View.Columns.Add("Tutar", 100, HorizontalAlignment.Right);
-				for (int i = 0; i < 3; i++)
-					View.Items.Add(new ListViewItem(new string[] { "Çay " + i, "12,50" }));
-				CListViewPrintInfo PrintInfo = new CListViewPrintInfo();
-				PrintInfo.SetDefaults();
-				g.Clear(Color.White);
-				int PageIndex = 0, ItemIndex = 0;
-				Assert.False(new CListViewPrinter().DrawListView(View, PrintInfo, g, ref PageIndex, ref ItemIndex, false));
-				Assert.Equal(2, ItemIndex);
-				Assert.True(DarkPixels(Page) > 0);
+				CRegistryHelper.Delete(CRegistryHelper.AppSubKey, "SellScreenSettings");
 			}
 		}
 		#endregion J31 Printing
 
 		#region J38 Mail and SMS
 		/// <summary>
-		/// mniSendMail_Click: the send-mail dialog with the program's mail server sends to a local
-		/// SMTP listener.
+		/// A data export sent by mail (as mniSendMail_Click also sends): the send-mail dialog sends
+		/// through the server and the port of the mail settings, an SMTP listener on 127.0.0.1.
 		/// </summary>
 		[Fact]
-		public void SendMail_TheDialogSendsThroughTheProgramsMailServer()
+		public void SendMail_TheExportIsSentThroughTheServerAndPortOfTheMailSettings()
 		{
+			CTestDatabase.Open();
 			TcpListener Listener = new TcpListener(IPAddress.Loopback, 0);
 			Listener.Start();
 			StringBuilder Received = new StringBuilder();
@@ -363,23 +382,24 @@ namespace QuickShop.Tests
 				Listener.Stop();
 			}) { IsBackground = true };
 			Server.Start();
-			CCommon.ProgramSettings.MailSettings.MailServer = "127.0.0.1:" + ((IPEndPoint)Listener.LocalEndpoint).Port;
-			CCommon.ProgramSettings.MailSettings.SendMethod = CMailSendMethod.SmtpClient;
-			bool Sent = false;
-			Answering(delegate
+			CMailSettings MailSettings = CCommon.ProgramSettings.MailSettings;
+			MailSettings.MailServer = "127.0.0.1";
+			MailSettings.Port = ((IPEndPoint)Listener.LocalEndpoint).Port;
+			MailSettings.From = "shop@example.com";
+			MailSettings.To = "office@example.com";
+			MailSettings.SendMethod = CMailSendMethod.SmtpClient;
+			using (CfrmDataExport Export = new CfrmDataExport(CDataExportType.Definitions))
 			{
-				Sent = CMailWindowsHelper.ShowSendMail(CCommon.ProgramSettings.MailSettings.MailServer, "", "", "", "", "", new string[] {}, CCommon.ProgramSettings.MailSettings.SendMethod, false);
-			}, delegate(Form F)
-			{
-				TextBox[] Boxes = F.Controls.OfType<TextBox>().ToArray();
-				Boxes[2].Text = "shop@example.com";
-				Boxes[3].Text = "customer@example.com";
-				Boxes[4].Text = "Sipariş";
-				Press(F, F.AcceptButton != null ? ((Button)F.AcceptButton).Text : "Gönder");
-			});
+				// The save dialog takes the file name offered; the send-mail dialog is sent (posted, so
+				// the timer answers a failure's message box).
+				Answering(delegate { Handle(Export, "btnExport_Click"); }, delegate(Form F)
+				{
+					if (F is CSendMailForm) F.BeginInvoke(new Action(delegate { Press(F, "Gönder"); }));
+					else PressOk(F);
+				});
+			}
 			Server.Join(5000);
-			Assert.True(Sent);
-			Assert.Contains("RCPT TO:<customer@example.com>", Received.ToString());
+			Assert.Contains("RCPT TO:<office@example.com>", Received.ToString());
 		}
 
 		/// <summary>
@@ -553,31 +573,45 @@ namespace QuickShop.Tests
 
 		#region J43 Requests, about and help
 		/// <summary>
-		/// The help menu's requests item opens the user's mail program (xdg-open, stood in for by a
-		/// script) with a mail to support, about opens, and help looks for its files.
+		/// The help menu's requests item: without a mail program the error shows, with one (xdg-open,
+		/// stood in for by a script) it opens a mail to support. About opens, and help opens its
+		/// page through xdg-open.
 		/// </summary>
 		[Fact]
-		public void Help_RequestsMailSupportAboutOpensAndHelpLooksForItsFiles()
+		public void Help_RequestsMailSupportAboutOpensAndHelpOpensItsPage()
 		{
 			CfrmMain Main = MainForm();
 			string Folder = Path.Combine(Path.GetTempPath(), "QuickShopTests", Guid.NewGuid().ToString("N"));
+			string Opened = Path.Combine(Folder, "opened.txt");
 			Directory.CreateDirectory(Folder);
-			File.WriteAllText(Path.Combine(Folder, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + Path.Combine(Folder, "opened.txt") + "\"\n");
-			System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Folder, "xdg-open")).WaitForExit();
 			string OldPath = Environment.GetEnvironmentVariable("PATH");
-			Environment.SetEnvironmentVariable("PATH", Folder + Path.PathSeparator + OldPath);
 			try
 			{
+				// As at the start, before anything has touched CMailWindowsHelper.
+				CMail.Error = null;
+				Environment.SetEnvironmentVariable("PATH", Folder);
+				Assert.Equal(1, Answering(Main.mniRequests.PerformClick, delegate(Form F) { F.Close(); }));
+
+				File.WriteAllText(Path.Combine(Folder, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + Opened + "\"\n");
+				Environment.SetEnvironmentVariable("PATH", Folder + Path.PathSeparator + OldPath);
+				System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Folder, "xdg-open")).WaitForExit();
 				Main.mniRequests.PerformClick();
-				for (int i = 0; i < 50 && !File.Exists(Path.Combine(Folder, "opened.txt")); i++) Thread.Sleep(100);
+				for (int i = 0; i < 50 && !File.Exists(Opened); i++) Thread.Sleep(100);
+				string Mail = File.ReadAllText(Opened);
+				Assert.StartsWith("mailto:info@support.example?subject=", Mail);
+				Assert.Contains(Uri.EscapeDataString(" - " + CRegional.Main_Messages[15][CCommon.LanguageIndex]), Mail);
+
+				File.Delete(Opened);
+				Answering(Main.mniHelpContents.PerformClick, delegate(Form F) { F.Close(); });
+				for (int i = 0; i < 50 && !File.Exists(Opened); i++) Thread.Sleep(100);
+				string Page = File.ReadAllText(Opened).Trim();
+				Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "CfrmMain.htm"), Page);
+				Assert.Contains("<title>", File.ReadAllText(Page));
 			}
 			finally
 			{
 				Environment.SetEnvironmentVariable("PATH", OldPath);
 			}
-			string Opened = File.ReadAllText(Path.Combine(Folder, "opened.txt"));
-			Assert.StartsWith("mailto:info@support.example?subject=", Opened);
-			Assert.Contains(Uri.EscapeDataString(" - " + CRegional.Main_Messages[15][CCommon.LanguageIndex]), Opened);
 
 			string Title = null;
 			Answering(Main.mniAbout.PerformClick, delegate(Form F)
@@ -586,14 +620,6 @@ namespace QuickShop.Tests
 				F.Close();
 			});
 			Assert.StartsWith(Application.ProductName, Title);
-
-			string Message = null;
-			Answering(Main.mniHelpContents.PerformClick, delegate(Form F)
-			{
-				Message = Find(F, "lblMessage").Text;
-				F.Close();
-			});
-			Assert.Contains(Path.Combine("Help", "CfrmMain") + ".htm", Message.Replace('\\', Path.DirectorySeparatorChar));
 		}
 		#endregion J43 Requests, about and help
 	}
