@@ -346,8 +346,8 @@ namespace QuickShop.Tests
 		}
 
 		/// <summary>
-		/// Help without its help files says so in the box that only its button closes; the box
-		/// holds all the message's lines and, below them, its button.
+		/// Help asked for on a form without its help file (F1 in a list) says so in the box that
+		/// only its button closes; the box holds all the message's lines and, below them, its button.
 		/// </summary>
 		[Fact]
 		public void HelpNotFoundBoxHoldsItsMessageAndButton()
@@ -360,7 +360,7 @@ namespace QuickShop.Tests
 				Assert.True(Button.Top >= Message.Bottom && Box.ClientRectangle.Contains(Button.Bounds));
 				Press(Box, "btnOk");
 			});
-			CCommon.MainForm.mniHelpContents_Click(null, null);
+			CCommon.ShowHelp(typeof(CfrmUnits).Name);
 			Assert.True(Error == null, Error);
 		}
 		#endregion
