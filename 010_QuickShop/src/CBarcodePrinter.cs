@@ -140,7 +140,7 @@ namespace QuickShop
 							);
 					}
 
-					DrawBarcode(StockCardInfo, g, BarcodeRect);
+					DrawBarcode(StockCardInfo, g, BarcodeRect, ToPrinter);
 
 					if (i == alStockCardInfo.Count - 1 && j == StockCardInfo.Amount - 1) return false;
 
@@ -174,11 +174,11 @@ namespace QuickShop
 		/// Draws one label from the top down: branch/date, info line, names, then the barcode, then
 		/// the price rows at the bottom. Each row moves Top by its font height.
 		/// </summary>
-		public void DrawBarcode(CStockCardInfo StockCardInfo, Graphics g, RectangleF Rect)
+		public void DrawBarcode(CStockCardInfo StockCardInfo, Graphics g, RectangleF Rect, bool ToPrinter)
 		{
 			float Top = Rect.Top;
 
-			g.SetClip(Rect);
+			CGraphicsHelper.SetClip(g, Rect, ToPrinter);
 			try
 			{
 				string str;
@@ -261,7 +261,7 @@ namespace QuickShop
 				RectangleF BarcodeRect = new RectangleF(Rect.Left, Rect.Top - (Rect.Height / 3), Rect.Width, Rect.Height + (Rect.Height / 3) - (PriceHeight + Price2Height));
 				bcBarcodeControl.Draw(g, BarcodeRect, bcBarcodeControl.DrawFlagsFromProperties | BarcodeDrawFlags.SkipCalculateSizes, null);
 
-				g.SetClip(Rect);
+				CGraphicsHelper.SetClip(g, Rect, ToPrinter);
 				// Price rows start right under the barcode, which reserves exactly PriceHeight +
 				// Price2Height at the label bottom.
 				Top = BarcodeRect.Bottom;

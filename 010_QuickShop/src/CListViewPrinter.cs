@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
+using Framework.Drawing;
 using Framework.Globalization;
 using Framework.Utils;
 
@@ -71,7 +72,7 @@ namespace QuickShop
         /// Draws one cell and moves X by the scaled column width, so cells must be drawn left to
         /// right with the same X.
         /// </summary>
-        private void DrawText(string Text, Graphics g, ListViewItem lviItem, ColumnHeader Column, Font Font, int Y, ref int X)
+        private void DrawText(string Text, Graphics g, ListViewItem lviItem, ColumnHeader Column, Font Font, int Y, ref int X, bool ToPrinter)
         {
             int Width; int TextX;
             Width = GetWidth(Column.Width);
@@ -89,7 +90,7 @@ namespace QuickShop
 
             // The clip keeps long text inside its own column instead of running over the next one.
             Rectangle ClipRect = new Rectangle(X + Rect.Left, Y, Width, RowHeight);
-            g.SetClip(ClipRect);
+            CGraphicsHelper.SetClip(g, ClipRect, ToPrinter);
             g.DrawString(Text, Font, Brushes.Black, Rect.Left + X + TextX, Y);
             g.ResetClip();
             if (DrawListViewText != null && lviItem != null)
@@ -144,7 +145,7 @@ namespace QuickShop
             {
                 for (int I = 0; I < View.Columns.Count; I++)
                 {
-                    if (View.Columns[I].Width != 0) DrawText(View.Columns[I].Text, g, null, View.Columns[I], PrintInfo.Font.ToFont(), Rect.Top, ref X);
+                    if (View.Columns[I].Width != 0) DrawText(View.Columns[I].Text, g, null, View.Columns[I], PrintInfo.Font.ToFont(), Rect.Top, ref X, ToPrinter);
                 }
                 g.DrawLine(new Pen(Color.Black), Rect.Left, Rect.Top + RowHeight + RowHeight / 2, Rect.Left + GetWidth(ListViewWidth), Rect.Top + RowHeight + RowHeight / 2);
                 // The header line and the gap under it take two rows from the page.
@@ -170,7 +171,7 @@ namespace QuickShop
                 {
                     for (int J = 0; J < View.Columns.Count; J++)
                     {
-                        if (View.Columns[J].Width != 0) DrawText(View.Items[I].SubItems[J].Text, g, View.Items[I], View.Columns[J], UsingFont, Y, ref X);
+                        if (View.Columns[J].Width != 0) DrawText(View.Items[I].SubItems[J].Text, g, View.Items[I], View.Columns[J], UsingFont, Y, ref X, ToPrinter);
                     }
                 }
                 // false after the last item tells the caller printing is done.
