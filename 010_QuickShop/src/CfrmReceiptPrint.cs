@@ -275,6 +275,10 @@ namespace QuickShop
 			pdPreviewPowerUser.Document = pdDocument;
 			pdPreviewPowerUser.FindForm().Icon = this.Icon;
 			pdPreviewPowerUser.FindForm().WindowState = System.Windows.Forms.FormWindowState.Maximized;
+			// Mono's preview leaves its print controller on the document and reuses one that a print
+			// left there, so the preview starts without one and the document gets its own back.
+			PrintController Controller = pdDocument.PrintController;
+			pdDocument.PrintController = null;
 			try
 			{
 				pdPreviewPowerUser.ShowDialog(this);
@@ -283,6 +287,7 @@ namespace QuickShop
 			{
 				CExceptionWindowsHelper.Show(ee);
 			}
+			pdDocument.PrintController = Controller;
 			pdPreviewPowerUser.Dispose();
 		}
 
