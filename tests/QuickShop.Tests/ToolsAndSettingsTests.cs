@@ -227,7 +227,7 @@ namespace QuickShop.Tests
 		/// <summary>
 		/// A barcode print setting made through the settings list, then the barcode print form
 		/// prints to the PDF queue: the label on the printed page reads back as the stock card's
-		/// barcode.
+		/// barcode and shows its stock name.
 		/// </summary>
 		[Fact]
 		public void BarcodePrint_SettingIsSavedAndThePrintedLabelReadsAsTheBarcode()
@@ -253,6 +253,7 @@ namespace QuickShop.Tests
 			{
 				Form.Show();
 				string Pdf = PrintedPdf(delegate { Answering(delegate { Form.ToolbarButtonClick(Form.tlbToolbar.Buttons.Cast<ToolBarButton>().First(B => B.Name == "btnPrint")); }, PressOk); });
+				Assert.Contains("Çay", Run("pdftotext", Pdf, "-"));
 				string Png = Path.Combine(Path.GetTempPath(), Path.GetFileName(Pdf));
 				Run("pdftoppm", "-r", "300", "-png", "-singlefile", Pdf, Png);
 				using (Bitmap Page = new Bitmap(Png + ".png"))
@@ -268,10 +269,10 @@ namespace QuickShop.Tests
 
 		/// <summary>
 		/// A receipt print setting made through the settings list, then the receipt print form
-		/// prints the receipt to the PDF queue.
+		/// previews the receipt and afterwards prints it to the PDF queue.
 		/// </summary>
 		[Fact]
-		public void ReceiptPrint_SettingIsSavedAndTheReceiptIsPrinted()
+		public void ReceiptPrint_SettingIsSavedAndTheReceiptIsPrintedAfterItsPreview()
 		{
 			CTestDatabase.Open();
 			MainForm();
@@ -292,6 +293,11 @@ namespace QuickShop.Tests
 			using (CfrmReceiptPrint Form = new CfrmReceiptPrint(false, Receipt))
 			{
 				Form.Show();
+				Answering(Form.btnPreview.PerformClick, delegate(Form F)
+				{
+					((PrintPreviewDialog)F).PrintPreviewControl.Refresh();
+					F.Close();
+				});
 				string Pdf = PrintedPdf(delegate { Answering(Form.btnPrint.PerformClick, PressOk); });
 				Assert.Contains("Ahmet Kaya", Run("pdftotext", Pdf, "-"));
 			}
@@ -299,8 +305,8 @@ namespace QuickShop.Tests
 
 		/// <summary>
 		/// On a quick screen's settings the paper chooser offers the printer's papers; A5 is chosen,
-		/// and the screen's list printed to the PDF queue comes out on an A5 page with its header.
-		/// (Its rows are clipped away on Mono: libgdiplus ignores the page unit of printer clips.)
+		/// and the screen's list printed to the PDF queue comes out on an A5 page with its header
+		/// and rows.
 		/// </summary>
 		[Fact]
 		public void ListPrint_APaperOfThePrinterIsChosenAndTheListIsPrintedOnIt()
@@ -338,6 +344,7 @@ namespace QuickShop.Tests
 					string Pdf = PrintedPdf(delegate { Answering(Form.mniPrint.PerformClick, PressOk); });
 					// The name column's header; its dotless ı has no text in the PDF's Type 3 font.
 					Assert.Contains("Ürün Ad", Run("pdftotext", Pdf, "-"));
+					Assert.Contains("Kalem", Run("pdftotext", Pdf, "-"));
 					Assert.Matches(@"Page size: +4(19|20)[.\d]* x 59\d", Run("pdfinfo", Pdf));
 				}
 			}
