@@ -1921,10 +1921,15 @@ namespace QuickShop
 				// PrintPreviewDialog is itself a Form, so FindForm returns the dialog.
 				f.FindForm().Icon = this.Icon;
 				f.FindForm().WindowState = FormWindowState.Maximized;
+				// Mono's preview controls leave their print controller on the shared document and
+				// reuse one left there, so this preview starts without one and the in-form preview
+				// gets its own back.
+				PrintController Controller = this.pdDocument.PrintController;
+				this.pdDocument.PrintController = null;
 
 				try{ f.ShowDialog(this); }
 				catch (Exception Ex) { CExceptionWindowsHelper.Show(Ex); }
-				finally{ f.Dispose(); }
+				finally{ f.Dispose(); this.pdDocument.PrintController = Controller; }
 			}
 			else if (Button == this.btnPrint)
 			{
@@ -1933,8 +1938,10 @@ namespace QuickShop
 				ToPrinter = true;
 				PrintDialog	f = new PrintDialog();
 				f.Document = this.pdDocument;
+				// On Mono the in-form preview leaves its preview controller on the document (also
+				// while the print dialog is open), so the print goes through a printer controller.
 				if (f.ShowDialog(this) == DialogResult.OK) 
-					try { this.pdDocument.Print(); }
+					try { this.pdDocument.PrintController = new StandardPrintController(); this.pdDocument.Print(); }
 					catch (Exception Ex) { CExceptionWindowsHelper.Show(Ex); }
 				f.Dispose();
 			}

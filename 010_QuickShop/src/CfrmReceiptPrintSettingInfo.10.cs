@@ -182,8 +182,14 @@ namespace QuickShop
 				dlg.Document = pdDocument;
 				dlg.FindForm().Icon = this.Icon;
 				dlg.FindForm().WindowState = System.Windows.Forms.FormWindowState.Maximized;
+				// Mono's preview controls leave their print controller on the shared document and reuse
+				// one left there, so this preview starts without one and the in-form preview gets its
+				// own back.
+				PrintController Controller = pdDocument.PrintController;
+				pdDocument.PrintController = null;
 				try { dlg.ShowDialog(this); }
 				catch(Exception ex) { Framework.Exception.Windows.CExceptionWindowsHelper.Show(ex); }
+				pdDocument.PrintController = Controller;
 				dlg.Dispose();
 			}
 			else if (Button == btnPrint)
@@ -191,7 +197,9 @@ namespace QuickShop
 				ToPrinter = true;
 				PrintDialog dlg = new PrintDialog();
 				dlg.Document = pdDocument;
-				if (dlg.ShowDialog(this) == DialogResult.OK) {try { pdDocument.Print(); } catch(Exception ex) { Framework.Exception.Windows.CExceptionWindowsHelper.Show(ex); } }
+				// On Mono the in-form preview leaves its preview controller on the document (also while
+				// the print dialog is open), so the print goes through a printer controller.
+				if (dlg.ShowDialog(this) == DialogResult.OK) {try { pdDocument.PrintController = new StandardPrintController(); pdDocument.Print(); } catch(Exception ex) { Framework.Exception.Windows.CExceptionWindowsHelper.Show(ex); } }
 				dlg.Dispose();
 			}
 			else if (Button == btnSaveToFile)
