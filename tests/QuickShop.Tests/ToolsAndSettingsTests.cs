@@ -304,6 +304,72 @@ namespace QuickShop.Tests
 		}
 
 		/// <summary>
+		/// The barcode and the receipt print settings forms, opened by their lists' New, each preview
+		/// their sample page and then print it to the PDF queue.
+		/// </summary>
+		[Fact]
+		public void PrintSettings_TheSettingsFormsPreviewTheirSampleAndPrintIt()
+		{
+			CTestDatabase.Open();
+			MainForm();
+			using (CfrmBarcodePrintSettings List = new CfrmBarcodePrintSettings())
+				Assert.Contains("00 TL", PreviewedAndPrinted(delegate { List.ToolbarButtonClick(List.btnNew); }));
+			using (CfrmReceiptPrintSettings List = new CfrmReceiptPrintSettings())
+				Assert.Contains("Cari Hesap Ad", PreviewedAndPrinted(delegate { List.ToolbarButtonClick(List.btnNew); }));
+		}
+
+		/// <summary>
+		/// Opens a print settings form by New; on show, it is previewed (the preview must show a
+		/// white page) and printed, then cancelled. Returns the printed PDF's text. An exception in
+		/// the message loop (which ends the program on Mono) fails it.
+		/// </summary>
+		private static string PreviewedAndPrinted(Action New)
+		{
+			string Text = null;
+			bool Shown = false;
+			System.Exception Error = null;
+			ThreadExceptionEventHandler Failed = delegate(object Sender, ThreadExceptionEventArgs e) { Error = Error ?? e.Exception; };
+			Application.ThreadException += Failed;
+			try
+			{
+				Answering(New, delegate(Form F)
+				{
+					if (F is PrintPreviewDialog)
+					{
+						PrintPreviewControl Preview = ((PrintPreviewDialog)F).PrintPreviewControl;
+						using (Bitmap Shot = new Bitmap(Preview.Width, Preview.Height))
+						{
+							Preview.DrawToBitmap(Shot, Preview.ClientRectangle);
+							Shown = Enumerable.Range(0, Shot.Width * Shot.Height).Any(i => Shot.GetPixel(i % Shot.Width, i / Shot.Width).ToArgb() == Color.White.ToArgb());
+						}
+						F.Close();
+					}
+					else if (F is CfrmBaseForm)
+					{
+						// Posted, so the timer answers the dialogs that it opens; the form's own preview
+						// is drawn first, as the user sees it before pressing.
+						F.BeginInvoke(new Action(delegate
+						{
+							Find(F, "ppcPrintPreviewControl").Refresh();
+							ToolBar Toolbar = (ToolBar)Find(F, "tlbToolbar");
+							((CfrmBaseForm)F).ToolbarButtonClick(Toolbar.Buttons.Cast<ToolBarButton>().First(B => B.Name == "btnPreview"));
+							Text = Run("pdftotext", PrintedPdf(delegate { ((CfrmBaseForm)F).ToolbarButtonClick(Toolbar.Buttons.Cast<ToolBarButton>().First(B => B.Name == "btnPrint")); }), "-");
+							F.DialogResult = DialogResult.Cancel;
+						}));
+					}
+					else PressOk(F);
+				});
+			}
+			finally
+			{
+				Application.ThreadException -= Failed;
+			}
+			Assert.Null(Error);
+			Assert.True(Shown);
+			return Text;
+		}
+
+		/// <summary>
 		/// On a quick screen's settings the paper chooser offers the printer's papers; A5 is chosen,
 		/// and the screen's list printed to the PDF queue comes out on an A5 page with its header
 		/// and rows.
