@@ -289,17 +289,17 @@ namespace QuickShop
 			// only in the not-found message and is never opened here.
 			if (File.Exists(FileName + ".mht"))
 			{
-				StartHelpFile(FileName + ".mht");
+				CUtils.StartProcess(FileName + ".mht", false);
 				return;
 			}
 			if (File.Exists(FileName + ".htm"))
 			{
-				StartHelpFile(FileName + ".htm");
+				CUtils.StartProcess(FileName + ".htm", false);
 				return;
 			}
 			if (File.Exists(FileName + ".html"))
 			{
-				StartHelpFile(FileName + ".html");
+				CUtils.StartProcess(FileName + ".html", false);
 				return;
 			}
 			CfrmMessageBox.Show("Aşağıdaki yardım dosyalarından herhangi biri bulunamadı !\n\r\n\r" +
@@ -308,19 +308,6 @@ namespace QuickShop
 				"'" + FileName + ".html'\n\r" +
 				"'" + FileName + ".chm'", Application.ProductName);
 			return;
-		}
-
-		/// <summary>
-		/// Opens a help file with the program the system assigns to it. Mono's shell execute opens
-		/// no documents on Unix (mono/mono#19836), so there the file goes to xdg-open, with the
-		/// backslashes of its path turned round.
-		/// </summary>
-		private static void StartHelpFile(string FileName)
-		{
-			if (Environment.OSVersion.Platform == PlatformID.Unix)
-				CUtils.StartProcess("xdg-open", "\"" + FileName.Replace('\\', '/') + "\"");
-			else
-				CUtils.StartProcess(FileName, false);
 		}
 
 		public static void ShowHelp(string Keyword)

@@ -106,10 +106,8 @@ namespace QuickShop
             ProcessStartInfo startInfo = new ProcessStartInfo {
                 WindowStyle = ProcessWindowStyle.Hidden,
                 CreateNoWindow = true,
-                // Mono takes no backslashes in a process's working folder, and it looks for a bare
-                // program name in the current folder, not in WorkingDirectory as the shell does.
-                WorkingDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HandTerminal", "Zebex"),
-                FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HandTerminal", "Zebex", "upl.exe"),
+                WorkingDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"HandTerminal\Zebex\"),
+                FileName = "upl.exe",
                 Arguments = FileName + " " + TableIndex.ToString()
             };
             try
@@ -158,10 +156,8 @@ namespace QuickShop
             ProcessStartInfo startInfo = new ProcessStartInfo {
                 WindowStyle = ProcessWindowStyle.Hidden,
                 CreateNoWindow = true,
-                // Mono takes no backslashes in a process's working folder, and it looks for a bare
-                // program name in the current folder, not in WorkingDirectory as the shell does.
-                WorkingDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HandTerminal", "Zebex"),
-                FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HandTerminal", "Zebex", "downl.exe"),
+                WorkingDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"HandTerminal\Zebex\"),
+                FileName = "downl.exe",
                 Arguments = FileName
             };
             try

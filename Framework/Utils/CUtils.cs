@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Reflection;
 using System.Security;
 
@@ -195,6 +196,21 @@ namespace Framework.Utils
 		{
 			if (!string.IsNullOrEmpty(WorkingDirectory))
 				StartInfo.WorkingDirectory = WorkingDirectory;
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				// Mono takes no backslashes in a working folder and looks for a bare program name in
+				// the current folder, where the shell looks in the working folder; its shell execute
+				// opens no documents or addresses (mono/mono#19836), so those go to xdg-open.
+				StartInfo.WorkingDirectory = (StartInfo.WorkingDirectory ?? "").Replace('\\', '/');
+				if (StartInfo.WorkingDirectory != "" && File.Exists(Path.Combine(StartInfo.WorkingDirectory, StartInfo.FileName)))
+					StartInfo.FileName = Path.Combine(StartInfo.WorkingDirectory, StartInfo.FileName);
+				if (StartInfo.UseShellExecute && string.IsNullOrEmpty(StartInfo.Arguments) && !StartInfo.FileName.EndsWith(".exe", StringComparison.OrdinalIgnoreCase))
+				{
+					StartInfo.Arguments = "\"" + StartInfo.FileName.Replace('\\', '/') + "\"";
+					StartInfo.FileName = "xdg-open";
+					StartInfo.UseShellExecute = false;
+				}
+			}
 			if (!string.IsNullOrEmpty(UserName))
 			{
 				StartInfo.UseShellExecute = false;

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using Framework.IO;
 using Xunit;
@@ -25,6 +26,29 @@ namespace QuickShop.Tests
 			CCommon.ControlAndLoadBranches();
 			CCommon.LoadPeriods();
 			CCommon.ControlAndLoadDepots();
+		}
+
+		/// <summary>
+		/// null, typed as Sample: the Jet stand-in's OleDb types can't be named in the tests (System.Data
+		/// has the same names), so adapters and command builders take their type from CCommon's fields.
+		/// </summary>
+		public static T NoneOf<T>(T Sample) where T : class
+		{
+			return null;
+		}
+
+		/// <summary>Adds a row to a table through the data layer the forms save with.</summary>
+		public static void Insert(CTableInfo TableInfo, params object[] FieldsAndValues)
+		{
+			var da = NoneOf(CCommon.daDepots);
+			var cb = NoneOf(CCommon.cbDepots);
+			DataTable dt = null;
+			CDataProcesses.FillDataTable(ref da, ref cb, ref dt, TableInfo, "SELECT * FROM " + TableInfo.TableName + " WHERE RowID = 0");
+			DataRowView Row = dt.DefaultView.AddNew();
+			for (int i = 0; i < FieldsAndValues.Length; i += 2)
+				Row[(string)FieldsAndValues[i]] = FieldsAndValues[i + 1];
+			Row.EndEdit();
+			Assert.True(CDataProcesses.UpdateRecord(null, da, dt, false));
 		}
 	}
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static QuickShop.Tests.CTestDatabase;
 
 namespace QuickShop.Tests
 {
@@ -55,10 +56,6 @@ namespace QuickShop.Tests
 			CCommon.UserInfo.UserRights.SetRights(true);
 		}
 
-		private static T NoneOf<T>(T Sample) where T : class
-		{
-			return null;
-		}
 
 		/// <summary>Fills a table through the data layer the forms use, with an adapter to save it.</summary>
 		private static DataTable Fill(CTableInfo TableInfo, string Query)
@@ -67,20 +64,6 @@ namespace QuickShop.Tests
 			DataTable dt = null;
 			CDataProcesses.FillDataTable(ref da, ref dt, TableInfo, Query);
 			return dt;
-		}
-
-		/// <summary>Adds a row to a table through the data layer the forms save with.</summary>
-		private static void Insert(CTableInfo TableInfo, params object[] Values)
-		{
-			var da = NoneOf(CCommon.daDepots);
-			var cb = NoneOf(CCommon.cbDepots);
-			DataTable dt = null;
-			CDataProcesses.FillDataTable(ref da, ref cb, ref dt, TableInfo, "SELECT * FROM " + TableInfo.TableName + " WHERE RowID = 0");
-			DataRowView Row = dt.DefaultView.AddNew();
-			for (int i = 0; i < Values.Length; i += 2)
-				Row[(string)Values[i]] = Values[i + 1];
-			Row.EndEdit();
-			Assert.True(CDataProcesses.UpdateRecord(null, da, dt, false));
 		}
 
 		private static object Get(object Form, string Name)

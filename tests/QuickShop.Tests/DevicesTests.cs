@@ -11,6 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Framework.Registry;
 using Xunit;
+using static QuickShop.Tests.CTestDatabase;
 
 namespace QuickShop.Tests
 {
@@ -35,31 +36,11 @@ namespace QuickShop.Tests
 			CCommon.UserInfo.UserRights.SetRights(true);
 		}
 
-		private static T NoneOf<T>(T Sample) where T : class
-		{
-			return null;
-		}
-
 		/// <summary>Saves stock cards (barcode, sell price) that the scales take.</summary>
 		private static void InsertStockCards(params object[] BarcodesAndPrices)
 		{
-			var da = NoneOf(CCommon.daDepots);
-			var cb = NoneOf(CCommon.cbDepots);
-			DataTable dt = null;
-			CDataProcesses.FillDataTable(ref da, ref cb, ref dt, CTableInfos.StockCards, "SELECT * FROM StockCards WHERE RowID = 0");
 			for (int i = 0; i < BarcodesAndPrices.Length; i += 2)
-			{
-				DataRowView Row = dt.DefaultView.AddNew();
-				Row["Barcode"] = BarcodesAndPrices[i];
-				Row["StockName"] = "Ürün " + BarcodesAndPrices[i];
-				Row["Amount"] = 10d;
-				Row["Active"] = true;
-				Row["Scale"] = true;
-				Row["BuyPrice"] = 1m;
-				Row["SellPrice"] = BarcodesAndPrices[i + 1];
-				Row.EndEdit();
-			}
-			Assert.True(CDataProcesses.UpdateRecord(null, da, dt, false));
+				Insert(CTableInfos.StockCards, "Barcode", BarcodesAndPrices[i], "StockName", "Ürün " + BarcodesAndPrices[i], "Amount", 10d, "Active", true, "Scale", true, "BuyPrice", 1m, "SellPrice", BarcodesAndPrices[i + 1]);
 		}
 
 		/// <summary>Runs Action, answers every message box Yes and returns their texts.</summary>

@@ -12,6 +12,7 @@ using Framework.Misc.Exchange;
 using Framework.Misc.Exchange.Windows;
 using Framework.Registry;
 using Xunit;
+using static QuickShop.Tests.CTestDatabase;
 
 namespace QuickShop.Tests
 {
@@ -22,11 +23,6 @@ namespace QuickShop.Tests
 	public class QuickScreensTests
 	{
 		#region Helpers
-		private static T NoneOf<T>(T Sample) where T : class
-		{
-			return null;
-		}
-
 		/// <summary>
 		/// Opens the test database with the main window created (the forms report to it) and an SA
 		/// user, whose rights CfrmChooseUser sets all on.
@@ -54,19 +50,7 @@ namespace QuickShop.Tests
 
 		private static void InsertStockCard(string Barcode, double Amount, decimal Price)
 		{
-			var da = NoneOf(CCommon.daDepots);
-			var cb = NoneOf(CCommon.cbDepots);
-			DataTable dt = null;
-			CDataProcesses.FillDataTable(ref da, ref cb, ref dt, CTableInfos.StockCards, "SELECT * FROM StockCards WHERE RowID = 0");
-			DataRowView Row = dt.DefaultView.AddNew();
-			Row["Barcode"] = Barcode;
-			Row["StockName"] = Barcode;
-			Row["Amount"] = Amount;
-			Row["Active"] = true;
-			Row["BuyPrice"] = Price;
-			Row["SellPrice"] = Price;
-			Row.EndEdit();
-			Assert.True(CDataProcesses.UpdateRecord(null, da, dt, false));
+			Insert(CTableInfos.StockCards, "Barcode", Barcode, "StockName", Barcode, "Amount", Amount, "Active", true, "BuyPrice", Price, "SellPrice", Price);
 		}
 
 		/// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using Xunit;
+using static QuickShop.Tests.CTestDatabase;
 
 namespace QuickShop.Tests
 {
@@ -12,34 +13,14 @@ namespace QuickShop.Tests
 	public class ReceiptsTests
 	{
 		#region Helpers
-		// The Jet stand-in's OleDb types can't be named here (System.Data has the same names):
-		// adapters and command builders take their type from CCommon's fields.
-		private static T NoneOf<T>(T Sample) where T : class
-		{
-			return null;
-		}
-
-		private static void InsertRow(CTableInfo TableInfo, params object[] FieldsAndValues)
-		{
-			var da = NoneOf(CCommon.daDepots);
-			var cb = NoneOf(CCommon.cbDepots);
-			DataTable dt = null;
-			CDataProcesses.FillDataTable(ref da, ref cb, ref dt, TableInfo, "SELECT * FROM " + TableInfo.TableName + " WHERE RowID = 0");
-			DataRowView Row = dt.DefaultView.AddNew();
-			for (int i = 0; i < FieldsAndValues.Length; i += 2)
-				Row[(string)FieldsAndValues[i]] = FieldsAndValues[i + 1];
-			Row.EndEdit();
-			Assert.True(CDataProcesses.UpdateRecord(null, da, dt, false));
-		}
-
 		private static void InsertStockCard(string Barcode, double Amount)
 		{
-			InsertRow(CTableInfos.StockCards, "Barcode", Barcode, "StockName", Barcode, "Amount", Amount);
+			Insert(CTableInfos.StockCards, "Barcode", Barcode, "StockName", Barcode, "Amount", Amount);
 		}
 
 		private static void InsertCurrent(int CurrentNo)
 		{
-			InsertRow(CTableInfos.Currents, "CurrentNo", CurrentNo, "CurrentName", "T" + CurrentNo.ToString());
+			Insert(CTableInfos.Currents, "CurrentNo", CurrentNo, "CurrentName", "T" + CurrentNo.ToString());
 		}
 
 		private static object GetValue(string Query)
@@ -308,7 +289,7 @@ namespace QuickShop.Tests
 		{
 			CTestDatabase.Open();
 			InsertStockCard("T22D", 5);
-			InsertRow(CTableInfos.Depots, "DepotNo", 2, "DepotName", "T2");
+			Insert(CTableInfos.Depots, "DepotNo", 2, "DepotName", "T2");
 			int SourceDepotNo = (int)CCommon.dtDepots.DefaultView[0]["DepotNo"];
 
 			var daMaster = NoneOf(CCommon.daDepots);
@@ -414,7 +395,7 @@ namespace QuickShop.Tests
 		public void BankAccountReceiptMovesTheAccountsRemainder()
 		{
 			CTestDatabase.Open();
-			InsertRow(CTableInfos.BankAccounts, "BankAccountNo", 23, "AccountName", "T23");
+			Insert(CTableInfos.BankAccounts, "BankAccountNo", 23, "AccountName", "T23");
 			SaveSingleReceipt(CTableInfos.BankAccountReceipts, CfrmBankAccountReceipts.GetQuery("BankAccountReceipts.RowID = 0"), CfrmBankAccountReceipts.OnSaveRecord,
 				(Row, Table) => new object[] { Row, Table, null, null, null },
 				"ReceiptType", (byte)CBankAccountReceiptType.MoneyEntry, "BankAccountNo", 23, "Price", 70m, "NetPrice", 70m);
@@ -427,7 +408,7 @@ namespace QuickShop.Tests
 		{
 			CTestDatabase.Open();
 			InsertStockCard("T23P", 5);
-			InsertRow(CTableInfos.Currents, "CurrentNo", 24, "CurrentName", "T24", "Points", 100);
+			Insert(CTableInfos.Currents, "CurrentNo", 24, "CurrentName", "T24", "Points", 100);
 			SaveSingleReceipt(CTableInfos.PrizeReceipts, CfrmPrizeReceipts.GetQuery("PrizeReceipts.RowID = 0"), CfrmPrizeReceipts.OnSaveRecord,
 				(Row, Table) => new object[] { Row, Table, null, null },
 				"CurrentNo", 24, "Barcode", "T23P", "Amount", 1d, "Points", 60, "StockCardType", (byte)CStockCardType.Trade);
@@ -533,7 +514,7 @@ namespace QuickShop.Tests
 		public void ChequeTransferReceiptMovesTheChequesToTheTargetDepot()
 		{
 			CTestDatabase.Open();
-			InsertRow(CTableInfos.Cheques, "WalletNo", 7, "PursuitNo", 7, "DepotNo", 1, "Price", 20m);
+			Insert(CTableInfos.Cheques, "WalletNo", 7, "PursuitNo", 7, "DepotNo", 1, "Price", 20m);
 
 			var daMaster = NoneOf(CCommon.daDepots);
 			var daDetail = NoneOf(CCommon.daDepots);

@@ -20,6 +20,7 @@ using Framework.Sms.SmsExplorer;
 using Framework.Windows.ImageSlider;
 using SmsGateway;
 using Xunit;
+using static QuickShop.Tests.CTestDatabase;
 
 namespace QuickShop.Tests
 {
@@ -100,25 +101,6 @@ namespace QuickShop.Tests
 		{
 			Control.Text = Text;
 			foreach (Binding B in Control.DataBindings) B.WriteValue();
-		}
-
-		private static T NoneOf<T>(T Sample) where T : class
-		{
-			return null;
-		}
-
-		/// <summary>Adds a row to a table through the data layer the forms save with.</summary>
-		private static void Insert(CTableInfo TableInfo, params object[] Values)
-		{
-			var da = NoneOf(CCommon.daDepots);
-			var cb = NoneOf(CCommon.cbDepots);
-			DataTable dt = null;
-			CDataProcesses.FillDataTable(ref da, ref cb, ref dt, TableInfo, "SELECT * FROM " + TableInfo.TableName + " WHERE RowID = 0");
-			DataRowView Row = dt.DefaultView.AddNew();
-			for (int i = 0; i < Values.Length; i += 2)
-				Row[(string)Values[i]] = Values[i + 1];
-			Row.EndEdit();
-			Assert.True(CDataProcesses.UpdateRecord(null, da, dt, false));
 		}
 
 		private static CfrmMain MainForm()

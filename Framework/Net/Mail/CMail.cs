@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Net.Mail;
 using Framework.Exception;
+using Framework.Utils;
 
 namespace Framework.Net.Mail
 {
@@ -47,12 +48,7 @@ namespace Framework.Net.Mail
 				Url += "&cc=" + Uri.EscapeDataString(Cc);
 			try
 			{
-				// Mono's shell execute no longer hands a URL to the desktop (mono/mono#19836), so on
-				// Unix the address goes to xdg-open, which opens the user's mail program.
-				if (Environment.OSVersion.Platform == PlatformID.Unix)
-					Process.Start(new ProcessStartInfo("xdg-open", "\"" + Url + "\"") { UseShellExecute = false });
-				else
-					Process.Start(new ProcessStartInfo(Url) { UseShellExecute = true });
+				CUtils.StartProcess(Url);
 				return true;
 			}
 			catch (System.Exception Ex)
