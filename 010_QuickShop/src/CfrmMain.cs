@@ -3349,6 +3349,8 @@ namespace QuickShop
 										// Cari hesap maili için rapor al
 										FileName = Path.ChangeExtension(FileName, ".pdf");
 										CCommon.ShowReporter(ReportNo, ReportParameters, CReporterRunMode.Export, CReporterExportType.Pdf, FileName, true);
+										if(File.Exists(FileName))
+											CMailWindowsHelper.ShowSendMail(CCommon.ProgramSettings.MailSettings.MailServer + ":" + CCommon.ProgramSettings.MailSettings.Port, CCommon.ProgramSettings.MailSettings.DisplayName, CCommon.ProgramSettings.MailSettings.From, (string)dtCurrents.DefaultView[CurrentIndex]["EMail"], (string)MasterRowView["ReportName"], "", new string[] { FileName }, CCommon.ProgramSettings.MailSettings.SendMethod, true);
 									}
 									// Gönderim Ayarı seçilmiş ve cari hesapta fax varsa
 									if((bool)MasterRowView["Fax"] && (!CUtils.IsNullOrEmptyString(dtCurrents.DefaultView[CurrentIndex]["Fax"])))
