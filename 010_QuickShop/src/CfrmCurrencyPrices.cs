@@ -394,6 +394,7 @@ namespace QuickShop
 					{
 						foreach ( DataRow Row in Table.Rows )
 							SaveRow ( Row );
+						LoadRecords ( );
 					}
 				}
 			}
