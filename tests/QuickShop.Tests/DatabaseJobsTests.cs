@@ -179,6 +179,36 @@ namespace QuickShop.Tests
 			Assert.Equal(2, Convert.ToInt32(GetValue("SELECT (SELECT COUNT(*) FROM Seasons) + (SELECT COUNT(*) FROM Units)")));
 		}
 
+		/// <summary>
+		/// Letters typed into a number column are refused by the form's save error box, and the row
+		/// is saved once the cell is corrected.
+		/// </summary>
+		[Fact]
+		public void TableProcessesSaveOfLettersInANumberColumnShowsTheErrorAndSavesTheCorrectedRow()
+		{
+			CTestDatabase.Open();
+
+			string Box = null;
+			using (Framework.Data.Windows.DatabaseManager.Library.CDatabaseManagerForm DatabaseManager = new Framework.Data.Windows.DatabaseManager.Library.CDatabaseManagerForm(CCommon.Connection, Framework.Data.Windows.DatabaseManager.Library.CDatabaseType.JetOLEDB40AndBeyond))
+			using (Timer Watch = new Timer { Interval = 100 })
+			{
+				DatabaseManager.Show();
+				ListBox Tables = (ListBox)typeof(Framework.Data.Windows.DatabaseManager.Library.CDatabaseManagerForm).GetField("lbTables", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(DatabaseManager);
+				DataGridView Grid = (DataGridView)typeof(Framework.Data.Windows.DatabaseManager.Library.CDatabaseManagerForm).GetField("dgTable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(DatabaseManager);
+				AnswerDialogs(() => Tables.SelectedItem = "Currencies");
+				TypeIntoCell(Grid, 1, Grid.NewRowIndex, "beş");
+				Watch.Tick += (sender, e) => Box = Box ?? Application.OpenForms.Cast<Form>().FirstOrDefault(Form => Form.Modal && Form.Visible)?.Text;
+				Watch.Start();
+				ClickButton(DatabaseManager, "btnSave_Click");
+				Assert.Equal(DatabaseManager.Text, Box);
+				Assert.Equal(0, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM Currencies")));
+				TypeIntoCell(Grid, 1, 0, "5");
+				ClickButton(DatabaseManager, "btnSave_Click");
+			}
+
+			Assert.Equal(5, GetValue("SELECT CurrencyNo FROM Currencies"));
+		}
+
 		[Theory]
 		[InlineData(CDataExportType.All, "SELECT COUNT(*) FROM Seasons WHERE SeasonNo = 5")]
 		[InlineData(CDataExportType.Definitions, "SELECT COUNT(*) FROM Seasons WHERE SeasonNo = 5")]

@@ -204,27 +204,27 @@ namespace Framework.Data.Windows.DatabaseManager.Library
 			{
 				return true;
 			}
-			dgTable.EndEdit();
-			GetGridChanges();
-			if (Table.GetChanges() == null)
-			{
-				return true;
-			}
-			if (Ask)
-			{
-				DialogResult Answer = MessageBox.Show(this, "'" + Table.TableName + "' tablosundaki değişiklikler kaydedilsin mi ?", Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-				if (Answer == DialogResult.Cancel)
-				{
-					return false;
-				}
-				if (Answer == DialogResult.No)
-				{
-					Table.RejectChanges();
-					return true;
-				}
-			}
 			try
 			{
+				dgTable.EndEdit();
+				GetGridChanges();
+				if (Table.GetChanges() == null)
+				{
+					return true;
+				}
+				if (Ask)
+				{
+					DialogResult Answer = MessageBox.Show(this, "'" + Table.TableName + "' tablosundaki değişiklikler kaydedilsin mi ?", Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+					if (Answer == DialogResult.Cancel)
+					{
+						return false;
+					}
+					if (Answer == DialogResult.No)
+					{
+						Table.RejectChanges();
+						return true;
+					}
+				}
 				DataAdapter.Update(Table);
 				// The grid shows the RowIDs given to the added rows.
 				foreach (DataGridViewRow GridRow in dgTable.Rows)
