@@ -233,12 +233,9 @@ namespace QuickShop
 					CDataProcesses.UpdateRecord(this.BindingContext, daMaster, dtMaster, daDetail, dtDetail, daDetailDetail, dtDetailDetail, daPayment, dtPayment_DepositReturn, new COnProcessRecord(CfrmReceipts.OnSaveRecord), new object[] {ProcessType, Master_New.Row, dtMaster, dtDetail, dtDetailDetail, dtPayment_DepositReturn, null, null, null, null, null, null}, false);
 				}
 			
-				// Rent and rent return receipts are split out only on the rent screen.
+				// Rent and rent return receipts are split out only on the sell screen.
 				if (ScreenType == CQuickScreenType.Sell)
 				{
-					// Skipped when the receipt being saved already has the rent type written
-					// below, so rent lines are not split a second time.
-					if (ReceiptType != 4)
 					{
 						dtDetail.DefaultView.RowFilter = "Rent = 1";
 						if (dtDetail.DefaultView.Count > 0)
@@ -261,7 +258,6 @@ namespace QuickShop
 							Master_New["CurrencyNo"] = MasterRowView["CurrencyNo"];
 							Master_New["CurrencyPrice"] = MasterRowView["CurrencyPrice"];
 							Master_New["CurrentCurrencyPrice"] = MasterRowView["CurrentCurrencyPrice"];
-							// This value must match the one tested in the block condition above.
 							Master_New["ReceiptType"] = (byte)4;
 							Master_New["CurrentNo"] = CurrentInfo.CurrentNo;
 							Master_New["PersonnelNo"] = PersonnelInfo.PersonnelNo;
@@ -287,8 +283,6 @@ namespace QuickShop
 						}
 					}
 
-					// Same guard for the rent return type written below.
-					if (ReceiptType != 5)
 					{
 						dtDetail.DefaultView.RowFilter = "RentReturn = 1";
 						if (dtDetail.DefaultView.Count > 0)

@@ -107,9 +107,9 @@ namespace QuickShop.Tests
 		/// <summary>
 		/// Enters two of a card on a quick screen as the cashier does: "2", "*", the barcode, Enter,
 		/// then the save key (cash, entry, count, transfer). The screen's settings are saved
-		/// without the cash confirmation first.
+		/// without the cash confirmation first; a CurrentNo other than 0 is chosen first.
 		/// </summary>
-		private static void EnterOnQuickScreen(CQuickScreenType ScreenType, string Barcode, string SaveMethod)
+		private static void EnterOnQuickScreen(CQuickScreenType ScreenType, string Barcode, string SaveMethod, int CurrentNo = 0)
 		{
 			CQuickScreenSettings Settings = CQuickScreenSettings.Load(ScreenType);
 			Settings.CashWarnType = CQuickScreenWarnType.DontWarn;
@@ -119,6 +119,8 @@ namespace QuickShop.Tests
 			{
 				using (CfrmQuickScreen Form = new CfrmQuickScreen(ScreenType))
 				{
+					if (CurrentNo != 0)
+						Form.BringCurrentInfo(CurrentNo, true, true, true);
 					foreach (char Key in "2*" + Barcode + "\r")
 						Form.ProcessChar(Key);
 					Invoke(Form, SaveMethod, null, EventArgs.Empty);
@@ -159,6 +161,27 @@ namespace QuickShop.Tests
 			Assert.Empty(Dialogs);
 			Assert.Equal(2d, Convert.ToDouble(GetValue("SELECT Amount FROM " + DetailTable + " WHERE Barcode = '2500'")));
 			Assert.Equal(Expected, Convert.ToDouble(GetValue(AmountQuery)));
+		}
+		#endregion
+
+		#region J14 Rent on the sell quick screen
+		/// <summary>
+		/// Two of a rental card, a current chosen, paid cash: a receipt of only rent lines is saved
+		/// as one rent receipt (type 4) holding the line.
+		/// </summary>
+		[Fact]
+		public void SellQuickScreen_SavesAReceiptOfOnlyRentLinesAsARentReceipt()
+		{
+			Open();
+			Insert(CTableInfos.RentDefinitionsMaster, "DefinitionNo", 1, "DefinitionName", "Günlük");
+			Insert(CTableInfos.RentDefinitionsDetail, "DefinitionNo", 1, "OrderNo", 1, "DayCount", 1, "Price", 15m, "Default", true);
+			Insert(CTableInfos.StockCards, "Barcode", "1400", "StockName", "1400", "StockCardType", (byte)CStockCardType.Rental, "RentDefinitionNo", 1, "Amount", 10d, "Active", true);
+			Insert(CTableInfos.Currents, "CurrentNo", 1, "CurrentName", "Müşteri", "Active", true);
+
+			EnterOnQuickScreen(CQuickScreenType.Sell, "1400", "mniCash_Click", 1);
+
+			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM SellReceiptsMaster WHERE ReceiptType = 4 AND CurrentNo = 1")));
+			Assert.Equal(2d, Convert.ToDouble(GetValue("SELECT SellReceiptsDetail.Amount FROM SellReceiptsDetail INNER JOIN SellReceiptsMaster ON SellReceiptsMaster.ReceiptNo = SellReceiptsDetail.ReceiptNo WHERE ReceiptType = 4 AND Barcode = '1400'")));
 		}
 		#endregion
 
