@@ -53,7 +53,7 @@ namespace QuickShop
 
 			// Everything after this point is in millimetres, so the pixel-based Rect and font
 			// heights are converted below.
-			g.PageUnit = GraphicsUnit.Millimeter;
+			bcBarcodeControl.Font = CGraphicsHelper.SetPageUnit(g, GraphicsUnit.Millimeter, PrintInfo.BarcodeFont, ToPrinter);
 
 			Rect = new RectangleF(CCommon.PixelToMillimeter((int)Rect.Left), CCommon.PixelToMillimeter((int)Rect.Top), CCommon.PixelToMillimeter((int)Rect.Width), CCommon.PixelToMillimeter((int)Rect.Height));
 			RectangleF BarcodeRect;
@@ -66,7 +66,6 @@ namespace QuickShop
 				ExceptionLeftSpace = PrintInfo.PaperLeftSpace;
 				ExceptionTopSpace = PrintInfo.PaperTopSpace;
 			}
-			bcBarcodeControl.Font = PrintInfo.BarcodeFont;
 			bcBarcodeControl.ForeColor = PrintInfo.BarcodeForeColor.ToColor();
 			StockInfoFontHeight = CCommon.PixelToMillimeter(PrintInfo.StockInfoFont.Height);
 			StockPriceFontHeight = CCommon.PixelToMillimeter(PrintInfo.StockPriceFont.Height);
@@ -177,8 +176,16 @@ namespace QuickShop
 		public void DrawBarcode(CStockCardInfo StockCardInfo, Graphics g, RectangleF Rect, bool ToPrinter)
 		{
 			float Top = Rect.Top;
+			// The label's fonts as this page draws them; the row heights above come from the set ones.
+			CBarcodePrintInfo PrintInfo = this.PrintInfo;
+			PrintInfo.CompanyNameFont = CGraphicsHelper.SetPageUnit(g, GraphicsUnit.Millimeter, PrintInfo.CompanyNameFont, ToPrinter);
+			PrintInfo.StockInfoFont = CGraphicsHelper.SetPageUnit(g, GraphicsUnit.Millimeter, PrintInfo.StockInfoFont, ToPrinter);
+			PrintInfo.StockPriceFont = CGraphicsHelper.SetPageUnit(g, GraphicsUnit.Millimeter, PrintInfo.StockPriceFont, ToPrinter);
+			PrintInfo.StockPriceNameFont = CGraphicsHelper.SetPageUnit(g, GraphicsUnit.Millimeter, PrintInfo.StockPriceNameFont, ToPrinter);
+			PrintInfo.StockPrice2Font = CGraphicsHelper.SetPageUnit(g, GraphicsUnit.Millimeter, PrintInfo.StockPrice2Font, ToPrinter);
+			PrintInfo.StockPrice2NameFont = CGraphicsHelper.SetPageUnit(g, GraphicsUnit.Millimeter, PrintInfo.StockPrice2NameFont, ToPrinter);
 
-			CGraphicsHelper.SetClip(g, Rect, ToPrinter);
+			g.SetClip(Rect);
 			try
 			{
 				string str;
@@ -261,7 +268,7 @@ namespace QuickShop
 				RectangleF BarcodeRect = new RectangleF(Rect.Left, Rect.Top - (Rect.Height / 3), Rect.Width, Rect.Height + (Rect.Height / 3) - (PriceHeight + Price2Height));
 				bcBarcodeControl.Draw(g, BarcodeRect, bcBarcodeControl.DrawFlagsFromProperties | BarcodeDrawFlags.SkipCalculateSizes, null);
 
-				CGraphicsHelper.SetClip(g, Rect, ToPrinter);
+				g.SetClip(Rect);
 				// Price rows start right under the barcode, which reserves exactly PriceHeight +
 				// Price2Height at the label bottom.
 				Top = BarcodeRect.Bottom;

@@ -72,7 +72,7 @@ namespace QuickShop
         /// Draws one cell and moves X by the scaled column width, so cells must be drawn left to
         /// right with the same X.
         /// </summary>
-        private void DrawText(string Text, Graphics g, ListViewItem lviItem, ColumnHeader Column, Font Font, int Y, ref int X, bool ToPrinter)
+        private void DrawText(string Text, Graphics g, ListViewItem lviItem, ColumnHeader Column, Font Font, int Y, ref int X)
         {
             int Width; int TextX;
             Width = GetWidth(Column.Width);
@@ -90,7 +90,7 @@ namespace QuickShop
 
             // The clip keeps long text inside its own column instead of running over the next one.
             Rectangle ClipRect = new Rectangle(X + Rect.Left, Y, Width, RowHeight);
-            CGraphicsHelper.SetClip(g, ClipRect, ToPrinter);
+            g.SetClip(ClipRect);
             g.DrawString(Text, Font, Brushes.Black, Rect.Left + X + TextX, Y);
             g.ResetClip();
             if (DrawListViewText != null && lviItem != null)
@@ -145,7 +145,7 @@ namespace QuickShop
             {
                 for (int I = 0; I < View.Columns.Count; I++)
                 {
-                    if (View.Columns[I].Width != 0) DrawText(View.Columns[I].Text, g, null, View.Columns[I], PrintInfo.Font.ToFont(), Rect.Top, ref X, ToPrinter);
+                    if (View.Columns[I].Width != 0) DrawText(View.Columns[I].Text, g, null, View.Columns[I], CGraphicsHelper.SetPageUnit(g, GraphicsUnit.Display, PrintInfo.Font.ToFont(), ToPrinter), Rect.Top, ref X);
                 }
                 g.DrawLine(new Pen(Color.Black), Rect.Left, Rect.Top + RowHeight + RowHeight / 2, Rect.Left + GetWidth(ListViewWidth), Rect.Top + RowHeight + RowHeight / 2);
                 // The header line and the gap under it take two rows from the page.
@@ -167,11 +167,11 @@ namespace QuickShop
                     return true;
                 }
                 if (PrintInfo.UseListFontStyle) UsingCFont.Style = View.Items[I].Font.Style;
-                using (Font UsingFont = UsingCFont.ToFont())
+                using (Font UsingFont = CGraphicsHelper.SetPageUnit(g, GraphicsUnit.Display, UsingCFont.ToFont(), ToPrinter))
                 {
                     for (int J = 0; J < View.Columns.Count; J++)
                     {
-                        if (View.Columns[J].Width != 0) DrawText(View.Items[I].SubItems[J].Text, g, View.Items[I], View.Columns[J], UsingFont, Y, ref X, ToPrinter);
+                        if (View.Columns[J].Width != 0) DrawText(View.Items[I].SubItems[J].Text, g, View.Items[I], View.Columns[J], UsingFont, Y, ref X);
                     }
                 }
                 // false after the last item tells the caller printing is done.

@@ -50,7 +50,7 @@ namespace QuickShop
 			// the same no matter which page they are drawn on.
 			ReceiptInfo.CalculateValues(PrintInfo.ZeroAfterVisibleDecimalPlaces,PrintInfo.ApplyDiscountToRows);
 
-			g.PageUnit = GraphicsUnit.Millimeter;
+			PrintInfo.Font = Framework.Drawing.CGraphicsHelper.SetPageUnit(g, GraphicsUnit.Millimeter, PrintInfo.Font, ToPrinter);
 
 			// BeginIndex remembers where this page's rows start. It is used both for row positions
 			// and for the carry-over total.

@@ -685,7 +685,7 @@ namespace QuickShop
                 Shearx = (int)(DwellingX - g.MeasureString(Text, Font).Width);
             else if (TextAlign == HorizontalAlignment.Center)
                 Shearx = (int)(DwellingX - g.MeasureString(Text, Font).Width / 2);
-            CGraphicsHelper.SetClip(g, new Rectangle(Rect.Left, Y, Rect.Width, Y + this.RowHeight), ToPrinter);
+            g.SetClip(new Rectangle(Rect.Left, Y, Rect.Width, Y + this.RowHeight));
             g.DrawString(Text, Font, Brushes.Black, Rect.Left + Shearx, Y);
             g.ResetClip();
             // Each drawn line advances both the item index and the Y position by one row height.

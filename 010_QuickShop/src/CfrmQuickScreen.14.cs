@@ -24,7 +24,7 @@ namespace QuickShop
 		/// </summary>
 		bool DrawReceiptInfos(Graphics g, Rectangle Rect)
 		{
-			Font				Font = Settings.PrintInfo.Font.ToFont();
+			Font				Font = CGraphicsHelper.SetPageUnit(g, GraphicsUnit.Display, Settings.PrintInfo.Font.ToFont(), ToPrinter);
 
 			try
 			{
@@ -252,7 +252,7 @@ namespace QuickShop
 
 			// Page numbers are not printed on continuous paper.
 			if (!Settings.PrintInfo.PrintToContinuousPaper)
-				ListViewPrinter.DrawPageIndex(e.Graphics, Settings.PrintInfo.Font.ToFont(), e.PageBounds, PageIndex + 1);
+				ListViewPrinter.DrawPageIndex(e.Graphics, CGraphicsHelper.SetPageUnit(e.Graphics, GraphicsUnit.Display, Settings.PrintInfo.Font.ToFont(), ToPrinter), e.PageBounds, PageIndex + 1);
 
 			if (!FinishedDrawing)
 			{

@@ -6,18 +6,27 @@ namespace Framework.Drawing
 	public static class CGraphicsHelper
 	{
 		/// <summary>
-		/// Clips g to Rect, given in g's page unit, for texts drawn inside it. On Mono a printer page
-		/// (libgdiplus) places clips in the page unit but texts in points whatever the page unit, so
-		/// there the clip is put where the texts land (page units of 1/100 inch or millimetres).
+		/// Sets g's page unit to Unit and returns the font to draw Font with. On Mono (libgdiplus) texts
+		/// are placed and sized in device units whatever the page unit (points on a printer page, pixels
+		/// of g's dpi on a preview bitmap), but follow the world transform as lines do; so there g gets
+		/// its device unit and a world scale of one Unit, and Font comes back at its size in Unit as a
+		/// pixel size (libgdiplus would turn a point size into pixels of the display's dpi first).
+		/// Texts, layout rectangles, clips and MeasureString are then all in Unit.
 		/// </summary>
-		public static void SetClip(Graphics g, RectangleF Rect, bool ToPrinter)
+		public static Font SetPageUnit(Graphics g, GraphicsUnit Unit, Font Font, bool ToPrinter)
 		{
-			if (ToPrinter && Type.GetType("Mono.Runtime") != null)
+			if (Type.GetType("Mono.Runtime") == null)
 			{
-				float Scale = (g.PageUnit == GraphicsUnit.Millimeter ? 25.4f : 100f) / 72;
-				Rect = new RectangleF(Rect.X * Scale, Rect.Y * Scale, Rect.Width * Scale, Rect.Height * Scale);
+				g.PageUnit = Unit;
+				return Font;
 			}
-			g.SetClip(Rect);
+			// Page units per inch; the display unit is 1/100 inch on a printer and the pixel on a bitmap.
+			float PerInch = Unit == GraphicsUnit.Millimeter ? 25.4f : Unit == GraphicsUnit.Inch ? 1 : Unit == GraphicsUnit.Point ? 72 :
+				Unit == GraphicsUnit.Document ? 300 : Unit == GraphicsUnit.Display && ToPrinter ? 100 : g.DpiX;
+			g.PageUnit = ToPrinter ? GraphicsUnit.Point : GraphicsUnit.Pixel;
+			g.ResetTransform();
+			g.ScaleTransform((ToPrinter ? 72 : g.DpiX) / PerInch, (ToPrinter ? 72 : g.DpiX) / PerInch);
+			return new Font(Font.FontFamily, Font.SizeInPoints * PerInch / 72, Font.Style, GraphicsUnit.Pixel);
 		}
 	}
 }

@@ -3,12 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Framework.Misc.Calculator;
@@ -135,6 +137,13 @@ namespace QuickShop.Tests
 			}
 		}
 
+		/// <summary>The words of a printed PDF with their left and right edges in points (pdftotext -bbox).</summary>
+		private static List<(string Text, double Left, double Right)> Words(string Pdf)
+		{
+			return Regex.Matches(Run("pdftotext", "-bbox", Pdf, "-"), "xMin=\"([-.\\d]+)\" yMin=\"[-.\\d]+\" xMax=\"([-.\\d]+)\"[^>]*>([^<]*)<").Cast<Match>()
+				.Select(M => (M.Groups[3].Value, double.Parse(M.Groups[1].Value, CultureInfo.InvariantCulture), double.Parse(M.Groups[2].Value, CultureInfo.InvariantCulture))).ToList();
+		}
+
 		/// <summary>Presses OK on Mono's print dialog (the default printer chosen) or file dialog.</summary>
 		private static void PressOk(Form F)
 		{
@@ -209,14 +218,14 @@ namespace QuickShop.Tests
 		/// <summary>
 		/// A barcode print setting made through the settings list, then the barcode print form
 		/// prints to the PDF queue: the label on the printed page reads back as the stock card's
-		/// barcode and shows its stock name.
+		/// barcode and shows its whole stock name.
 		/// </summary>
 		[Fact]
 		public void BarcodePrint_SettingIsSavedAndThePrintedLabelReadsAsTheBarcode()
 		{
 			CTestDatabase.Open();
 			MainForm();
-			Insert(CTableInfos.StockCards, "Barcode", "8690000123452", "BarcodeType", (byte)0, "StockName", "Çay");
+			Insert(CTableInfos.StockCards, "Barcode", "8690000123452", "BarcodeType", (byte)0, "StockName", "Beyaz Peynir");
 			using (CfrmBarcodePrintSettings List = new CfrmBarcodePrintSettings())
 			{
 				Answering(delegate { List.ToolbarButtonClick(List.btnNew); }, delegate(Form F)
@@ -235,7 +244,8 @@ namespace QuickShop.Tests
 			{
 				Form.Show();
 				string Pdf = PrintedPdf(delegate { Answering(delegate { Form.ToolbarButtonClick(Form.tlbToolbar.Buttons.Cast<ToolBarButton>().First(B => B.Name == "btnPrint")); }, PressOk); });
-				Assert.Contains("Çay", Run("pdftotext", Pdf, "-"));
+				// Mono lays small texts out on whole page units (here millimetres), so pdftotext may split their letters.
+				Assert.Contains("BeyazPeynir", Run("pdftotext", Pdf, "-").Replace(" ", ""));
 				string Png = Path.Combine(Path.GetTempPath(), Path.GetFileName(Pdf));
 				Run("pdftoppm", "-r", "300", "-png", "-singlefile", Pdf, Png);
 				using (Bitmap Page = new Bitmap(Png + ".png"))
@@ -251,7 +261,8 @@ namespace QuickShop.Tests
 
 		/// <summary>
 		/// A receipt print setting made through the settings list, then the receipt print form
-		/// previews the receipt and afterwards prints it to the PDF queue.
+		/// previews the receipt and afterwards prints it to the PDF queue: the customer's name stands at
+		/// its setting's left (millimetres), and the row shows its product name.
 		/// </summary>
 		[Fact]
 		public void ReceiptPrint_SettingIsSavedAndTheReceiptIsPrintedAfterItsPreview()
@@ -272,6 +283,10 @@ namespace QuickShop.Tests
 			Receipt.ReceiptNo = 7;
 			Receipt.ReceiptDateTime = DateTime.Today;
 			Receipt.CurrentName = "Ahmet Kaya";
+			CDetailInfo Detail = new CDetailInfo();
+			Detail.StockName = "Beyaz Peynir";
+			Detail.Amount = 1;
+			Receipt.Details.Add(Detail);
 			using (CfrmReceiptPrint Form = new CfrmReceiptPrint(false, Receipt))
 			{
 				Form.Show();
@@ -282,6 +297,10 @@ namespace QuickShop.Tests
 				});
 				string Pdf = PrintedPdf(delegate { Answering(Form.btnPrint.PerformClick, PressOk); });
 				Assert.Contains("Ahmet Kaya", Run("pdftotext", Pdf, "-"));
+				Assert.Contains("Beyaz Peynir", Run("pdftotext", Pdf, "-"));
+				CReceiptPrintInfo Info = (CReceiptPrintInfo)typeof(CfrmReceiptPrint).GetField("PrintInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+				double Left = (Info.CurrentNameLeft - Info.PaperLeftSpace) * 72 / 25.4;
+				Assert.InRange(Words(Pdf).First(W => W.Text == "Ahmet").Left, Left - 1, Left + 1);
 			}
 		}
 
@@ -354,7 +373,7 @@ namespace QuickShop.Tests
 		/// <summary>
 		/// On a quick screen's settings the paper chooser offers the printer's papers; A5 is chosen,
 		/// and the screen's list printed to the PDF queue comes out on an A5 page with its header
-		/// and rows.
+		/// and rows, all inside the page.
 		/// </summary>
 		[Fact]
 		public void ListPrint_APaperOfThePrinterIsChosenAndTheListIsPrintedOnIt()
@@ -394,6 +413,7 @@ namespace QuickShop.Tests
 					Assert.Contains("Ürün Ad", Run("pdftotext", Pdf, "-"));
 					Assert.Contains("Kalem", Run("pdftotext", Pdf, "-"));
 					Assert.Matches(@"Page size: +4(19|20)[.\d]* x 59\d", Run("pdfinfo", Pdf));
+					Assert.All(Words(Pdf), W => Assert.InRange(W.Right, 0, 419.5));
 				}
 			}
 			finally
