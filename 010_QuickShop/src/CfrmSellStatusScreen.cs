@@ -1215,7 +1215,7 @@ namespace QuickShop
 			// Page numbers are not drawn on continuous paper, since it has no page breaks.
 			if(!Settings.PrintInfo.PrintToContinuousPaper)
 			{
-				ListViewPrinter.DrawPageIndex(e.Graphics, Settings.PrintInfo.Font.ToFont(), e.PageBounds, PageIndex + 1);
+				ListViewPrinter.DrawPageIndex(e.Graphics, Framework.Drawing.CGraphicsHelper.SetPageUnit(e.Graphics, System.Drawing.GraphicsUnit.Display, Settings.PrintInfo.Font.ToFont(), ToPrinter), e.PageBounds, PageIndex + 1);
 			}
 
 			// DrawListView advances PageIndex and ItemIndex through ref, and its result tells the

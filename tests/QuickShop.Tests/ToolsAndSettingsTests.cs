@@ -412,6 +412,7 @@ namespace QuickShop.Tests
 					// The name column's header; its dotless ı has no text in the PDF's Type 3 font.
 					Assert.Contains("Ürün Ad", Run("pdftotext", Pdf, "-"));
 					Assert.Contains("Kalem", Run("pdftotext", Pdf, "-"));
+					Assert.Contains("Sayfa 1", Run("pdftotext", Pdf, "-"));
 					Assert.Matches(@"Page size: +4(19|20)[.\d]* x 59\d", Run("pdfinfo", Pdf));
 					Assert.All(Words(Pdf), W => Assert.InRange(W.Right, 0, 419.5));
 				}
