@@ -29,6 +29,19 @@ namespace QuickShop.Tests
 		}
 
 		/// <summary>
+		/// Opens the database with the main window created (the forms report to it) and an SA user
+		/// whose rights are all on.
+		/// </summary>
+		public static void OpenAsSa()
+		{
+			Open();
+			if (CCommon.MainForm == null)
+				new CfrmMain();
+			CCommon.UserInfo = new CUserInfo();
+			CCommon.UserInfo.UserRights.SetRights(true);
+		}
+
+		/// <summary>
 		/// null, typed as Sample: the Jet stand-in's OleDb types can't be named in the tests (System.Data
 		/// has the same names), so adapters and command builders take their type from CCommon's fields.
 		/// </summary>

@@ -48,15 +48,6 @@ namespace QuickShop.Tests
 			return Messages;
 		}
 
-		private static void Open()
-		{
-			CTestDatabase.Open();
-			if (CCommon.MainForm == null) new CfrmMain();
-			CCommon.UserInfo = new CUserInfo();
-			CCommon.UserInfo.UserRights.SetRights(true);
-		}
-
-
 		/// <summary>Fills a table through the data layer the forms use, with an adapter to save it.</summary>
 		private static DataTable Fill(CTableInfo TableInfo, string Query)
 		{
@@ -94,7 +85,7 @@ namespace QuickShop.Tests
 		[Fact]
 		public void QuickScreen_SellsARentCardAtItsRentPrice()
 		{
-			Open();
+			CTestDatabase.OpenAsSa();
 			Insert(CTableInfos.RentDefinitionsMaster, "DefinitionNo", 1, "DefinitionName", "Günlük", "TakeGuarantyPrice", false, "GuarantyPrice", 100m);
 			Insert(CTableInfos.RentDefinitionsDetail, "DefinitionNo", 1, "OrderNo", 1, "DayCount", 1, "Price", 12.5m, "Default", true);
 			Insert(CTableInfos.StockCards, "Barcode", "8000001", "StockName", "Kiralık", "Active", true, "Amount", 5d, "StockCardType", (byte)CStockCardType.Rental, "RentDefinitionNo", 1);
@@ -114,7 +105,7 @@ namespace QuickShop.Tests
 		[Fact]
 		public void CaseReceipts_NewReceiptIsSavedThroughItsDialog()
 		{
-			Open();
+			CTestDatabase.OpenAsSa();
 			List<string> Messages = Answering(delegate
 			{
 				using (CfrmCaseReceipts Form = new CfrmCaseReceipts())
@@ -132,7 +123,7 @@ namespace QuickShop.Tests
 		[Fact]
 		public void CAS_ProductListHoldsOnlyScaleCards()
 		{
-			Open();
+			CTestDatabase.OpenAsSa();
 			Insert(CTableInfos.StockCards, "Barcode", "2000001", "StockName", "Peynir", "Active", true, "Scale", true);
 			Insert(CTableInfos.StockCards, "Barcode", "8690000000017", "StockName", "Çay", "Active", true, "Scale", false);
 			using (CfrmCAS Form = new CfrmCAS())
@@ -147,7 +138,7 @@ namespace QuickShop.Tests
 		[Fact]
 		public void ChequeMaturityWarning_FindsTheDueEndorsedCheque()
 		{
-			Open();
+			CTestDatabase.OpenAsSa();
 			Insert(CTableInfos.ChequeReceiptsDetail, "ReceiptNo", 1, "WalletNo", 1, "Choosen", false);
 			Insert(CTableInfos.Cheques, "WalletNo", 1, "ChequeType", (byte)0, "MaturityDate", DateTime.Today, "Price", 100m, "StatusType", (byte)1, "EndorsementType", (byte)1, "CurrencyNo", 0);
 			CSearchInfo FilterInfo = new CSearchInfo(CTableInfos.Cheques);
@@ -168,7 +159,7 @@ namespace QuickShop.Tests
 		[Fact]
 		public void ChequeCard_BlackListedAccountIsWarnedAndListed()
 		{
-			Open();
+			CTestDatabase.OpenAsSa();
 			CBlackListControlType Saved = CCommon.SystemSettings.BlackListControlType;
 			CCommon.SystemSettings.BlackListControlType = CBlackListControlType.BankAccountInfo;
 			try

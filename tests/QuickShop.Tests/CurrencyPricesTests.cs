@@ -14,11 +14,7 @@ namespace QuickShop.Tests
 		[Fact]
 		public void CurrencyPricesGridShowsThePriceColumns()
 		{
-			CTestDatabase.Open();
-			if (CCommon.MainForm == null)
-				new CfrmMain();
-			CCommon.UserInfo = new CUserInfo();
-			CCommon.UserInfo.UserRights.SetRights(true);
+			CTestDatabase.OpenAsSa();
 			CDataProcesses.GetScalar("INSERT INTO Currencies (CurrencyNo, CurrencyCode, CurrencyName) VALUES (1, 'USD', 'ABD DOLARI')");
 
 			using (CfrmCurrencyPrices Form = new CfrmCurrencyPrices(false, false, 1))

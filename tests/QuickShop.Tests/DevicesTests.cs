@@ -27,15 +27,6 @@ namespace QuickShop.Tests
 		private static readonly string ZebexDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HandTerminal", "Zebex");
 		private static readonly string TerminalDirectory = Path.Combine(ZebexDirectory, "Terminal");
 
-		private static void Open()
-		{
-			CTestDatabase.Open();
-			if (CCommon.MainForm == null)
-				new CfrmMain();
-			CCommon.UserInfo = new CUserInfo();
-			CCommon.UserInfo.UserRights.SetRights(true);
-		}
-
 		/// <summary>Saves stock cards (barcode, sell price) that the scales take.</summary>
 		private static void InsertStockCards(params object[] BarcodesAndPrices)
 		{
@@ -91,7 +82,7 @@ namespace QuickShop.Tests
 		[Fact]
 		public void HandTerminal_TakesTheStockCardsAndTheSettingsAreSaved()
 		{
-			Open();
+			CTestDatabase.OpenAsSa();
 			InsertStockCards("8690001", 12.5m);
 			try
 			{
@@ -121,7 +112,7 @@ namespace QuickShop.Tests
 		[Fact]
 		public void QuickScreen_ReadsTheSellsBackFromTheHandTerminal()
 		{
-			Open();
+			CTestDatabase.OpenAsSa();
 			InsertStockCards("8690002", 7.5m);
 			Directory.CreateDirectory(TerminalDirectory);
 			File.WriteAllLines(Path.Combine(TerminalDirectory, "TABLE3.TBL"), new string[] { "00001 03", "8690002", "2", "7.5" });
@@ -151,7 +142,7 @@ namespace QuickShop.Tests
 		[Fact]
 		public void CAS_SendsThePLURecordsToTheScale()
 		{
-			Open();
+			CTestDatabase.OpenAsSa();
 			InsertStockCards("2712345000001", 12.5m, "2754321000001", 20m, "2700001000001", 1m, "2700002000001", 1m, "2700003000001", 1m, "2700004000001", 1m);
 			TcpListener Scale = new TcpListener(IPAddress.Loopback, 0);
 			Scale.Start();

@@ -87,10 +87,7 @@ namespace QuickShop.Tests
 		/// </summary>
 		private static void Open()
 		{
-			CTestDatabase.Open();
-			if (CCommon.MainForm == null) new CfrmMain();
-			CCommon.UserInfo = new CUserInfo();
-			CCommon.UserInfo.UserRights.SetRights(true);
+			CTestDatabase.OpenAsSa();
 			CCommon.SystemSettings = CSystemSettings.Load();
 			CDataProcesses.ExecuteNonQuery("INSERT INTO Units (UnitNo, UnitName) VALUES (1, 'Adet')");
 			AddStockCard("111", "Kalem", 0, 5m);

@@ -29,11 +29,7 @@ namespace QuickShop.Tests
 		/// </summary>
 		private static void Open()
 		{
-			CTestDatabase.Open();
-			if (CCommon.MainForm == null)
-				new CfrmMain();
-			CCommon.UserInfo = new CUserInfo();
-			CCommon.UserInfo.UserRights.SetRights(true);
+			CTestDatabase.OpenAsSa();
 			Dialogs.Clear();
 			if (DialogTimer == null)
 			{
