@@ -180,8 +180,8 @@ namespace QuickShop.Tests
 		}
 
 		/// <summary>
-		/// Letters typed into a number column are refused by the form's save error box, and the row
-		/// is saved once the cell is corrected.
+		/// Letters typed into a number column, of a new row and then of the saved row, are refused by
+		/// the form's save error box, and the row is saved once the cell is corrected.
 		/// </summary>
 		[Fact]
 		public void TableProcessesSaveOfLettersInANumberColumnShowsTheErrorAndSavesTheCorrectedRow()
@@ -204,9 +204,16 @@ namespace QuickShop.Tests
 				Assert.Equal(0, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM Currencies")));
 				TypeIntoCell(Grid, 1, 0, "5");
 				ClickButton(DatabaseManager, "btnSave_Click");
+				Box = null;
+				TypeIntoCell(Grid, 1, 0, "bir");
+				ClickButton(DatabaseManager, "btnSave_Click");
+				Assert.Equal(DatabaseManager.Text, Box);
+				Assert.Equal(5, GetValue("SELECT CurrencyNo FROM Currencies"));
+				TypeIntoCell(Grid, 1, 0, "3");
+				ClickButton(DatabaseManager, "btnSave_Click");
 			}
 
-			Assert.Equal(5, GetValue("SELECT CurrencyNo FROM Currencies"));
+			Assert.Equal(3, GetValue("SELECT CurrencyNo FROM Currencies"));
 		}
 
 		[Theory]

@@ -22,6 +22,7 @@ namespace Framework.Data.Windows.DatabaseManager.Library
 		private OleDbConnection Connection;
 		private OleDbDataAdapter DataAdapter;
 		private DataTable Table;
+		private System.Exception CellError;
 
 		private ListBox lbTables;
 		private DataGridView dgTable;
@@ -63,6 +64,7 @@ namespace Framework.Data.Windows.DatabaseManager.Library
 			dgTable.Dock = DockStyle.Fill;
 			dgTable.AllowUserToAddRows = true;
 			dgTable.AllowUserToDeleteRows = true;
+			dgTable.DataError += new DataGridViewDataErrorEventHandler(dgTable_DataError);
 			// btnSave
 			btnSave.Text = "&Kaydet";
 			btnSave.Size = new Size(80, 24);
@@ -206,7 +208,11 @@ namespace Framework.Data.Windows.DatabaseManager.Library
 			}
 			try
 			{
-				dgTable.EndEdit();
+				// A value the cell can't take stays in edit; the grid gives its reason to DataError only.
+				if (!dgTable.EndEdit())
+				{
+					throw CellError;
+				}
 				GetGridChanges();
 				if (Table.GetChanges() == null)
 				{
@@ -278,6 +284,11 @@ namespace Framework.Data.Windows.DatabaseManager.Library
 			{
 				e.Row["RowID"] = new OleDbCommand("SELECT @@IDENTITY", e.Command.Connection, e.Command.Transaction).ExecuteScalar();
 			}
+		}
+
+		private void dgTable_DataError(object sender, DataGridViewDataErrorEventArgs e)
+		{
+			CellError = e.Exception;
 		}
 
 		private void btnSave_Click(object sender, EventArgs e)
