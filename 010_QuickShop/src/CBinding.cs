@@ -242,10 +242,11 @@ namespace QuickShop
           (Control.Controls[I] as ComboBox).DataSource = null;
         }
         // Mono's grid stays on its table's position after the form is gone, and throws when the
-        // next form of the same table moves it.
+        // next form of the same table moves it. It lets go of its table when it is disposed, not
+        // here: the caller of a closed modal form still reads the grid's selected rows.
         if (Control.Controls[I] is DataGrid)
         {
-          (Control.Controls[I] as DataGrid).DataSource = null;
+          (Control.Controls[I] as DataGrid).Disposed += delegate(object sender, EventArgs e) { (sender as DataGrid).DataSource = null; };
         }
 
         if (Control.Controls[I].HasChildren)

@@ -69,6 +69,14 @@ namespace QuickShop.Tests
 					Invoke(Dialog, "btnOk_Click", null, EventArgs.Empty);
 					continue;
 				}
+				// The rented items' chooser: every row chosen, then OK.
+				if (Dialog is CfrmChooseRentedStockCards Chooser)
+				{
+					for (int i = 0; i < Chooser.dtActiveTable.DefaultView.Count; i++)
+						Chooser.dgRentedStockCards.Select(i);
+					Chooser.btnOk.PerformClick();
+					continue;
+				}
 				string Text = Dialog.GetType().Name;
 				foreach (FieldInfo Field in Dialog.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
 					if (Field.FieldType == typeof(string))
@@ -178,6 +186,30 @@ namespace QuickShop.Tests
 
 			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM SellReceiptsMaster WHERE ReceiptType = 4 AND CurrentNo = 1")));
 			Assert.Equal(2d, Convert.ToDouble(GetValue("SELECT SellReceiptsDetail.Amount FROM SellReceiptsDetail INNER JOIN SellReceiptsMaster ON SellReceiptsMaster.ReceiptNo = SellReceiptsDetail.ReceiptNo WHERE ReceiptType = 4 AND Barcode = '1400'")));
+		}
+
+		/// <summary>
+		/// Two rental cards on rent for a current, both chosen in "Kiradaki Ürün Seçimi" on a new
+		/// sell screen: both come in as rent return lines.
+		/// </summary>
+		[Fact]
+		public void SellQuickScreen_BringsEveryChosenRentedItemAsARentReturnLine()
+		{
+			Open();
+			Insert(CTableInfos.RentDefinitionsMaster, "DefinitionNo", 1, "DefinitionName", "Günlük");
+			Insert(CTableInfos.RentDefinitionsDetail, "DefinitionNo", 1, "OrderNo", 1, "DayCount", 1, "Price", 15m, "Default", true);
+			foreach (string Barcode in new[] { "1400", "1401" })
+				Insert(CTableInfos.StockCards, "Barcode", Barcode, "StockName", Barcode, "StockCardType", (byte)CStockCardType.Rental, "RentDefinitionNo", 1, "Amount", 10d, "Active", true);
+			Insert(CTableInfos.Currents, "CurrentNo", 1, "CurrentName", "Müşteri", "Active", true);
+			EnterOnQuickScreen(CQuickScreenType.Sell, "1400", "mniCash_Click", 1);
+			EnterOnQuickScreen(CQuickScreenType.Sell, "1401", "mniCash_Click", 1);
+
+			using (CfrmQuickScreen Form = new CfrmQuickScreen(CQuickScreenType.Sell))
+			{
+				Form.BringCurrentInfo(1, true, true, true);
+				Invoke(Form, "mniChooseRentedStockCard_Click", null, EventArgs.Empty);
+				Assert.Equal(2, ((DataTable)GetField(Form, "dtDetail")).Select("RentReturn = true").Length);
+			}
 		}
 		#endregion
 
