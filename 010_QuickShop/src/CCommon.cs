@@ -1742,6 +1742,25 @@ namespace QuickShop
 			return new PaperSize("Custom", PaperWidth, PaperHeight);
 		}
 
+		/// <summary>
+		/// Shows the preview of Dialog's document. Mono's preview leaves its print controller on the
+		/// document and reuses one that a print or another preview left there, so the preview starts
+		/// without one and the document gets its own back.
+		/// </summary>
+		public static DialogResult ShowPrintPreview(PrintPreviewDialog Dialog, IWin32Window Owner)
+		{
+			PrintController Controller = Dialog.Document.PrintController;
+			Dialog.Document.PrintController = null;
+			try
+			{
+				return Dialog.ShowDialog(Owner);
+			}
+			finally
+			{
+				Dialog.Document.PrintController = Controller;
+			}
+		}
+
 		public static void SetPrintDocumentPageSettings(PrintDocument pdDocument, int PaperWidth, int PaperHeight, Orientation Orientation)
 		{
 			pdDocument.DefaultPageSettings.PaperSize = GetPaperSize(pdDocument, PaperWidth, PaperHeight);

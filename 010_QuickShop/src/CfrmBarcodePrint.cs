@@ -890,16 +890,11 @@ namespace QuickShop
 					frmPrintPreviewDialog.Document = pdDocument;
 					frmPrintPreviewDialog.FindForm().Icon = Icon;
 					frmPrintPreviewDialog.FindForm().WindowState = FormWindowState.Maximized;
-					// Mono's preview leaves its print controller on the document and reuses one that a
-					// print left there, so the preview starts without one and the document gets its
-					// own back.
-					PrintController Controller = pdDocument.PrintController;
-					pdDocument.PrintController = null;
 
 					try
 					{
 						SetPrintDocumentPageSettings();
-						frmPrintPreviewDialog.ShowDialog(this);
+						CCommon.ShowPrintPreview(frmPrintPreviewDialog, this);
 					}
 						
 					catch(System.Exception Error)
@@ -907,7 +902,6 @@ namespace QuickShop
 						CExceptionWindowsHelper.Show(Error);
 					}
 
-					pdDocument.PrintController = Controller;
 					frmPrintPreviewDialog.Dispose();
 				}
 				else if(Button == btnPrint)

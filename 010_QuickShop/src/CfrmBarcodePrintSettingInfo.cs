@@ -1921,15 +1921,10 @@ namespace QuickShop
 				// PrintPreviewDialog is itself a Form, so FindForm returns the dialog.
 				f.FindForm().Icon = this.Icon;
 				f.FindForm().WindowState = FormWindowState.Maximized;
-				// Mono's preview controls leave their print controller on the shared document and
-				// reuse one left there, so this preview starts without one and the in-form preview
-				// gets its own back.
-				PrintController Controller = this.pdDocument.PrintController;
-				this.pdDocument.PrintController = null;
 
-				try{ f.ShowDialog(this); }
+				try{ CCommon.ShowPrintPreview(f, this); }
 				catch (Exception Ex) { CExceptionWindowsHelper.Show(Ex); }
-				finally{ f.Dispose(); this.pdDocument.PrintController = Controller; }
+				finally{ f.Dispose(); }
 			}
 			else if (Button == this.btnPrint)
 			{

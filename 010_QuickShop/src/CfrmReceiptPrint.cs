@@ -275,19 +275,14 @@ namespace QuickShop
 			pdPreviewPowerUser.Document = pdDocument;
 			pdPreviewPowerUser.FindForm().Icon = this.Icon;
 			pdPreviewPowerUser.FindForm().WindowState = System.Windows.Forms.FormWindowState.Maximized;
-			// Mono's preview leaves its print controller on the document and reuses one that a print
-			// left there, so the preview starts without one and the document gets its own back.
-			PrintController Controller = pdDocument.PrintController;
-			pdDocument.PrintController = null;
 			try
 			{
-				pdPreviewPowerUser.ShowDialog(this);
+				CCommon.ShowPrintPreview(pdPreviewPowerUser, this);
 			}
 			catch (Exception ee)
 			{
 				CExceptionWindowsHelper.Show(ee);
 			}
-			pdDocument.PrintController = Controller;
 			pdPreviewPowerUser.Dispose();
 		}
 

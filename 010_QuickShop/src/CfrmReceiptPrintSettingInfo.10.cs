@@ -182,14 +182,8 @@ namespace QuickShop
 				dlg.Document = pdDocument;
 				dlg.FindForm().Icon = this.Icon;
 				dlg.FindForm().WindowState = System.Windows.Forms.FormWindowState.Maximized;
-				// Mono's preview controls leave their print controller on the shared document and reuse
-				// one left there, so this preview starts without one and the in-form preview gets its
-				// own back.
-				PrintController Controller = pdDocument.PrintController;
-				pdDocument.PrintController = null;
-				try { dlg.ShowDialog(this); }
+				try { CCommon.ShowPrintPreview(dlg, this); }
 				catch(Exception ex) { Framework.Exception.Windows.CExceptionWindowsHelper.Show(ex); }
-				pdDocument.PrintController = Controller;
 				dlg.Dispose();
 			}
 			else if (Button == btnPrint)

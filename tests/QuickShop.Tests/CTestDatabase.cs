@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using Framework.IO;
 using Xunit;
 
@@ -48,6 +49,17 @@ namespace QuickShop.Tests
 		public static T NoneOf<T>(T Sample) where T : class
 		{
 			return null;
+		}
+
+		/// <summary>Runs a form's method, such as a click handler, with Arguments.</summary>
+		public static void Invoke(object Form, string MethodName, params object[] Arguments)
+		{
+			Form.GetType().GetMethod(MethodName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, Arguments);
+		}
+
+		public static object GetField(object Form, string FieldName)
+		{
+			return Form.GetType().GetField(FieldName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
 		}
 
 		/// <summary>Adds a row to a table through the data layer the forms save with.</summary>

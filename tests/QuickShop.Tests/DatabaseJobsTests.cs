@@ -71,7 +71,7 @@ namespace QuickShop.Tests
 		/// </summary>
 		private static void ClickButton(Form Form, string HandlerName)
 		{
-			AnswerDialogs(() => Form.GetType().GetMethod(HandlerName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { null, EventArgs.Empty }));
+			AnswerDialogs(() => CTestDatabase.Invoke(Form, HandlerName, null, EventArgs.Empty));
 		}
 
 		#endregion

@@ -55,16 +55,6 @@ namespace QuickShop.Tests
 			return Messages;
 		}
 
-		private static void Invoke(object Form, string MethodName)
-		{
-			Form.GetType().GetMethod(MethodName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { null, EventArgs.Empty });
-		}
-
-		private static object GetField(object Form, string FieldName)
-		{
-			return Form.GetType().GetField(FieldName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
-		}
-
 		private static void DeleteHandTerminalFiles()
 		{
 			if (Directory.Exists(TerminalDirectory))
@@ -93,7 +83,7 @@ namespace QuickShop.Tests
 				using (CfrmHandTerminalSettings Form = new CfrmHandTerminalSettings())
 				{
 					((ComboBox)GetField(Form, "cmbPort")).Text = "COM3";
-					Invoke(Form, "btnOk_Click");
+					Invoke(Form, "btnOk_Click", null, EventArgs.Empty);
 				}
 				Assert.Equal("COM3", new CHandTerminalSettings().Port);
 			}
@@ -120,7 +110,7 @@ namespace QuickShop.Tests
 			{
 				using (CfrmQuickScreen Form = new CfrmQuickScreen(CQuickScreenType.Sell))
 				{
-					List<string> Messages = Answering(() => Invoke(Form, "mniReadFromHandTerminal_Click"));
+					List<string> Messages = Answering(() => Invoke(Form, "mniReadFromHandTerminal_Click", null, EventArgs.Empty));
 					Assert.Single(Messages);
 					DataTable Detail = (DataTable)GetField(Form, "dtDetail");
 					Assert.Single(Detail.Rows);
@@ -168,7 +158,7 @@ namespace QuickShop.Tests
 			{
 				List<string> Messages;
 				using (CfrmCAS Form = new CfrmCAS())
-					Messages = Answering(() => Invoke(Form, "btnDownload_Click"));
+					Messages = Answering(() => Invoke(Form, "btnDownload_Click", null, EventArgs.Empty));
 				Assert.True(Listening.Join(5000));
 				string[] Records = Encoding.ASCII.GetString(Received.ToArray()).Split(new string[] { "\r\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 				Assert.Equal(6, Records.Length);

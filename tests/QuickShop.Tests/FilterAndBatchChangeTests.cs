@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Framework.Compression;
 using Xunit;
+using static QuickShop.Tests.CTestDatabase;
 
 namespace QuickShop.Tests
 {
@@ -44,11 +45,6 @@ namespace QuickShop.Tests
 			}
 		}
 
-		private static object GetField(object Form, string Name)
-		{
-			return Form.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
-		}
-
 		/// <summary>
 		/// The filter dialog's row of the field: only that row is ticked, and Value is typed or
 		/// chosen (a list by its position) into the row's editor.
@@ -72,13 +68,7 @@ namespace QuickShop.Tests
 
 		private static void AddStockCard(string Barcode, string StockName, byte StockCardType, decimal SellPrice)
 		{
-			var Command = CCommon.Connection.CreateCommand();
-			Command.CommandText = "INSERT INTO StockCards (Barcode, StockName, StockName2, SpecialCode, StockCardType, StockSellType, FollowMethod, Active, BuyVAT, SellVAT, BuyPrice, BuyPrice2, BuyPrice3, SellPrice, SellPrice2, SellPrice3, WSBuyPrice, WSBuyPrice2, WSBuyPrice3, WSSellPrice, WSSellPrice2, WSSellPrice3, CurrencyNo, CurrencyNo2, CurrencyNo3, GroupNo, UnitNo, DepositBuyPrice, DepositSellPrice, Amount, DepositAmount, RentedAmount) VALUES (?, ?, '', '', ?, 0, 0, 1, 0, 0, 0, 0, 0, ?, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0)";
-			Command.Parameters.AddWithValue("@Barcode", Barcode);
-			Command.Parameters.AddWithValue("@StockName", StockName);
-			Command.Parameters.AddWithValue("@StockCardType", StockCardType);
-			Command.Parameters.AddWithValue("@SellPrice", SellPrice);
-			Command.ExecuteNonQuery();
+			Insert(CTableInfos.StockCards, "Barcode", Barcode, "StockName", StockName, "StockName2", "", "StockCardType", StockCardType, "SellPrice", SellPrice, "UnitNo", 1, "Active", true);
 		}
 
 		/// <summary>
@@ -119,7 +109,7 @@ namespace QuickShop.Tests
 			{
 				// Shown, it is the first open window, which owns the filter dialog.
 				Export.Show();
-				AnswerDialogs(FilterOn("StockCardType", 1), () => typeof(CfrmDataExport).GetMethod("btnExport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Export, new object[] { null, EventArgs.Empty }));
+				AnswerDialogs(FilterOn("StockCardType", 1), () => Invoke(Export, "btnExport_Click", null, EventArgs.Empty));
 				Assert.False(Export.IsDisposed);
 			}
 

@@ -93,19 +93,21 @@ namespace QuickShop.Tests
 				yield return Item;
 		}
 
-		private static void Invoke(object Form, string MethodName, params object[] Arguments)
-		{
-			Form.GetType().GetMethod(MethodName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, Arguments);
-		}
-
-		private static object GetField(object Form, string FieldName)
-		{
-			return Form.GetType().GetField(FieldName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
-		}
-
 		private static object GetValue(string Query)
 		{
 			return CDataProcesses.GetScalar(Query);
+		}
+
+		/// <summary>
+		/// A rent definition of 15 a day, rental cards of it (10 of each in stock) and current 1.
+		/// </summary>
+		private static void InsertRentalCards(params string[] Barcodes)
+		{
+			Insert(CTableInfos.RentDefinitionsMaster, "DefinitionNo", 1, "DefinitionName", "Günlük");
+			Insert(CTableInfos.RentDefinitionsDetail, "DefinitionNo", 1, "OrderNo", 1, "DayCount", 1, "Price", 15m, "Default", true);
+			foreach (string Barcode in Barcodes)
+				Insert(CTableInfos.StockCards, "Barcode", Barcode, "StockName", Barcode, "StockCardType", (byte)CStockCardType.Rental, "RentDefinitionNo", 1, "Amount", 10d, "Active", true);
+			Insert(CTableInfos.Currents, "CurrentNo", 1, "CurrentName", "Müşteri", "Active", true);
 		}
 
 		/// <summary>
@@ -177,10 +179,7 @@ namespace QuickShop.Tests
 		public void SellQuickScreen_SavesAReceiptOfOnlyRentLinesAsARentReceipt()
 		{
 			Open();
-			Insert(CTableInfos.RentDefinitionsMaster, "DefinitionNo", 1, "DefinitionName", "Günlük");
-			Insert(CTableInfos.RentDefinitionsDetail, "DefinitionNo", 1, "OrderNo", 1, "DayCount", 1, "Price", 15m, "Default", true);
-			Insert(CTableInfos.StockCards, "Barcode", "1400", "StockName", "1400", "StockCardType", (byte)CStockCardType.Rental, "RentDefinitionNo", 1, "Amount", 10d, "Active", true);
-			Insert(CTableInfos.Currents, "CurrentNo", 1, "CurrentName", "Müşteri", "Active", true);
+			InsertRentalCards("1400");
 
 			EnterOnQuickScreen(CQuickScreenType.Sell, "1400", "mniCash_Click", 1);
 
@@ -196,11 +195,7 @@ namespace QuickShop.Tests
 		public void SellQuickScreen_BringsEveryChosenRentedItemAsARentReturnLine()
 		{
 			Open();
-			Insert(CTableInfos.RentDefinitionsMaster, "DefinitionNo", 1, "DefinitionName", "Günlük");
-			Insert(CTableInfos.RentDefinitionsDetail, "DefinitionNo", 1, "OrderNo", 1, "DayCount", 1, "Price", 15m, "Default", true);
-			foreach (string Barcode in new[] { "1400", "1401" })
-				Insert(CTableInfos.StockCards, "Barcode", Barcode, "StockName", Barcode, "StockCardType", (byte)CStockCardType.Rental, "RentDefinitionNo", 1, "Amount", 10d, "Active", true);
-			Insert(CTableInfos.Currents, "CurrentNo", 1, "CurrentName", "Müşteri", "Active", true);
+			InsertRentalCards("1400", "1401");
 			EnterOnQuickScreen(CQuickScreenType.Sell, "1400", "mniCash_Click", 1);
 			EnterOnQuickScreen(CQuickScreenType.Sell, "1401", "mniCash_Click", 1);
 

@@ -87,12 +87,6 @@ namespace QuickShop.Tests
 			return F.Controls.Find(Name, true)[0];
 		}
 
-		/// <summary>Runs a form's click handler, for a button that is not on show.</summary>
-		private static void Handle(Form F, string HandlerName)
-		{
-			F.GetType().GetMethod(HandlerName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F, new object[] { null, EventArgs.Empty });
-		}
-
 		/// <summary>The button of a form built without control names, by its text.</summary>
 		private static void Press(Form F, string Text)
 		{
@@ -401,7 +395,7 @@ namespace QuickShop.Tests
 							// Posted, so the timer answers the chooser that it opens.
 							F.BeginInvoke(new Action(delegate
 							{
-								Handle(F, "btnChoosePaperWidth_Click");
+								Invoke(F, "btnChoosePaperWidth_Click", null, EventArgs.Empty);
 								((Button)Find(F, "btnOk")).PerformClick();
 							}));
 						}
@@ -468,7 +462,7 @@ namespace QuickShop.Tests
 			{
 				// The save dialog takes the file name offered; the send-mail dialog is sent (posted, so
 				// the timer answers a failure's message box).
-				Answering(delegate { Handle(Export, "btnExport_Click"); }, delegate(Form F)
+				Answering(delegate { Invoke(Export, "btnExport_Click", null, EventArgs.Empty); }, delegate(Form F)
 				{
 					if (F is CSendMailForm) F.BeginInvoke(new Action(delegate { Press(F, "Gönder"); }));
 					else PressOk(F);
