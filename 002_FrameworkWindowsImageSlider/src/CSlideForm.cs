@@ -49,6 +49,10 @@ namespace Framework.Windows.ImageSlider
                 Slider.MouseDown -= new MouseEventHandler(this.OnMouseDown);
                 Slider.MouseUp -= new MouseEventHandler(this.OnMouseUp);
                 Slider.MouseMove -= new MouseEventHandler(this.OnMouseMove);
+                if (Slider.Parent == this)
+                {
+                    Slider.Parent = null;
+                }
                 Slider.Active = false;
             }
         }
@@ -128,7 +132,10 @@ namespace Framework.Windows.ImageSlider
                     this.WindowSize = base.Size;
                 }
                 base.FormBorderStyle = FormBorderStyle.Sizable;
-                this.Slider.Size = new Size(base.ClientSize.Width, base.ClientSize.Height);
+                if (this.Slider != null)
+                {
+                    this.Slider.Size = new Size(base.ClientSize.Width, base.ClientSize.Height);
+                }
             }
         }
 
