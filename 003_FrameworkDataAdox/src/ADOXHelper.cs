@@ -255,7 +255,9 @@ namespace Framework.Data.Adox
         public void ChangeProcedure(ADOX.Procedure Procedure, string Command)
         {
             CallExplanationEvent("'" + Procedure.Name + "' prosedürü değiştiriliyor.");
-            Procedure.Command = Command;
+            ADODB.Command cmd = new ADODB.Command();
+            cmd.CommandText = Command;
+            Procedure.Command = cmd;
         }
 
         public bool DeleteProcedure(ADOX.Catalog Catalog, string ProcName)
