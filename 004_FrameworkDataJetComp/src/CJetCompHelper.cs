@@ -23,9 +23,13 @@ namespace Framework.Data.JetComp
             }
             string ExePath = (Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "JETCOMP.exe"));
             String Params = "-src:\"" + FileName + "\" -dest:\"" + DestFileName + "\" -w\"" + Password + "\"";
+            if (File.Exists(DestFileName))
+            {
+                File.Delete(DestFileName);
+            }
             CUtils.StartProcess(ExePath, Params, true, 0, null, null, null, null);
             // The tool's exit status is not examined; the presence of the destination file is the
-            // only success test, so a stale file left at DestFileName would read as success.
+            // only success test, so any file already at DestFileName is removed before the run.
             if (File.Exists(DestFileName) == false)
             { //jetcompact failed
                 return false;
