@@ -150,6 +150,8 @@ public class CCalculatorForm : CBaseForm {
                 lblValue.Text = "0";
             }
         } else {
+            Value = 0;
+            ValueText = "0";
             lblValue.Text = "0";
         }
     }
@@ -233,14 +235,18 @@ public class CCalculatorForm : CBaseForm {
         lblValue.Focus();
         MemoryValue = MemoryValue + Value;
         Value = 0;
+        DecimalSeparatorAdded = false;
         ValueText = "0";
+        lblValue.Text = "0";
     }
 
     private void btnSubtractMemory_Click(Object sender, EventArgs e) {
         lblValue.Focus();
         MemoryValue = MemoryValue - Value;
         Value = 0;
+        DecimalSeparatorAdded = false;
         ValueText = "0";
+        lblValue.Text = "0";
     }
 
     private void btnClearMemory_Click(Object sender, EventArgs e) {
@@ -347,9 +353,9 @@ public class CCalculatorForm : CBaseForm {
     }
 
     public void ProcessChar(Char Value) {
-        // NumericChars is tested first, so any char in it is appended as entry text before the
-        // operator branches are checked.
-        if (IsInNumericChars(Value)) {
+        // NumericChars is tested first, so any char in it other than the minus sign is appended as
+        // entry text before the operator branches are checked.
+        if (IsInNumericChars(Value) && Value != '-') {
             AddToValueText(Value);
         } else if (Value == '+') {
             btnAdd_Click(null, null);
