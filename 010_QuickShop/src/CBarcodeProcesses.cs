@@ -37,8 +37,7 @@ namespace QuickShop
 
 		/// <summary>
 		/// Returns data plus add-on digits as one string, right-padded with zeros and then cut. The
-		/// pad is only 12 zeros, so a short input to a type needing 17 characters (12 + 5) makes
-		/// Substring throw.
+		/// pad covers the full data plus add-on length, so a short input is filled with zeros.
 		/// </summary>
 		public static string GetValidData(BarcodeType BarcodeType, string Barcode)
 		{
@@ -48,7 +47,7 @@ namespace QuickShop
 			}
 			else
 			{
-				return (Barcode + new String('0', 12)).Substring(0, BarcodeDataLengths[(int)BarcodeType - 1] + BarcodeAddOnDataLengths[(int)BarcodeType - 1]);
+				return (Barcode + new String('0', BarcodeDataLengths[(int)BarcodeType - 1] + BarcodeAddOnDataLengths[(int)BarcodeType - 1])).Substring(0, BarcodeDataLengths[(int)BarcodeType - 1] + BarcodeAddOnDataLengths[(int)BarcodeType - 1]);
 			}
 		}
 
@@ -71,7 +70,7 @@ namespace QuickShop
 			}
 			else
 			{
-				Barcode = new String('0', BarcodeDataLengths[(int)BarcodeType - 1]) + Barcode;
+				Barcode = new String('0', BarcodeDataLengths[(int)BarcodeType - 1] - Barcode.Length) + Barcode;
 				Data = Barcode.Substring(Barcode.Length - BarcodeDataLengths[(int)BarcodeType - 1], BarcodeDataLengths[(int)BarcodeType - 1]);
 			}
 			// Removes only the main-data part. For input shorter than the data length, this leaves
@@ -164,7 +163,7 @@ namespace QuickShop
 							// the add-on is read starting one position later.
 							if (Barcode.Length > BarcodeDataLengths[(int)BarcodeType - 1] + 1)
 							{
-								CorrectedBarcode = CorrectedBarcode + Barcode.Substring(BarcodeDataLengths[(int)BarcodeType - 1] + 1, BarcodeAddOnDataLengths[(int)BarcodeType - 1]);
+								CorrectedBarcode = CorrectedBarcode + Barcode.Substring(BarcodeDataLengths[(int)BarcodeType - 1] + 1);
 							}
 							// Zero padding followed by a cut forces the add-on to its exact
 							// length. For example, with 12 data digits and a 2-digit add-on, a
