@@ -63,9 +63,9 @@ namespace QuickShop
       if ((cevent.DesiredType != typeof(double) && cevent.DesiredType != typeof(float)) || CUtils.IsNull(cevent.Value))
         return;
 
-      // Parses in the invariant culture while DoubleToString formats in the current culture. In a
-      // culture that uses a comma as the decimal sign, the two directions do not round-trip.
-      cevent.Value = double.Parse(cevent.Value.ToString(), CultureInfo.InvariantCulture);
+      // Parses in the current culture, as DoubleToString formats in the current culture, so the
+      // two directions round-trip.
+      cevent.Value = double.Parse(cevent.Value.ToString(), CultureInfo.CurrentCulture);
     }
 
     public static void ColorToInt32(object sender, ConvertEventArgs cevent)
