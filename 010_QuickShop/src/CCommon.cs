@@ -539,7 +539,7 @@ namespace QuickShop
 			if (Position == -1)
 			{
 				StartIndex = 0;
-				EndIndex = Source.DefaultView.Count - 1;
+				EndIndex = Source.Rows.Count - 1;
 			}
 			for (int i = StartIndex; i <= EndIndex; i++)
 			{
@@ -3104,7 +3104,7 @@ namespace QuickShop
 			try
 			{
 				CDataHelper.MoveRow(DataView, BindingContext[DataView.Table].Position, Down, Fields);
-				DataAdapter.Update(DataView.Table);
+				if (DataAdapter != null) DataAdapter.Update(DataView.Table);
 				// The binding position follows the moved row only after Update has succeeded.
 				if (Down)
 				{
