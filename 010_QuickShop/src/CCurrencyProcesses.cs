@@ -133,7 +133,7 @@ namespace QuickShop
         {
             decimal ExchangedValue = new decimal();
 
-            OleDbCommand Command2 = new OleDbCommand("SELECT MAX(PriceDateTime) AS PriceDateTime_, CurrencyNo, " + CurrencyPriceFieldNames[(int)PriceType] + " FROM CurrencyPrices WHERE CurrencyNo IN(" + SourceCurrencyNo + ", " + DestinationCurrencyNo + ") GROUP BY CurrencyNo, " + CurrencyPriceFieldNames[(int)PriceType] + " ORDER BY CurrencyNo", CCommon.Connection, CCommon.Transaction);
+            OleDbCommand Command2 = new OleDbCommand("SELECT CP.PriceDateTime AS PriceDateTime_, CP.CurrencyNo, CP." + CurrencyPriceFieldNames[(int)PriceType] + " FROM CurrencyPrices AS CP WHERE CP.CurrencyNo IN(" + SourceCurrencyNo + ", " + DestinationCurrencyNo + ") AND CP.PriceDateTime = (SELECT MAX(PriceDateTime) FROM CurrencyPrices WHERE CurrencyNo = CP.CurrencyNo) ORDER BY CP.CurrencyNo", CCommon.Connection, CCommon.Transaction);
             OleDbDataReader DataReader = Command2.ExecuteReader();
 
             try
