@@ -1248,32 +1248,58 @@ namespace QuickShop
                     // That order applies to inserts as well as deletes.
                     if (daTable != null)
                     {
-                        daTable.Update(dtTable);
+                        UpdateTable(daTable, dtTable, UseTransaction);
                     }
 
                     if (daTable2 != null)
                     {
-                        daTable2.Update(dtTable2);
+                        UpdateTable(daTable2, dtTable2, UseTransaction);
                     }
 
                     if (daTable3 != null)
                     {
-                        daTable3.Update(dtTable3);
+                        UpdateTable(daTable3, dtTable3, UseTransaction);
                     }
 
                     if (daTable4 != null)
                     {
-                        daTable4.Update(dtTable4);
+                        UpdateTable(daTable4, dtTable4, UseTransaction);
                     }
 
                     if (daTable5 != null)
                     {
-                        daTable5.Update(dtTable5);
+                        UpdateTable(daTable5, dtTable5, UseTransaction);
                     }
 
                     if (UseTransaction)
                     {
                         CCommon.CommitTransaction();
+
+                        // Rows are accepted in memory only once the whole transaction is committed.
+                        if (daTable != null)
+                        {
+                            dtTable.AcceptChanges();
+                        }
+
+                        if (daTable2 != null)
+                        {
+                            dtTable2.AcceptChanges();
+                        }
+
+                        if (daTable3 != null)
+                        {
+                            dtTable3.AcceptChanges();
+                        }
+
+                        if (daTable4 != null)
+                        {
+                            dtTable4.AcceptChanges();
+                        }
+
+                        if (daTable5 != null)
+                        {
+                            dtTable5.AcceptChanges();
+                        }
                     }
 
                     Returned = true;
@@ -1399,6 +1425,27 @@ namespace QuickShop
             }
 
             return Returned;
+        }
+
+        private static void UpdateTable(OleDbDataAdapter DataAdapter, DataTable Table, bool DeferAccept)
+        {
+            if (!DeferAccept)
+            {
+                DataAdapter.Update(Table);
+                return;
+            }
+
+            bool Accept = DataAdapter.AcceptChangesDuringUpdate;
+            DataAdapter.AcceptChangesDuringUpdate = false;
+
+            try
+            {
+                DataAdapter.Update(Table);
+            }
+            finally
+            {
+                DataAdapter.AcceptChangesDuringUpdate = Accept;
+            }
         }
 
         public static bool UpdateRecord(BindingContext BindingContext, OleDbDataAdapter daTable, DataTable dtTable, OleDbDataAdapter daTable2, DataTable dtTable2, OleDbDataAdapter daTable3, DataTable dtTable3, OleDbDataAdapter daTable4, DataTable dtTable4, OleDbDataAdapter daTable5, DataTable dtTable5, COnProcessRecord OnUpdateRecord, object[] Parameters, bool HandleError, bool DeleteRecord, bool DeleteRecord2, bool DeleteRecord3, bool DeleteRecord4, bool DeleteRecord5)
