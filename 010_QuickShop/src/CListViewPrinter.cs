@@ -148,9 +148,10 @@ namespace QuickShop
                     if (View.Columns[I].Width != 0) DrawText(View.Columns[I].Text, g, null, View.Columns[I], CGraphicsHelper.SetPageUnit(g, GraphicsUnit.Display, PrintInfo.Font.ToFont(), ToPrinter), Rect.Top, ref X);
                 }
                 g.DrawLine(new Pen(Color.Black), Rect.Left, Rect.Top + RowHeight + RowHeight / 2, Rect.Left + GetWidth(ListViewWidth), Rect.Top + RowHeight + RowHeight / 2);
-                // The header line and the gap under it take two rows from the page.
-                LinesPerPage = LinesPerPage - 2;
             }
+            // The header line and the gap under it take two rows from every page, so all pages
+            // hold the same number of rows.
+            LinesPerPage = LinesPerPage - 2;
             // A page with no room for item rows stops printing instead of looping for ever.
             if (LinesPerPage <= 0) return false;
             UsingCFont = PrintInfo.Font.Copy();
@@ -171,7 +172,7 @@ namespace QuickShop
                 {
                     for (int J = 0; J < View.Columns.Count; J++)
                     {
-                        if (View.Columns[J].Width != 0) DrawText(View.Items[I].SubItems[J].Text, g, View.Items[I], View.Columns[J], UsingFont, Y, ref X);
+                        if (View.Columns[J].Width != 0) DrawText(J < View.Items[I].SubItems.Count ? View.Items[I].SubItems[J].Text : "", g, View.Items[I], View.Columns[J], UsingFont, Y, ref X);
                     }
                 }
                 // false after the last item tells the caller printing is done.
