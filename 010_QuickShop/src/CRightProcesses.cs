@@ -934,16 +934,16 @@ namespace QuickShop
             MainForm.btnProgramSettings.Enabled = MainForm.mniProgramSettings.Enabled;
             SetToolButtonVisible(MainForm.btnProgramSettings);
 
-            // These six calls write to shared quick-screen items, so the items they share end with
-            // the rights of the last call, SetPriceScreenRights.
+            // These six calls write to shared quick-screen items, so only the call matching the
+            // open quick screen's type is made.
             if (SetQuickScreen)
             {
-                SetSellScreenRights();
-                SetBuyScreenRights();
-                SetStockScreenRights();
-                SetDepotScreenRights();
-                SetCountScreenRights();
-                SetPriceScreenRights();
+                if (CCommon.IsQuickScreenType(CQuickScreenType.Sell)) SetSellScreenRights();
+                else if (CCommon.IsQuickScreenType(CQuickScreenType.Buy)) SetBuyScreenRights();
+                else if (CCommon.IsQuickScreenType(CQuickScreenType.Stock)) SetStockScreenRights();
+                else if (CCommon.IsQuickScreenType(CQuickScreenType.Depot)) SetDepotScreenRights();
+                else if (CCommon.IsQuickScreenType(CQuickScreenType.Count)) SetCountScreenRights();
+                else if (CCommon.IsQuickScreenType(CQuickScreenType.Price)) SetPriceScreenRights();
             }
 
             // Report menus are filtered after mniReports has been enabled or disabled above. The
