@@ -405,10 +405,10 @@ namespace QuickShop
         public static void ControlRights(CUserRights UserRights)
         {
             #region Raporlar
-            // A rebuild happens only when the stored length differs from folders plus items in the
-            // current default views. Example: 3 folders and 5 items expect 8 entries. A stored
-            // array of 7 is rebuilt, while a stored array of 8 is kept as it is.
-            if (CCommon.dtReportFolders != null && UserRights.ReportRights.Length != CCommon.dtReportFolders.DefaultView.Count + CCommon.dtReportItems.DefaultView.Count)
+            // The array is rebuilt from folders plus items in the current default views whenever
+            // those tables are loaded. Example: 3 folders and 5 items give 8 entries, whatever the
+            // stored length.
+            if (CCommon.dtReportFolders != null && CCommon.dtReportItems != null)
             {
                 CReportRight[] ReportRights = null;
                 // The new array has one entry per current folder and item, all enabled by default.
@@ -431,9 +431,9 @@ namespace QuickShop
             #endregion
 
             #region Şubeler
-            // Same length test as for reports, using branches plus periods in the current default
+            // Same rebuild as for reports, using branches plus periods in the current default
             // views.
-            if (CCommon.dtBranches != null && UserRights.BranchRights.Length != CCommon.dtBranches.DefaultView.Count + CCommon.dtPeriods.DefaultView.Count)
+            if (CCommon.dtBranches != null && CCommon.dtPeriods != null)
             {
                 CBranchRight[] BranchRights = null;
                 PrepareBranchRights(ref BranchRights);
