@@ -338,6 +338,8 @@ namespace QuickShop
 		{
 			if (ControlValues())
 			{
+				SetDisplayFieldValues();
+
 				NewRecord();
 			} /*  if(ControlValues()) */
 		} /* btnNew_Click(...) */
