@@ -735,7 +735,8 @@ namespace QuickShop
 			// Both lookup lists start at their first entry; the remainder boxes and the
 			// display-field copy read these positions.
 			this.BindingContext[dtBankAccounts].Position = 0;
-			this.BindingContext[dtCurrents].Position = 0;
+			if (dtCurrents != null)
+				this.BindingContext[dtCurrents].Position = 0;
 
 			// cmbReceiptType
 			cmbReceiptType.DataSource = CLanguageHelper.GetLanguageArray(CDefinitions.BankAccountReceiptTypes, CCommon.LanguageIndex);
@@ -890,7 +891,7 @@ namespace QuickShop
 				this.Row["Price"] = PaymentRow["NetPrice"];
 
 				txtPayment.Text = GetPaymentDescription();
-				txtPrice.Text = CConverter.ToCurrencyString((decimal)PaymentRow["Price"]).ToString();
+				txtPrice.Text = CConverter.ToCurrencyString((decimal)PaymentRow["NetPrice"]).ToString();
 				CalculateTotals();
 			}
 		}
