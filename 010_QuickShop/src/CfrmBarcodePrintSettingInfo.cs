@@ -1769,7 +1769,7 @@ namespace QuickShop
 		/// </summary>
 		private void Column_Changed(object sender, System.Data.DataColumnChangeEventArgs e)
 		{
-			if (!Suspend && dtSetting.DefaultView.Count > 0)
+			if (!Suspend && BarcodePrinter != null && dtSetting.DefaultView.Count > 0)
 			{
 				CBarcodeProcesses.SetPrintInfo(ref BarcodePrinter.PrintInfo, drvSetting.Row);
 				SetBarcodePrintInfoToView();
@@ -1863,6 +1863,7 @@ namespace QuickShop
 				fdOpen.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory;
 				if (fdOpen.ShowDialog(this) == DialogResult.OK)
 				{
+					DataSet Backup = dsSetting.Copy();
 					try
 					{
 						// drvSetting is cleared first so the check box handlers cannot write into
@@ -1889,7 +1890,14 @@ namespace QuickShop
 						// the refresh is forced by hand.
 						Column_Changed(null, null);
 					}
-					catch(Exception Ex) { CExceptionWindowsHelper.Show(Ex); }
+					catch(Exception Ex)
+					{
+						CDataProcesses.ClearRows(dtSetting);
+						dsSetting.Merge(Backup);
+						drvSetting = dtSetting.DefaultView[0];
+						Column_Changed(null, null);
+						CExceptionWindowsHelper.Show(Ex);
+					}
 				}
 			}
 			else if (Button == this.btnConvertUnit)
