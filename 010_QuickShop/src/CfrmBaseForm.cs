@@ -56,10 +56,13 @@ namespace QuickShop
 			}
 			base.Dispose(disposing);
 
-			// A collection is forced after each dispose and again after each close, so closing a
+			// A collection is forced after each explicit dispose and again after each close, so closing a
 			// form briefly blocks the UI thread.
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
+			if (disposing)
+			{
+				GC.Collect();
+				GC.WaitForPendingFinalizers();
+			}
 		}
 
 		#region Windows Form Designer generated code
