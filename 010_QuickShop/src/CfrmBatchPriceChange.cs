@@ -2013,16 +2013,16 @@ namespace QuickShop
 				// Commits any edit typed into the bound controls, so the source row holds the
 				// values shown on screen.
 				this.BindingContext[dtActiveTable].EndCurrentEdit();
-				DataView ChangedDataView = new DataView(dtActiveTable);
+				DataView ChangedDataView = new DataView(dtActiveTable, dtActiveTable.DefaultView.RowFilter, "", dtActiveTable.DefaultView.RowStateFilter);
 				for(int i=0; i<ChangedDataView.Count; i++)
 				{
 					DataRowView ChangedRow = ChangedDataView[i];
 
 					if((OnlyRoundPrices == false) && (tpChangeTypes.SelectedTab == tpFixedChange))
 					{
-						// Skips the row whose index in the loop matches the binding position, so
-						// the source row is not overwritten with its own values.
-						if(Position != i)
+						// Skips the source row itself, so it is not overwritten with its own
+						// values.
+						if(SelectedRow.Row != ChangedRow.Row)
 						{
 							// Retail fields are copied only when the branch sells retail, and
 							// wholesale fields only when it sells wholesale. A Retail_WholeSale
