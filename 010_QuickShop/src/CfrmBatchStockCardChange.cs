@@ -2204,6 +2204,14 @@ namespace QuickShop
 				// template row. Otherwise the last typed value would not be copied.
 				this.BindingContext[dtActiveTable].EndCurrentEdit();
 
+				// The date picker is not bound, so its value is put on the template row here
+				// before it is copied to the other rows.
+				if(chkProperty1_.Checked == true)
+				{
+					ForedRowView["Property1"] = dtpProperty1.Value;
+					ForedRowView.EndEdit();
+				}
+
 				DataView Table = new DataView(dtActiveTable);
 				for(int I=0;I<Table.Count;I++)
 				{
@@ -2233,7 +2241,7 @@ namespace QuickShop
 					// The template row already holds the new values through the data bindings, so
 					// it is skipped when copying but still saved, pushed to other branches and
 					// counted below.
-					if(Position != I)
+					if(RowView.Row != ForedRowView.Row)
 					{
 						if(chkStockName_.Checked == true)
 						{
