@@ -488,6 +488,7 @@ namespace QuickShop
 					return;
 				}
 		
+				if(TotalPrice != decimal.Zero)
 				for(int i = 0;i < Table.DefaultView.Count;i++)
 				{
 					// Each row's share of the new tax is its NetPrice times Amount over the
