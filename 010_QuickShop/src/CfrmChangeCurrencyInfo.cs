@@ -216,8 +216,11 @@ namespace QuickShop
 			if (CfrmCurrencyPrices.Show(true, false, ref CurrencyNo, ref CurrencyPrice))
 			{
 				// Setting SelectedValue raises SelectedIndexChanged when the value changes, which
-				// reloads CurrencyPrice and refreshes the read-only states.
+				// reloads CurrencyPrice and refreshes the read-only states; the picked rate is put
+				// back after it.
+				decimal pickedPrice = CurrencyPrice;
 				cmbCurrencyNo.SelectedValue = CurrencyNo;
+				CurrencyPrice = pickedPrice;
 				txtCurrencyPrice.Text = Framework.Utils.CConverter.ToForeignCurrencyString(CurrencyPrice);
 			}
 		}
