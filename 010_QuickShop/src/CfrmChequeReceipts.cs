@@ -361,7 +361,7 @@ namespace QuickShop
 			object Value;
 			Value = CDataProcesses.GetScalar(GetPreviousCurrentCurrencyPriceQuery(ReceiptType, WalletNo));
 			if (CUtils.IsNull(Value))
-				Value = 0;
+				Value = 0m;
 			return (decimal)Value;
 		}
 
