@@ -212,7 +212,7 @@ namespace QuickShop
 			// shows when its card, device or bank row is missing. CardNo 0 is shown as an
 			// undefined card and not as a joined name.
 			string Query = "SELECT" +
-							" BankPOSDeviceCards.DeviceNo, BankPOSDeviceCards.CardNo, BankPOSDeviceCardInstallments.InstallmentCount, BankPOSDeviceCardInstallments.MaturityDayCount, BankPOSDeviceCardInstallments.CommisionPercentage," +
+							" BankPOSDeviceCardInstallments.DeviceNo, BankPOSDeviceCards.CardNo, BankPOSDeviceCardInstallments.InstallmentCount, BankPOSDeviceCardInstallments.MaturityDayCount, BankPOSDeviceCardInstallments.CommisionPercentage," +
 							" BankPOSDevices.DeviceName," +
 							" Banks.BankName," +
 							" IIF(BankPOSDeviceCards.CardNo = 0, '<Tanımsız Kart>', BankCards.CardName) AS CardName" +
@@ -263,7 +263,7 @@ namespace QuickShop
 			DataRowView dataView = dtCardsAndInstallments.DefaultView[lvCardsAndInstallments.SelectedItems[0].Index];
 
 			DeviceNo = (int)dataView["DeviceNo"];
-			CardNo = (int)dataView["CardNo"];
+			CardNo = dataView["CardNo"] is DBNull ? 0 : (int)dataView["CardNo"];
 			InstallmentCount = (int)dataView["InstallmentCount"];
 			MaturityDayCount = (int)dataView["MaturityDayCount"];
 			// The direct casts need each column's database type to match exactly: int, or float
