@@ -36,6 +36,10 @@ namespace QuickShop
         {
             // SelectedValue holds the DepotNo column of the bound row, so this cast assumes a
             // depot is selected.
+            if (this.cmbDepotNo.SelectedValue == null)
+            {
+                return;
+            }
             this.DepotNo = (int) this.cmbDepotNo.SelectedValue;
             base.DialogResult = DialogResult.OK;
             base.Close();
