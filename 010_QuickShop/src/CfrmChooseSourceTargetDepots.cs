@@ -229,6 +229,12 @@ namespace QuickShop
 				return;
 			}
 
+			if (cmbSourceDepotNo.SelectedValue == null || cmbTargetDepotNo.SelectedValue == null)
+			{
+				if (cmbSourceDepotNo.SelectedValue == null) cmbSourceDepotNo.Focus(); else cmbTargetDepotNo.Focus();
+				return;
+			}
+
 			// These unboxing casts assume DepotNo is read as a 32-bit integer column; any other
 			// column type throws here.
 			SourceDepotNo = (int)cmbSourceDepotNo.SelectedValue;
