@@ -347,9 +347,13 @@ namespace QuickShop
 							// throws.
 							CSearchInfo SearchInfo = FilterInfo;
 
-							// Unlike OnCreateForm, this indexes the configured filter field
-							// without a null check, so the setting must name an existing search
-							// item.
+							// As in OnCreateForm, a setting naming an unknown field leaves the
+							// full filter in use.
+							if (FilterInfo.SearchItems[CCommon.ProgramSettings.ChooseStockCardFilterField] == null)
+							{
+								ToolbarButtonClick(btnFilter);
+								break;
+							}
 							CFieldInfo FieldInfo = FilterInfo.SearchItems[CCommon.ProgramSettings.ChooseStockCardFilterField].FieldInfo;
 							CTableInfo TableInfo = new CTableInfo("StockCards", new string[] { "Ürünler", "", "", "RS" }, new CFieldInfo[] { FieldInfo }, null, null, null, new string[] { FieldInfo.FieldName }, null);
 							CTableInfos.SetFieldProperties(TableInfo);
