@@ -551,9 +551,10 @@ namespace QuickShop
 											Command.CommandText = "SELECT Amount FROM StockCards WHERE Barcode = " + CSqlCommand.GetStringSqlValue( Table.DefaultView[Loop2]["Barcode"] );
 
 										Value = Command.ExecuteScalar();
-										// No null check here, unlike the first scalar, so a
-										// missing DepotAmounts or StockCards row for this barcode
-										// makes the cast throw and the whole finish rolls back.
+										// A missing DepotAmounts or StockCards row for this
+										// barcode counts as zero, as with the first scalar.
+										if( CUtils.IsNull( Value ) )
+											Value = Convert.ToDouble( 0 );
 										StockCardAmount -= (double)Value;
 									}
 								}
