@@ -1475,9 +1475,13 @@ namespace QuickShop
                 CDefinitions.PriceTypes[(byte)Row["UsedBuyPrice"]][CCommon.LanguageIndex];
             // The personnel name and surname come from the current position of the personnel
             // table, which the personnel combo boxes move together.
-            DataRowView cPersonnels = BindingContext[dtPersonnels].Current as DataRowView;
-            Row["Name"] = cPersonnels["Name"];
-            Row["Surname"] = cPersonnels["Surname"];
+            BindingManagerBase bmPersonnels = BindingContext[dtPersonnels];
+            DataRowView cPersonnels = bmPersonnels.Count > 0 ? bmPersonnels.Current as DataRowView : null;
+            if (cPersonnels != null)
+            {
+                Row["Name"] = cPersonnels["Name"];
+                Row["Surname"] = cPersonnels["Surname"];
+            }
         }
 		#endregion
     }
