@@ -44,6 +44,7 @@ namespace QuickShop
 		#region Members
 
 		private System.Data.DataTable Table;
+		private System.Data.DataTable OriginalTable;
 		private System.Data.OleDb.OleDbDataAdapter daCurrents;
 		private System.Data.DataTable dtCurrents;
 		private CFindInfo FindInfo = new CFindInfo(CTableInfos.Currents);
@@ -59,6 +60,7 @@ namespace QuickShop
 			InitializeComponent();
 			this.BindingContext = BindingContext;
 			this.Table = Table;
+			this.OriginalTable = Table.Copy();
 
 			OnCreateForm();
 		}
@@ -429,7 +431,7 @@ namespace QuickShop
 		protected override void OnClosed(System.EventArgs e)
 		{
 			// Every add and remove has already been applied to Table. On OK only the pending edit
-			// is committed. Otherwise all changes in Table are rejected.
+			// is committed. Otherwise Table is restored to its state when the dialog opened.
 			base.OnClosed(e);
 
 			if (this.DialogResult == DialogResult.OK)
@@ -448,7 +450,16 @@ namespace QuickShop
 			else
 			{
 				this.BindingContext[Table].CancelCurrentEdit();
-				Table.RejectChanges();
+				RestoreTable();
+			}
+		}
+
+		private void RestoreTable()
+		{
+			Table.Clear();
+			foreach (DataRow dr in OriginalTable.Rows)
+			{
+				Table.ImportRow(dr);
 			}
 		}
 
