@@ -467,10 +467,10 @@ namespace QuickShop
 
 			decimal DiscountedPriceValue = CConverter.ToDecimal(this.txtDiscountedPrice.Text, null);
 
-			// The Value Can't Be Less Than 0
-			if (DiscountedPriceValue < 0)
+			// The Value Can't Be Less Than 0 Or Greater Than Price
+			if (DiscountedPriceValue < 0 || DiscountedPriceValue > Price)
 			{
-				MessageBox.Show(this, CRegional.Discount_Messages[3][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(this, CRegional.Discount_Messages[DiscountedPriceValue < 0 ? 3 : 0][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				txtDiscountedPrice.Focus();
 				return;
 			}
@@ -498,10 +498,10 @@ namespace QuickShop
 
 			decimal DiscountedPriceValue = CConverter.ToDecimal(this.txtDiscountedPriceWithoutVAT.Text, null);
 
-			// The Value Can't Be Less Than 0
-			if (DiscountedPriceValue < 0)
+			// The Value Can't Be Less Than 0 Or Greater Than PriceWithoutVAT
+			if (DiscountedPriceValue < 0 || DiscountedPriceValue > PriceWithoutVAT)
 			{
-				MessageBox.Show(this, CRegional.Discount_Messages[4][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(this, CRegional.Discount_Messages[DiscountedPriceValue < 0 ? 4 : 0][CCommon.LanguageIndex], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				txtDiscountedPriceWithoutVAT.Focus();
 				return;
 			}
