@@ -879,7 +879,9 @@ namespace QuickShop {
 			}
 
 			// Taksitleri kaydet
-			CDataProcesses.ClearRows(this.dtInstallment);
+			foreach (DataRow drOld in this.dtInstallment.Select("OrderNo = " + this.Row["OrderNo"])) {
+				drOld.Delete();
+			}
 			for (Int32 i = 0; i < this.dtInstallment_Copied.DefaultView.Count; i++) {
 				this.dtInstallment.Rows.Add(dtInstallment_Copied.DefaultView[i].Row.ItemArray);
 			}
