@@ -1065,22 +1065,22 @@ namespace QuickShop {
             // text is not blank.
             if(e.KeyChar == 13 && !string.IsNullOrEmpty( txtBarcode.Text.Trim() )) {
                   e.Handled = true;
-                  // This assumes cmbCurrentNo has a selected value, because casting null to int
-                  // would throw. e.Handled suppresses the Enter key so it is not processed
+                  // With no selected account the lookup runs without an account filter.
+                  // e.Handled suppresses the Enter key so it is not processed
                   // further.
-                  GetPrices( txtBarcode.Text.Trim(), (int)cmbCurrentNo.SelectedValue, true, true );
+                  GetPrices( txtBarcode.Text.Trim(), cmbCurrentNo.SelectedValue == null ? 0 : (int)cmbCurrentNo.SelectedValue, true, true );
             }
       }
 
       private void txtBarcode_Leave( object sender, EventArgs e ) {
             // The lookup also runs when focus leaves the box. Because GetPrices rebinds and
             // selects the text, pressing Enter and then tabbing out runs the query twice.
-            if(!string.IsNullOrEmpty( txtBarcode.Text.Trim() )) GetPrices( txtBarcode.Text.Trim(), (int)cmbCurrentNo.SelectedValue, true, false );
+            if(!string.IsNullOrEmpty( txtBarcode.Text.Trim() )) GetPrices( txtBarcode.Text.Trim(), cmbCurrentNo.SelectedValue == null ? 0 : (int)cmbCurrentNo.SelectedValue, true, false );
       }
 
       private void btnChooseStockCard_Click( object sender, EventArgs e ) {
             DataRow drSelectedRow = CfrmChooseStockCard.Show();
-            if(drSelectedRow != null) GetPrices( (string)drSelectedRow["Barcode"], (int)cmbCurrentNo.SelectedValue, true, true );
+            if(drSelectedRow != null) GetPrices( (string)drSelectedRow["Barcode"], cmbCurrentNo.SelectedValue == null ? 0 : (int)cmbCurrentNo.SelectedValue, true, true );
       }
 
       private void btnChooseCurrent_Click( object sender, EventArgs e ) {
@@ -1104,7 +1104,7 @@ namespace QuickShop {
       }
 
       private void udPriceCount_ValueChanged( object sender, EventArgs e ) {
-            GetLastPrices( txtBarcode.Text.Trim(), (int)cmbCurrentNo.SelectedValue );
+            GetLastPrices( txtBarcode.Text.Trim(), cmbCurrentNo.SelectedValue == null ? 0 : (int)cmbCurrentNo.SelectedValue );
       }
   }
 }
