@@ -680,7 +680,7 @@ namespace QuickShop
             {
                 dtDetail.DefaultView[i]["PersonnelNo"] = PersonnelInfo.PersonnelNo;
                 dtDetail.DefaultView[i]["Name"] = PersonnelInfo.Name;
-                dtDetail.DefaultView[i]["Name"] = PersonnelInfo.Surname;
+                dtDetail.DefaultView[i]["Surname"] = PersonnelInfo.Surname;
                 EditStockInList(i);
             }
         }
