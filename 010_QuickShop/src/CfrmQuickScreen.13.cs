@@ -684,7 +684,7 @@ namespace QuickShop
             if (TextAlign == HorizontalAlignment.Right)
                 Shearx = (int)(DwellingX - g.MeasureString(Text, Font).Width);
             else if (TextAlign == HorizontalAlignment.Center)
-                Shearx = (int)(DwellingX - g.MeasureString(Text, Font).Width / 2);
+                Shearx = (int)((DwellingX - g.MeasureString(Text, Font).Width) / 2);
             g.SetClip(new Rectangle(Rect.Left, Y, Rect.Width, Y + this.RowHeight));
             g.DrawString(Text, Font, Brushes.Black, Rect.Left + Shearx, Y);
             g.ResetClip();
