@@ -123,7 +123,7 @@ namespace QuickShop
                     if (CfrmChangeAllPriceInfos.Show(BindingContext, dtDetails,
                         CCommon.GetPriceFieldName(UsedBuyPrice),
                         CCommon.GetBuyVATInsideFieldName(UsedBuyPrice),
-                        CCommon.GetCurrencyNoFieldName(UsedSellPrice),
+                        CCommon.GetCurrencyNoFieldName(UsedBuyPrice),
                         (int)MasterRowView["CurrencyNo"], (decimal)MasterRowView["CurrencyPrice"]))
                         SetDataTableToReceipt(dtDetails);
                 }
