@@ -1005,7 +1005,7 @@ namespace QuickShop
 		#region GetPrice(OleDbDataReader DataReader)
 		private decimal GetBuyPrice(OleDbDataReader DataReader)
 		{
-            return CCommon.GetPrice(CConverter.ToDecimal(DataReader[IsDepositReturn == false ? CCommon.GetPriceFieldName(this.UsedBuyPrice) : "DepositBuyPrice"]), this.GetVAT(DataReader), this.GetVATInside(DataReader));
+            return CCommon.GetPrice(CConverter.ToDecimal(DataReader[IsDepositReturn == false ? CCommon.GetPriceFieldName(this.UsedBuyPrice) : "DepositBuyPrice"]), CConverter.ToFloat(DataReader["BuyVAT"]), CConverter.ToBoolean(DataReader[CCommon.GetBuyVATInsideFieldName(this.UsedBuyPrice)]));
 		}
 		private decimal GetSellPrice(OleDbDataReader DataReader)
 		{
