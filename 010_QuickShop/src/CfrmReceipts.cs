@@ -483,9 +483,9 @@ namespace QuickShop
 			if ((int)drvMaster[dtMaster.Columns["PersonnelNo"].Ordinal] != 0)
 			{
 				int RowPosition = CDataSearch.Search(dtPersonnels, "PersonnelNo", drvMaster[dtMaster.Columns["PersonnelNo"].Ordinal]);
-				// CDataSearch.Search is compared here against -10 as its not-found value.
-				// Elsewhere in this file its result is compared against -1.
-				if (RowPosition != -10)
+				// CDataSearch.Search is compared here against -1 as its not-found value.
+				// Elsewhere in this file its result is compared against -1 as well.
+				if (RowPosition != -1)
 				{
 					PersonnelName = (string)dtPersonnels.DefaultView[RowPosition]["Name"] + " " + (string)dtPersonnels.DefaultView[RowPosition]["Surname"];
 				}
@@ -495,7 +495,7 @@ namespace QuickShop
 			if ((int)drvMaster[dtMaster.Columns["CurrentNo"].Ordinal] != 0)
 			{
 				int RowPosition = CDataSearch.Search(dtCurrents, "CurrentNo", drvMaster[dtMaster.Columns["CurrentNo"].Ordinal]);
-				if (RowPosition != -10)
+				if (RowPosition != -1)
 				{
 					CurrentName = (string)dtCurrents.DefaultView[RowPosition][dtCurrents.Columns["CurrentName"].Ordinal];
 					CurrentConcerned = (string)dtCurrents.DefaultView[RowPosition][dtCurrents.Columns["Concerned"].Ordinal];
