@@ -392,7 +392,7 @@ namespace QuickShop
                 MessageBox.Show(this, CRegional.RentDefinitionInfo_Messages[0][CCommon.LanguageIndex], Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				txtDefinitionName.Focus();
 			}
-            else if ((decimal)Row["GuarantyPrice"] <= decimal.Zero)
+            else if (chkTakeGuarantyPrice.Checked && (decimal)Row["GuarantyPrice"] <= decimal.Zero)
             {
                 MessageBox.Show(this, CRegional.RentDefinitionInfo_Messages[1][CCommon.LanguageIndex], Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 txtGuarantyPrice.Focus();
