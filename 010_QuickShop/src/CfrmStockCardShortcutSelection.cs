@@ -350,10 +350,10 @@ namespace QuickShop
             CGrid.SetColumnProperties(dgStockCardShortcuts, CTableInfos.StockCardShortcuts);
             CGrid.SetColumnProperties(dgStockCards, CTableInfos.StockCards);
 
-            // Only the single Add and Remove buttons are tied to user rights.
-            btnAdd.Enabled =
+            // The Add, Add All, Remove and Remove All buttons are tied to user rights.
+            btnAdd.Enabled = btnAddAll.Enabled =
                 CCommon.UserInfo.UserRights.StockCardShortcuts_New;
-            btnRemove.Enabled =
+            btnRemove.Enabled = btnRemoveAll.Enabled =
                 CCommon.UserInfo.UserRights.StockCardShortcuts_Delete;
         }
         #endregion
@@ -498,12 +498,14 @@ namespace QuickShop
         /// </summary>
         private void dgStockCards_DoubleClick(object sender, System.EventArgs e)
         {
-            btnAdd_Click(null, null);
+            if (btnAdd.Enabled)
+                btnAdd_Click(null, null);
         }
 
         private void dgStockCardShortcuts_DoubleClick(object sender, System.EventArgs e)
         {
-            btnRemove_Click(null, null);
+            if (btnRemove.Enabled)
+                btnRemove_Click(null, null);
         }
 
         public override void ToolbarButtonClick(ToolBarButton Button)
