@@ -161,7 +161,10 @@ namespace QuickShop
         /// </summary>
         private void ShowReporter()
         {
-            CCommon.ShowReporter( ((CReportInfo)this.ReportTree.Reports.SelectedNode.Tag).ItemId, CReporterRunMode.Preview );
+            TreeNode node = this.ReportTree.Reports.SelectedNode;
+            if( node == null )
+                return;
+            CCommon.ShowReporter( ((CReportInfo)node.Tag).ItemId, CReporterRunMode.Preview );
         }
 
         private void tbReports_ButtonClick( object sender, ToolBarButtonClickEventArgs e )
