@@ -201,7 +201,8 @@ namespace QuickShop
             {
                 // The hand terminal flag is set only from the command-line switch, before the main
                 // window is created.
-                CCommon.HandTerminalMode = CCommandLineParser.Default.Exists("HandTerminal");
+                CCommon.HandTerminalMode = CCommandLineParser.Default.Exists("HandTerminal") &&
+                    !String.Equals(CCommandLineParser.Default["HandTerminal"], "False", StringComparison.OrdinalIgnoreCase);
 
                 Application.Run(new CfrmMain());
             }
