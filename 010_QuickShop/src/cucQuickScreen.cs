@@ -333,7 +333,7 @@ namespace QuickShop
         {
             base.OnKeyUp(e);
 
-            if (e.Control)
+            if (!e.Control)
             {
                 pnlLeftUp.Visible = false;
                 pnlLeftDown.Visible = false;
