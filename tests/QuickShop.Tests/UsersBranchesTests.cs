@@ -427,5 +427,31 @@ namespace QuickShop.Tests
 			}));
 			Assert.Equal(5d, Convert.ToDouble(Listed.Cast<System.Data.DataRowView>().Single()["SourceAmount"]));
 		}
+
+		/// <summary>
+		/// A user is saved while branch 0 has period 1; period 1 is then replaced by period 2, so the
+		/// count of branches and periods stays the same. The stored rights read back have period 2,
+		/// allowed, and no longer period 1 (the user form ticks period 2 and saves it allowed).
+		/// </summary>
+		[Fact]
+		public void StoredBranchRightsFollowAPeriodReplacedByAnother()
+		{
+			Open();
+			CTestDatabase.Insert(CTableInfos.Periods, "BranchNo", 0, "PeriodNo", 1, "PeriodName", "2024", "StartDate", new DateTime(2024, 1, 1), "EndDate", new DateTime(2024, 12, 31), "Active", true);
+			CCommon.LoadPeriods();
+			Assert.Empty(AddThroughList<CfrmUsers>(CfrmUsers.Show, Form =>
+			{
+				if (!(Form is CfrmUserInfo)) return false;
+				Type(Form, "txtUserName", "kasa");
+				Click(Form, "btnOk");
+				return true;
+			}));
+			Execute("DELETE FROM Periods WHERE PeriodNo = 1");
+			CTestDatabase.Insert(CTableInfos.Periods, "BranchNo", 0, "PeriodNo", 2, "PeriodName", "2025", "StartDate", new DateTime(2025, 1, 1), "EndDate", new DateTime(2025, 12, 31), "Active", true);
+			CCommon.LoadPeriods();
+			CUserRights Rights = CUserRights.Load((string) Scalar("SELECT Rights FROM Users WHERE UserName_ = 'kasa'"));
+			Assert.True(CUserRights.GetBranchRight(Rights.BranchRights, 0, 2).Enabled);
+			Assert.Null(CUserRights.GetBranchRight(Rights.BranchRights, 0, 1));
+		}
 	}
 }
