@@ -692,5 +692,45 @@ namespace QuickShop.Tests
 			Assert.StartsWith(Application.ProductName, Title);
 		}
 		#endregion J43 Requests, about and help
+
+		/// <summary>
+		/// A file that is no layout, loaded into a new barcode print setting: the error is shown, the
+		/// setting keeps its layout and OK stores it, with its 210 mm wide page.
+		/// </summary>
+		[Fact]
+		public void PrintSettings_AFileThatIsNoLayoutLeavesTheLayoutThatIsSaved()
+		{
+			CTestDatabase.Open();
+			MainForm();
+			string FileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+			File.WriteAllText(FileName, "Etiket");
+			int Messages;
+			using (CfrmBarcodePrintSettings List = new CfrmBarcodePrintSettings())
+			{
+				Messages = Answering(delegate { List.ToolbarButtonClick(List.btnNew); }, delegate(Form F)
+				{
+					if (F is CfrmBarcodePrintSettingInfo)
+					{
+						// Posted, so the timer answers the file dialog and the message that loading opens.
+						F.BeginInvoke(new Action(delegate
+						{
+							ToolBar Toolbar = (ToolBar)Find(F, "tlbToolbar");
+							((CfrmBaseForm)F).ToolbarButtonClick(Toolbar.Buttons.Cast<ToolBarButton>().First(B => B.Name == "btnLoadFromFile"));
+							Type(Find(F, "txtSettingName"), "Etiket");
+							((Button)Find(F, "btnOk")).PerformClick();
+						}));
+					}
+					else
+					{
+						// Mono's open-file dialog: the file's name in its name box, then Open.
+						F.Controls.OfType<ComboBox>().First(C => C.GetType() == typeof(ComboBox) && C.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
+						Press(F, "Open");
+					}
+				});
+			}
+			File.Delete(FileName);
+			Assert.Equal(1, Messages);
+			Assert.Contains("<PaperWidth>210</PaperWidth>", (string)CDataProcesses.GetScalar("SELECT Setting FROM BarcodePrintSettings WHERE SettingName = 'Etiket'"));
+		}
 	}
 }
