@@ -1850,7 +1850,7 @@ namespace QuickShop
                     this.BindingContext[this.dtDetail].Position;
 
                 if (CfrmChangeAllPriceInfos.Show(this.BindingContext, dt,
-                    CCommon.GetUsedBuyPriceFieldName(), CCommon.GetBuyVATInsideFieldName(), CCommon.GetCurrencyNoFieldName(CCommon.ProgramSettings.UsedSellPrice),
+                    CCommon.GetUsedBuyPriceFieldName(), CCommon.GetBuyVATInsideFieldName(), CCommon.GetCurrencyNoFieldName(CCommon.ProgramSettings.UsedBuyPrice),
                     (int)Row["CurrencyNo"], (decimal)Row["CurrencyPrice"]))
                 {
                     this.dgDetail.DataSource = null;
