@@ -686,7 +686,7 @@ namespace QuickShop {
         }
 
         private decimal GetBuyPrice(CSingleDataRow SingleDataRow) {
-            return CCommon.GetPrice(CConverter.ToDecimal(SingleDataRow[CCommon.GetPriceFieldName(UsedBuyPrice)]), GetVAT(SingleDataRow), GetVATInside(SingleDataRow));
+            return CCommon.GetPrice(CConverter.ToDecimal(SingleDataRow[CCommon.GetPriceFieldName(UsedBuyPrice)]), CConverter.ToFloat(SingleDataRow["BuyVAT"]), CConverter.ToBoolean(SingleDataRow[CCommon.GetBuyVATInsideFieldName(UsedBuyPrice)]));
         }
     }
 }
