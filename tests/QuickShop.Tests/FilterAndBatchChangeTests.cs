@@ -156,5 +156,26 @@ namespace QuickShop.Tests
 			Assert.Equal(2, Convert.ToInt32(CDataProcesses.GetScalar("SELECT COUNT(*) FROM StockCards WHERE StockName2 = 'Kırtasiye' AND Barcode IN ('111', '222')")));
 			Assert.Equal("", CDataProcesses.GetScalar("SELECT StockName2 FROM StockCards WHERE Barcode = '333'"));
 		}
+
+		[Fact]
+		public void BatchStockCardChangeOnASortedListCopiesTheTickedFieldToEveryFilteredCard()
+		{
+			Open();
+			using (CfrmBatchStockCardChange Batch = new CfrmBatchStockCardChange())
+			{
+				ChangeFilteredCards(Batch, delegate(Form Form)
+				{
+					// As a click on the name column's header twice: Kitap comes first and is the
+					// template under the cursor.
+					((DataTable)GetField(Form, "dtFilteredStockCards")).DefaultView.Sort = "StockName DESC";
+					((CheckBox)Form.Controls.Find("chkStockName2_", true)[0]).Checked = true;
+					Batch.txtStockName2.Text = "Kırtasiye";
+					Batch.txtStockName2.DataBindings["Text"].WriteValue();
+				});
+			}
+
+			Assert.Equal("Kırtasiye", CDataProcesses.GetScalar("SELECT StockName2 FROM StockCards WHERE Barcode = '111'"));
+			Assert.Equal("Kırtasiye", CDataProcesses.GetScalar("SELECT StockName2 FROM StockCards WHERE Barcode = '222'"));
+		}
 	}
 }
