@@ -539,6 +539,54 @@ namespace QuickShop.Tests
 			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM ChequeTransferReceiptsDetail WHERE WalletNo = 7")));
 			Assert.Equal(2, Convert.ToInt32(GetValue("SELECT DepotNo FROM Cheques WHERE WalletNo = 7")));
 		}
+
+		/// <summary>
+		/// A rate-difference receipt for a cheque that has no earlier entry receipt finds no
+		/// earlier rate: the cheque adds nothing and the receipt is saved.
+		/// </summary>
+		[Fact]
+		public void RateDifferenceReceiptForAChequeWithoutAnEntryReceiptIsSaved()
+		{
+			CTestDatabase.Open();
+			InsertCurrent(24);
+
+			var daMaster = NoneOf(CCommon.daDepots);
+			var daDetail = NoneOf(CCommon.daDepots);
+			var daCheques = NoneOf(CCommon.daDepots);
+			var cbMaster = NoneOf(CCommon.cbDepots);
+			var cbDetail = NoneOf(CCommon.cbDepots);
+			var cbCheques = NoneOf(CCommon.cbDepots);
+			DataTable dtMaster = null, dtDetail = null, dtCheques = null;
+			CDataProcesses.FillDataTable(ref daMaster, ref cbMaster, ref dtMaster, CTableInfos.ChequeReceiptsMaster, CfrmChequeReceipts.GetMasterQuery("ChequeReceiptsMaster.RowID = 0"));
+			CDataProcesses.FillDataTable(ref daDetail, ref cbDetail, ref dtDetail, CTableInfos.ChequeReceiptsDetail, CfrmChequeReceipts.GetDetailQuery("ChequeReceiptsDetail.RowID = 0"));
+			CDataProcesses.FillDataTable(ref daCheques, ref cbCheques, ref dtCheques, CTableInfos.Cheques, CfrmCheques.GetQuery("Cheques.RowID = 0"));
+			CfrmChequeReceipts.PrepareTables(dtDetail, dtCheques);
+
+			DataRowView Master = dtMaster.DefaultView.AddNew();
+			Master["ReceiptNo"] = CfrmChequeReceipts.GetNewReceiptNo();
+			Master["ReceiptType"] = (Byte)CChequeReceiptType.UpdateEnteredRateDifference;
+			Master["CurrentNo"] = 24;
+			Master["CurrentCurrencyPrice"] = 25m;
+			Master["UpdateCurrent"] = true;
+			Master.EndEdit();
+			DataRowView Cheque = dtCheques.DefaultView.AddNew();
+			Cheque["WalletNo"] = 8;
+			Cheque["PursuitNo"] = 8;
+			Cheque["Price"] = 50m;
+			Cheque.EndEdit();
+			DataRowView Detail = dtDetail.DefaultView.AddNew();
+			Detail["ReceiptNo"] = Master["ReceiptNo"];
+			Detail["WalletNo"] = 8;
+			Detail["Choosen"] = true;
+			Detail["NetPrice"] = 50m;
+			Detail.EndEdit();
+
+			Assert.True(CDataProcesses.UpdateRecord(null, daMaster, dtMaster, daDetail, dtDetail, daCheques, dtCheques, CfrmChequeReceipts.OnSaveRecord,
+				new object[] { Master.Row, dtDetail, dtCheques, null, null, null, null, null }, false));
+
+			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM ChequeReceiptsDetail WHERE WalletNo = 8")));
+			Assert.Equal(0m, Convert.ToDecimal(GetValue("SELECT Remainder FROM Currents WHERE CurrentNo = 24")));
+		}
 		#endregion
 
 		#region Saving retried after a failure
