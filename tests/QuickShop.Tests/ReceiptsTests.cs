@@ -357,6 +357,58 @@ namespace QuickShop.Tests
 			Assert.True(CfrmCounts.CountHasReceipt(CountNo));
 			Assert.Equal(4d, Convert.ToDouble(GetValue("SELECT Amount FROM CountReceiptsDetail WHERE ReceiptNo = 1 AND CountNo = " + CountNo.ToString())));
 		}
+
+		/// <summary>
+		/// A counted deposit item with no DepotAmounts row for the count's depot counts as zero
+		/// stock: finishing the count writes a surplus of the whole counted quantity.
+		/// </summary>
+		[Fact]
+		public void CountOfADepositItemWithoutADepotRowIsFinished()
+		{
+			CTestDatabase.Open();
+			Insert(CTableInfos.StockCards, "Barcode", "T22E", "StockName", "T22E", "StockCardType", (byte)CStockCardType.Deposit);
+			int DepotNo = (int)CCommon.dtDepots.DefaultView[0]["DepotNo"];
+			int CountNo = CfrmCounts.AddCount(DepotNo);
+
+			var daMaster = NoneOf(CCommon.daDepots);
+			var daDetail = NoneOf(CCommon.daDepots);
+			var cbMaster = NoneOf(CCommon.cbDepots);
+			var cbDetail = NoneOf(CCommon.cbDepots);
+			DataTable dtMaster = null, dtDetail = null;
+			CDataProcesses.FillDataTable(ref daMaster, ref cbMaster, ref dtMaster, CTableInfos.CountReceiptsMaster, CfrmCountReceipts.GetMasterQuery(CountNo, 0));
+			CDataProcesses.FillDataTable(ref daDetail, ref cbDetail, ref dtDetail, CTableInfos.CountReceiptsDetail, CfrmCountReceipts.GetDetailQuery(CountNo, DepotNo, 0));
+			CfrmCountReceipts.PrepareTables(dtMaster, dtDetail);
+
+			DataRowView Master = dtMaster.DefaultView.AddNew();
+			Master["CountNo"] = CountNo;
+			Master["ReceiptNo"] = 0;
+			Master["ReceiptType"] = (byte)CCountReceiptType.DepositCount;
+			Master.EndEdit();
+			DataRowView Detail = dtDetail.DefaultView.AddNew();
+			Detail["CountNo"] = CountNo;
+			Detail["OrderNo"] = 1;
+			Detail["Barcode"] = "T22E";
+			Detail["Amount"] = 4d;
+			Detail.EndEdit();
+			Assert.True(CDataProcesses.UpdateRecord(null, daMaster, dtMaster, daDetail, dtDetail, CfrmCountReceipts.OnSaveRecord,
+				new object[] { Master.Row, dtMaster, dtDetail, null }, false));
+
+			// The confirmations are answered Yes, the end message closed.
+			using (System.Windows.Forms.Timer Answer = new System.Windows.Forms.Timer())
+			{
+				Answer.Interval = 100;
+				Answer.Tick += delegate
+				{
+					foreach (System.Windows.Forms.Form Box in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))
+						if (Box.GetType().Name == "MessageBoxForm") Box.DialogResult = System.Windows.Forms.DialogResult.Yes;
+				};
+				Answer.Start();
+				Assert.True(CfrmCounts.FinishCount());
+			}
+
+			Assert.False(CfrmCounts.ActiveCountExists());
+			Assert.Equal(4d, Convert.ToDouble(GetValue("SELECT Amount FROM StockReceiptsDetail WHERE Barcode = 'T22E'")));
+		}
 		#endregion
 
 		#region J23 Current, personnel, case, bank account, income, expense and prize receipts
