@@ -691,5 +691,47 @@ namespace QuickShop.Tests
 			Assert.Equal(8d, Convert.ToDouble(GetValue("SELECT Amount FROM StockCards WHERE Barcode = 'T22R'")));
 		}
 		#endregion
+
+		#region J21 Payment card
+		/// <summary>
+		/// OK in the payment card of a receipt's second payment line leaves the installments of its
+		/// first line in the receipt's installment table.
+		/// </summary>
+		[Fact]
+		public void PaymentCardKeepsTheInstallmentsOfTheOtherPaymentLines()
+		{
+			CTestDatabase.Open();
+			if (CCommon.MainForm == null) new CfrmMain();
+			var daPayment = NoneOf(CCommon.daDepots);
+			var daInstallment = NoneOf(CCommon.daDepots);
+			var cbPayment = NoneOf(CCommon.cbDepots);
+			var cbInstallment = NoneOf(CCommon.cbDepots);
+			DataTable dtPayment = null, dtInstallment = null;
+			CDataProcesses.FillDataTable(ref daPayment, ref cbPayment, ref dtPayment, CTableInfos.SellReceiptsPayment, CfrmReceipts.GetPaymentQuery(CReceiptProcessType.Sell, -1));
+			CDataProcesses.FillDataTable(ref daInstallment, ref cbInstallment, ref dtInstallment, CTableInfos.SellReceiptsInstallment, CfrmReceipts.GetInstallmentQuery(CReceiptProcessType.Sell, -1));
+			CfrmReceipts.PrepareTables(null, null, dtPayment);
+			for (int OrderNo = 1; OrderNo <= 2; OrderNo++)
+			{
+				DataRowView Payment = dtPayment.DefaultView.AddNew();
+				Payment["OrderNo"] = OrderNo;
+				Payment["PaymentType"] = (Byte)CPaymentType.OnCredit;
+				Payment["Price"] = 30m;
+				Payment["NetPrice"] = 30m;
+				Payment["InstallmentCount"] = OrderNo == 1 ? 2 : 0;
+				Payment.EndEdit();
+			}
+			CfrmPaymentInfo.MakeInstallments(CReceiptProcessType.Sell, dtPayment, dtInstallment, dtPayment.Rows[0]);
+
+			System.Windows.Forms.BindingContext Context = new System.Windows.Forms.BindingContext();
+			Context[dtPayment].Position = 1;
+			using (CfrmPaymentInfo Form = new CfrmPaymentInfo(Context, CReceiptProcessType.Sell, dtPayment, ref dtInstallment, 0m))
+			{
+				Form.Show();
+				Form.btnOk.PerformClick();
+				Assert.Equal(System.Windows.Forms.DialogResult.OK, Form.DialogResult);
+			}
+			Assert.Equal(2, dtInstallment.Select("OrderNo = 1").Length);
+		}
+		#endregion
 	}
 }
