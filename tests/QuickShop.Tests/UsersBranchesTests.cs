@@ -453,5 +453,38 @@ namespace QuickShop.Tests
 			Assert.True(CUserRights.GetBranchRight(Rights.BranchRights, 0, 2).Enabled);
 			Assert.Null(CUserRights.GetBranchRight(Rights.BranchRights, 0, 1));
 		}
+
+		/// <summary>
+		/// A current added to a report send definition stays in it when the current selection
+		/// dialog is then opened and cancelled.
+		/// </summary>
+		[Fact]
+		public void AReportSendDefinitionKeepsItsCurrentWhenTheCurrentSelectionIsCancelled()
+		{
+			Open();
+			AddCurrentAndStockCard();
+			Assert.Empty(AddThroughList<CfrmAutomaticReportSendDefinitions>(() => CfrmAutomaticReportSendDefinitions.Show(null), Form =>
+			{
+				if (Form is CfrmAutomaticReportSendDefinitionDetailInfo)
+				{
+					Set(Form, "cmbCurrentNo", Control => ((ComboBox) Control).SelectedValue = 5);
+					Click(Form, "btnOk");
+					return true;
+				}
+				if (Form is CfrmCurrentSelection)
+				{
+					Click(Form, "btnCancel");
+					return true;
+				}
+				if (!(Form is CfrmAutomaticReportSendDefinitionInfo)) return false;
+				Type(Form, "txtReportNo", "3");
+				Set(Form, "chkEMail", Control => ((CheckBox) Control).Checked = true);
+				ClickTool((CfrmBaseForm) Form, 0);
+				((CfrmBaseForm) Form).ToolbarButtonClick(Find<ToolBar>(Form, "tlbToolbar").Buttons["btnStockCardSelection"]);
+				Click(Form, "btnOk");
+				return true;
+			}));
+			Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM AutomaticReportSendDefinitionsMaster M INNER JOIN AutomaticReportSendDefinitionsDetail D ON D.DefinitionNo = M.DefinitionNo WHERE M.ReportNo = 3 AND D.CurrentNo = 5")));
+		}
 	}
 }
