@@ -357,6 +357,58 @@ namespace QuickShop.Tests
 			Assert.True(CfrmCounts.CountHasReceipt(CountNo));
 			Assert.Equal(4d, Convert.ToDouble(GetValue("SELECT Amount FROM CountReceiptsDetail WHERE ReceiptNo = 1 AND CountNo = " + CountNo.ToString())));
 		}
+
+		/// <summary>
+		/// A counted deposit item with no DepotAmounts row for the count's depot counts as zero
+		/// stock: finishing the count writes a surplus of the whole counted quantity.
+		/// </summary>
+		[Fact]
+		public void CountOfADepositItemWithoutADepotRowIsFinished()
+		{
+			CTestDatabase.Open();
+			Insert(CTableInfos.StockCards, "Barcode", "T22E", "StockName", "T22E", "StockCardType", (byte)CStockCardType.Deposit);
+			int DepotNo = (int)CCommon.dtDepots.DefaultView[0]["DepotNo"];
+			int CountNo = CfrmCounts.AddCount(DepotNo);
+
+			var daMaster = NoneOf(CCommon.daDepots);
+			var daDetail = NoneOf(CCommon.daDepots);
+			var cbMaster = NoneOf(CCommon.cbDepots);
+			var cbDetail = NoneOf(CCommon.cbDepots);
+			DataTable dtMaster = null, dtDetail = null;
+			CDataProcesses.FillDataTable(ref daMaster, ref cbMaster, ref dtMaster, CTableInfos.CountReceiptsMaster, CfrmCountReceipts.GetMasterQuery(CountNo, 0));
+			CDataProcesses.FillDataTable(ref daDetail, ref cbDetail, ref dtDetail, CTableInfos.CountReceiptsDetail, CfrmCountReceipts.GetDetailQuery(CountNo, DepotNo, 0));
+			CfrmCountReceipts.PrepareTables(dtMaster, dtDetail);
+
+			DataRowView Master = dtMaster.DefaultView.AddNew();
+			Master["CountNo"] = CountNo;
+			Master["ReceiptNo"] = 0;
+			Master["ReceiptType"] = (byte)CCountReceiptType.DepositCount;
+			Master.EndEdit();
+			DataRowView Detail = dtDetail.DefaultView.AddNew();
+			Detail["CountNo"] = CountNo;
+			Detail["OrderNo"] = 1;
+			Detail["Barcode"] = "T22E";
+			Detail["Amount"] = 4d;
+			Detail.EndEdit();
+			Assert.True(CDataProcesses.UpdateRecord(null, daMaster, dtMaster, daDetail, dtDetail, CfrmCountReceipts.OnSaveRecord,
+				new object[] { Master.Row, dtMaster, dtDetail, null }, false));
+
+			// The confirmations are answered Yes, the end message closed.
+			using (System.Windows.Forms.Timer Answer = new System.Windows.Forms.Timer())
+			{
+				Answer.Interval = 100;
+				Answer.Tick += delegate
+				{
+					foreach (System.Windows.Forms.Form Box in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))
+						if (Box.GetType().Name == "MessageBoxForm") Box.DialogResult = System.Windows.Forms.DialogResult.Yes;
+				};
+				Answer.Start();
+				Assert.True(CfrmCounts.FinishCount());
+			}
+
+			Assert.False(CfrmCounts.ActiveCountExists());
+			Assert.Equal(4d, Convert.ToDouble(GetValue("SELECT Amount FROM StockReceiptsDetail WHERE Barcode = 'T22E'")));
+		}
 		#endregion
 
 		#region J23 Current, personnel, case, bank account, income, expense and prize receipts
@@ -538,6 +590,147 @@ namespace QuickShop.Tests
 
 			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM ChequeTransferReceiptsDetail WHERE WalletNo = 7")));
 			Assert.Equal(2, Convert.ToInt32(GetValue("SELECT DepotNo FROM Cheques WHERE WalletNo = 7")));
+		}
+
+		/// <summary>
+		/// A rate-difference receipt for a cheque that has no earlier entry receipt finds no
+		/// earlier rate: the cheque adds nothing and the receipt is saved.
+		/// </summary>
+		[Fact]
+		public void RateDifferenceReceiptForAChequeWithoutAnEntryReceiptIsSaved()
+		{
+			CTestDatabase.Open();
+			InsertCurrent(24);
+
+			var daMaster = NoneOf(CCommon.daDepots);
+			var daDetail = NoneOf(CCommon.daDepots);
+			var daCheques = NoneOf(CCommon.daDepots);
+			var cbMaster = NoneOf(CCommon.cbDepots);
+			var cbDetail = NoneOf(CCommon.cbDepots);
+			var cbCheques = NoneOf(CCommon.cbDepots);
+			DataTable dtMaster = null, dtDetail = null, dtCheques = null;
+			CDataProcesses.FillDataTable(ref daMaster, ref cbMaster, ref dtMaster, CTableInfos.ChequeReceiptsMaster, CfrmChequeReceipts.GetMasterQuery("ChequeReceiptsMaster.RowID = 0"));
+			CDataProcesses.FillDataTable(ref daDetail, ref cbDetail, ref dtDetail, CTableInfos.ChequeReceiptsDetail, CfrmChequeReceipts.GetDetailQuery("ChequeReceiptsDetail.RowID = 0"));
+			CDataProcesses.FillDataTable(ref daCheques, ref cbCheques, ref dtCheques, CTableInfos.Cheques, CfrmCheques.GetQuery("Cheques.RowID = 0"));
+			CfrmChequeReceipts.PrepareTables(dtDetail, dtCheques);
+
+			DataRowView Master = dtMaster.DefaultView.AddNew();
+			Master["ReceiptNo"] = CfrmChequeReceipts.GetNewReceiptNo();
+			Master["ReceiptType"] = (Byte)CChequeReceiptType.UpdateEnteredRateDifference;
+			Master["CurrentNo"] = 24;
+			Master["CurrentCurrencyPrice"] = 25m;
+			Master["UpdateCurrent"] = true;
+			Master.EndEdit();
+			DataRowView Cheque = dtCheques.DefaultView.AddNew();
+			Cheque["WalletNo"] = 8;
+			Cheque["PursuitNo"] = 8;
+			Cheque["Price"] = 50m;
+			Cheque.EndEdit();
+			DataRowView Detail = dtDetail.DefaultView.AddNew();
+			Detail["ReceiptNo"] = Master["ReceiptNo"];
+			Detail["WalletNo"] = 8;
+			Detail["Choosen"] = true;
+			Detail["NetPrice"] = 50m;
+			Detail.EndEdit();
+
+			Assert.True(CDataProcesses.UpdateRecord(null, daMaster, dtMaster, daDetail, dtDetail, daCheques, dtCheques, CfrmChequeReceipts.OnSaveRecord,
+				new object[] { Master.Row, dtDetail, dtCheques, null, null, null, null, null }, false));
+
+			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM ChequeReceiptsDetail WHERE WalletNo = 8")));
+			Assert.Equal(0m, Convert.ToDecimal(GetValue("SELECT Remainder FROM Currents WHERE CurrentNo = 24")));
+		}
+		#endregion
+
+		#region Saving retried after a failure
+		/// <summary>
+		/// The detail table's first try fails (as on a locked record): the transaction is rolled
+		/// back and retried, and the master row that the first try had sent is sent again.
+		/// </summary>
+		[Fact]
+		public void StockReceiptIsSavedWholeWhenItsFirstTryFailsOnTheLines()
+		{
+			CTestDatabase.Open();
+			InsertStockCard("T22R", 5);
+
+			var daMaster = NoneOf(CCommon.daDepots);
+			var daDetail = NoneOf(CCommon.daDepots);
+			var cbMaster = NoneOf(CCommon.cbDepots);
+			var cbDetail = NoneOf(CCommon.cbDepots);
+			DataTable dtMaster = null, dtDetail = null;
+			CDataProcesses.FillDataTable(ref daMaster, ref cbMaster, ref dtMaster, CTableInfos.StockReceiptsMaster, CfrmStockReceipts.GetMasterQuery(0));
+			CDataProcesses.FillDataTable(ref daDetail, ref cbDetail, ref dtDetail, CTableInfos.StockReceiptsDetail, CfrmStockReceipts.GetDetailQuery(0, 0));
+			CfrmStockReceipts.PrepareTables(dtMaster, dtDetail);
+
+			DataRowView Master = dtMaster.DefaultView.AddNew();
+			Master["ReceiptNo"] = CfrmStockReceipts.GetNewReceiptNo();
+			Master["ReceiptType"] = (Byte)CStockReceiptType.Entry;
+			Master["DepotNo"] = CCommon.ProgramSettings.DefaultDepotNo;
+			Master.EndEdit();
+			DataRowView Detail = dtDetail.DefaultView.AddNew();
+			Detail["OrderNo"] = 1;
+			Detail["Barcode"] = "T22R";
+			Detail["Amount"] = 3d;
+			Detail.EndEdit();
+			bool Failed = false;
+			daDetail.RowUpdated += (Sender, e) =>
+			{
+				if (!Failed)
+				{
+					Failed = true;
+					e.Errors = new Exception("Kayıt kilitli.");
+					e.Status = UpdateStatus.ErrorsOccurred;
+				}
+			};
+
+			Assert.True(CDataProcesses.UpdateRecord(null, daMaster, dtMaster, daDetail, dtDetail, CfrmStockReceipts.OnSaveRecord,
+				new object[] { Master.Row, dtMaster, dtDetail, null, null, null, null }, false));
+
+			Assert.True(Failed);
+			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM StockReceiptsMaster WHERE ReceiptNo = " + Master["ReceiptNo"].ToString())));
+			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM StockReceiptsDetail WHERE Barcode = 'T22R'")));
+			Assert.Equal(8d, Convert.ToDouble(GetValue("SELECT Amount FROM StockCards WHERE Barcode = 'T22R'")));
+		}
+		#endregion
+
+		#region J21 Payment card
+		/// <summary>
+		/// OK in the payment card of a receipt's second payment line leaves the installments of its
+		/// first line in the receipt's installment table.
+		/// </summary>
+		[Fact]
+		public void PaymentCardKeepsTheInstallmentsOfTheOtherPaymentLines()
+		{
+			CTestDatabase.Open();
+			if (CCommon.MainForm == null) new CfrmMain();
+			var daPayment = NoneOf(CCommon.daDepots);
+			var daInstallment = NoneOf(CCommon.daDepots);
+			var cbPayment = NoneOf(CCommon.cbDepots);
+			var cbInstallment = NoneOf(CCommon.cbDepots);
+			DataTable dtPayment = null, dtInstallment = null;
+			CDataProcesses.FillDataTable(ref daPayment, ref cbPayment, ref dtPayment, CTableInfos.SellReceiptsPayment, CfrmReceipts.GetPaymentQuery(CReceiptProcessType.Sell, -1));
+			CDataProcesses.FillDataTable(ref daInstallment, ref cbInstallment, ref dtInstallment, CTableInfos.SellReceiptsInstallment, CfrmReceipts.GetInstallmentQuery(CReceiptProcessType.Sell, -1));
+			CfrmReceipts.PrepareTables(null, null, dtPayment);
+			for (int OrderNo = 1; OrderNo <= 2; OrderNo++)
+			{
+				DataRowView Payment = dtPayment.DefaultView.AddNew();
+				Payment["OrderNo"] = OrderNo;
+				Payment["PaymentType"] = (Byte)CPaymentType.OnCredit;
+				Payment["Price"] = 30m;
+				Payment["NetPrice"] = 30m;
+				Payment["InstallmentCount"] = OrderNo == 1 ? 2 : 0;
+				Payment.EndEdit();
+			}
+			CfrmPaymentInfo.MakeInstallments(CReceiptProcessType.Sell, dtPayment, dtInstallment, dtPayment.Rows[0]);
+
+			System.Windows.Forms.BindingContext Context = new System.Windows.Forms.BindingContext();
+			Context[dtPayment].Position = 1;
+			using (CfrmPaymentInfo Form = new CfrmPaymentInfo(Context, CReceiptProcessType.Sell, dtPayment, ref dtInstallment, 0m))
+			{
+				Form.Show();
+				Form.btnOk.PerformClick();
+				Assert.Equal(System.Windows.Forms.DialogResult.OK, Form.DialogResult);
+			}
+			Assert.Equal(2, dtInstallment.Select("OrderNo = 1").Length);
 		}
 		#endregion
 	}

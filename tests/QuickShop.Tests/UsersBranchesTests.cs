@@ -324,6 +324,31 @@ namespace QuickShop.Tests
 			Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM RentDefinitionsMaster M INNER JOIN RentDefinitionsDetail D ON D.DefinitionNo = M.DefinitionNo WHERE M.DefinitionName = 'Haftalık' AND D.DayCount = 7")));
 		}
 
+		/// <summary>A rent definition that takes no deposit is saved with its deposit left empty.</summary>
+		[Fact]
+		public void ARentDefinitionWithoutADepositIsSaved()
+		{
+			Open();
+			Assert.Empty(AddThroughList<CfrmRentDefinitions>(() => CfrmRentDefinitions.Show(null), Form =>
+			{
+				if (Form is CfrmRentDefinitionDetailInfo)
+				{
+					Type(Form, "txtDayCount", "1");
+					Type(Form, "txtPrice", "5");
+					Set(Form, "chkDefault", Control => ((CheckBox) Control).Checked = true);
+					Click(Form, "btnOk");
+					return true;
+				}
+				if (!(Form is CfrmRentDefinitionInfo)) return false;
+				Type(Form, "txtDefinitionName", "Günlük");
+				Set(Form, "chkTakeGuarantyPrice", Control => ((CheckBox) Control).Checked = false);
+				ClickTool((CfrmBaseForm) Form, 0);
+				Click(Form, "btnOk");
+				return true;
+			}));
+			Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM RentDefinitionsMaster WHERE DefinitionName = 'Günlük'")));
+		}
+
 		[Fact]
 		public void AnAutomaticReportSendDefinitionIsSavedWithItsCurrent()
 		{
@@ -426,6 +451,65 @@ namespace QuickShop.Tests
 				return true;
 			}));
 			Assert.Equal(5d, Convert.ToDouble(Listed.Cast<System.Data.DataRowView>().Single()["SourceAmount"]));
+		}
+
+		/// <summary>
+		/// A user is saved while branch 0 has period 1; period 1 is then replaced by period 2, so the
+		/// count of branches and periods stays the same. The stored rights read back have period 2,
+		/// allowed, and no longer period 1 (the user form ticks period 2 and saves it allowed).
+		/// </summary>
+		[Fact]
+		public void StoredBranchRightsFollowAPeriodReplacedByAnother()
+		{
+			Open();
+			CTestDatabase.Insert(CTableInfos.Periods, "BranchNo", 0, "PeriodNo", 1, "PeriodName", "2024", "StartDate", new DateTime(2024, 1, 1), "EndDate", new DateTime(2024, 12, 31), "Active", true);
+			CCommon.LoadPeriods();
+			Assert.Empty(AddThroughList<CfrmUsers>(CfrmUsers.Show, Form =>
+			{
+				if (!(Form is CfrmUserInfo)) return false;
+				Type(Form, "txtUserName", "kasa");
+				Click(Form, "btnOk");
+				return true;
+			}));
+			Execute("DELETE FROM Periods WHERE PeriodNo = 1");
+			CTestDatabase.Insert(CTableInfos.Periods, "BranchNo", 0, "PeriodNo", 2, "PeriodName", "2025", "StartDate", new DateTime(2025, 1, 1), "EndDate", new DateTime(2025, 12, 31), "Active", true);
+			CCommon.LoadPeriods();
+			CUserRights Rights = CUserRights.Load((string) Scalar("SELECT Rights FROM Users WHERE UserName_ = 'kasa'"));
+			Assert.True(CUserRights.GetBranchRight(Rights.BranchRights, 0, 2).Enabled);
+			Assert.Null(CUserRights.GetBranchRight(Rights.BranchRights, 0, 1));
+		}
+
+		/// <summary>
+		/// A current added to a report send definition stays in it when the current selection
+		/// dialog is then opened and cancelled.
+		/// </summary>
+		[Fact]
+		public void AReportSendDefinitionKeepsItsCurrentWhenTheCurrentSelectionIsCancelled()
+		{
+			Open();
+			AddCurrentAndStockCard();
+			Assert.Empty(AddThroughList<CfrmAutomaticReportSendDefinitions>(() => CfrmAutomaticReportSendDefinitions.Show(null), Form =>
+			{
+				if (Form is CfrmAutomaticReportSendDefinitionDetailInfo)
+				{
+					Set(Form, "cmbCurrentNo", Control => ((ComboBox) Control).SelectedValue = 5);
+					Click(Form, "btnOk");
+					return true;
+				}
+				if (Form is CfrmCurrentSelection)
+				{
+					Click(Form, "btnCancel");
+					return true;
+				}
+				if (!(Form is CfrmAutomaticReportSendDefinitionInfo)) return false;
+				Type(Form, "txtReportNo", "3");
+				Set(Form, "chkEMail", Control => ((CheckBox) Control).Checked = true);
+				ClickTool((CfrmBaseForm) Form, 0);
+				((CfrmBaseForm) Form).ToolbarButtonClick(Find<ToolBar>(Form, "tlbToolbar").Buttons["btnStockCardSelection"]);
+				Click(Form, "btnOk");
+				return true;
+			}));
+			Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM AutomaticReportSendDefinitionsMaster M INNER JOIN AutomaticReportSendDefinitionsDetail D ON D.DefinitionNo = M.DefinitionNo WHERE M.ReportNo = 3 AND D.CurrentNo = 5")));
 		}
 	}
 }
