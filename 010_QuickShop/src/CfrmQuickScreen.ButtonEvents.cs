@@ -679,14 +679,14 @@ namespace QuickShop
             if (ListViewPrinter.ControlItemIndex(ItemIndex - 1, ref PageIndex, ListViewPrinter.LinesPerPage))
                 return true;
             Variable = true;
-            int DwellingX = ListViewPrinter.GetWidth(ListViewPrinter.ListViewWidth);
-            int Shearx = 0;
+            int LineWidth = ListViewPrinter.GetWidth(ListViewPrinter.ListViewWidth);
+            int TextX = 0;
             if (TextAlign == HorizontalAlignment.Right)
-                Shearx = (int)(DwellingX - g.MeasureString(Text, Font).Width);
+                TextX = (int)(LineWidth - g.MeasureString(Text, Font).Width);
             else if (TextAlign == HorizontalAlignment.Center)
-                Shearx = (int)((DwellingX - g.MeasureString(Text, Font).Width) / 2);
+                TextX = (int)((LineWidth - g.MeasureString(Text, Font).Width) / 2);
             g.SetClip(new Rectangle(Rect.Left, Y, Rect.Width, Y + this.RowHeight));
-            g.DrawString(Text, Font, Brushes.Black, Rect.Left + Shearx, Y);
+            g.DrawString(Text, Font, Brushes.Black, Rect.Left + TextX, Y);
             g.ResetClip();
             // Each drawn line advances both the item index and the Y position by one row height.
             this.ItemIndex++;
