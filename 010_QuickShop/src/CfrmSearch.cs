@@ -151,7 +151,7 @@ namespace QuickShop
         /// Holds one column per field plus a "_2" column for fields with a second value; the
         /// editors bind to its single added row.
         /// </summary>
-        protected System.Data.DataTable i;
+        protected System.Data.DataTable dtValues;
 
         protected System.Data.DataRowView RowView;
 
@@ -188,7 +188,7 @@ namespace QuickShop
             CSearchItem SearchItem;
             int RowHeight = 30;
             int MaxStacks, VisibleCount, FormWidth, AddWidth;
-            i = new System.Data.DataTable();
+            dtValues = new System.Data.DataTable();
             for (int Index = 0; Index < SearchInfo.SearchItems.Count; Index++)
             {
                 SearchItem = (CSearchItem)SearchInfo.SearchItems[Index];
@@ -357,14 +357,14 @@ namespace QuickShop
                 ValueControl.Width = 120;
                 ValueControls.Add(ValueControl);
 
-                this.i.Columns.Add(SearchItem.FieldInfo.FieldName, SearchItem.FieldInfo.DataType);
+                this.dtValues.Columns.Add(SearchItem.FieldInfo.FieldName, SearchItem.FieldInfo.DataType);
                 if (SearchItem.FieldInfo.IsCurrency)
                 {
-                    CBinding.SetCurrencyBinding(ValueControl, PropertyPath, this.i, SearchItem.FieldInfo.FieldName);
+                    CBinding.SetCurrencyBinding(ValueControl, PropertyPath, this.dtValues, SearchItem.FieldInfo.FieldName);
                 }
                 else
                 {
-                    CBinding.SetDataBinding(ValueControl, PropertyPath, this.i, SearchItem.FieldInfo.FieldName);
+                    CBinding.SetDataBinding(ValueControl, PropertyPath, this.dtValues, SearchItem.FieldInfo.FieldName);
                 }
                 if (ValueControl2 != null)
                 {
@@ -372,9 +372,9 @@ namespace QuickShop
                     ValueControl2.Location = new System.Drawing.Point(ValueControl.Right + 8, ValueControl.Top);
                     ValueControl2.Width = ValueControl.Width;
                     ValueControls2.Add(ValueControl2);
-                    this.i.Columns.Add(SearchItem.FieldInfo.FieldName + "_2", SearchItem.FieldInfo.DataType);
+                    this.dtValues.Columns.Add(SearchItem.FieldInfo.FieldName + "_2", SearchItem.FieldInfo.DataType);
                     // The second value is always bound as plain data, even for currency fields.
-                    CBinding.SetDataBinding(ValueControl2, PropertyPath, this.i, SearchItem.FieldInfo.FieldName + "_2");
+                    CBinding.SetDataBinding(ValueControl2, PropertyPath, this.dtValues, SearchItem.FieldInfo.FieldName + "_2");
                 }
                 else
                 {
@@ -386,8 +386,8 @@ namespace QuickShop
             }
             // Defaults have to be set before AddNew so that the new row picks them up; stored
             // search values then overwrite them.
-            CDataProcesses.SetDefaultValues(i);
-            RowView = this.i.DefaultView.AddNew();
+            CDataProcesses.SetDefaultValues(dtValues);
+            RowView = this.dtValues.DefaultView.AddNew();
             for (int ItemIndex = 0; ItemIndex < SearchInfo.SearchItems.Count; ItemIndex++)
             {
                 SearchItem = (CSearchItem)SearchInfo.SearchItems[ItemIndex];
@@ -395,7 +395,7 @@ namespace QuickShop
                 if (SearchItem.Value !=null)
                 {
                     RowView[SearchItem.FieldInfo.FieldName] = SearchItem.Value;
-                    if (this.i.Columns.IndexOf(SearchItem.FieldInfo.FieldName + "_2") != -1)
+                    if (this.dtValues.Columns.IndexOf(SearchItem.FieldInfo.FieldName + "_2") != -1)
                     {
                         RowView[SearchItem.FieldInfo.FieldName + "_2"] = SearchItem.Value2;
                     }
@@ -472,7 +472,7 @@ namespace QuickShop
                 if (TempSearchItem.FieldInfo.DataType != typeof(DateTime))
                 {
                     RowView[TempSearchItem.FieldInfo.FieldName] = CUtils.GetEmptyValue(TempSearchItem.FieldInfo.DataType);
-                    if (this.i.Columns.IndexOf(TempSearchItem.FieldInfo.FieldName + "_2") != -1)
+                    if (this.dtValues.Columns.IndexOf(TempSearchItem.FieldInfo.FieldName + "_2") != -1)
                     {
                         RowView[TempSearchItem.FieldInfo.FieldName + "_2"] = RowView[TempSearchItem.FieldInfo.FieldName];
                     }
@@ -490,7 +490,7 @@ namespace QuickShop
                 CSearchItem TempSearchItem = (CSearchItem)SearchInfo.SearchItems[i1];
                 TempSearchItem.Active = ((CheckBox)CheckBoxControls[i1]).Checked;
                 TempSearchItem.Value = RowView[TempSearchItem.FieldInfo.FieldName];
-                if (this.i.Columns.IndexOf(TempSearchItem.FieldInfo.FieldName + "_2") != -1)
+                if (this.dtValues.Columns.IndexOf(TempSearchItem.FieldInfo.FieldName + "_2") != -1)
                 {
                     TempSearchItem.Value2 = RowView[TempSearchItem.FieldInfo.FieldName + "_2"];
                 }
