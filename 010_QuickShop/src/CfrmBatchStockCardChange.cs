@@ -2170,10 +2170,10 @@ namespace QuickShop
 			int Position = this.BindingContext[dtActiveTable].Position;
 			// The row under the binding cursor is the template: its edited field values are copied
 			// onto every other listed row, so the form's controls edit this one row directly.
-			DataRowView ForedRowView = dtActiveTable.DefaultView[Position];
+			DataRowView SelectedRow = dtActiveTable.DefaultView[Position];
 			// A unit is required before anything is written. A UnitNo of 0 on the template would
 			// otherwise be saved on every row even when the unit field is not ticked.
-			if((int)ForedRowView["UnitNo"] == 0)
+			if((int)SelectedRow["UnitNo"] == 0)
 			{
 				MessageBox.Show(this,CRegional.BatchStockCardChange_Messages[1][CCommon.LanguageIndex],Application.ProductName,
 					MessageBoxButtons.OK,MessageBoxIcon.Warning);
@@ -2192,7 +2192,7 @@ namespace QuickShop
 			// Name columns are refreshed on the template first, because the loop copies both the
 			// number and the name columns from it. Without this, the other rows would get new
 			// numbers with stale names.
-			SetDisplayFieldValues(ForedRowView);
+			SetDisplayFieldValues(SelectedRow);
 			UpdateOtherBranches = CCommon.CanUpdateOtherBranches();
 			// This lets the confirmation dialog repaint away before the progress dialog appears.
 			Application.DoEvents();
@@ -2208,8 +2208,8 @@ namespace QuickShop
 				// before it is copied to the other rows.
 				if(chkProperty1_.Checked == true)
 				{
-					ForedRowView["Property1"] = dtpProperty1.Value;
-					ForedRowView.EndEdit();
+					SelectedRow["Property1"] = dtpProperty1.Value;
+					SelectedRow.EndEdit();
 				}
 
 				DataView Table = new DataView(dtActiveTable);
@@ -2241,157 +2241,157 @@ namespace QuickShop
 					// The template row already holds the new values through the data bindings, so
 					// it is skipped when copying but still saved, pushed to other branches and
 					// counted below.
-					if(RowView.Row != ForedRowView.Row)
+					if(RowView.Row != SelectedRow.Row)
 					{
 						if(chkStockName_.Checked == true)
 						{
-							RowView["StockName"] = ForedRowView["StockName"];
+							RowView["StockName"] = SelectedRow["StockName"];
 						}
 						if(chkStockName2_.Checked == true)
 						{
-							RowView["StockName2"] = ForedRowView["StockName2"];
+							RowView["StockName2"] = SelectedRow["StockName2"];
 						}
 						if(chkSpecialCode_.Checked == true)
 						{
-							RowView["SpecialCode"] = ForedRowView["SpecialCode"];
+							RowView["SpecialCode"] = SelectedRow["SpecialCode"];
 						}
 						if(chkStockCardType_.Checked == true)
 						{
-							RowView["StockCardType"] = ForedRowView["StockCardType"];
+							RowView["StockCardType"] = SelectedRow["StockCardType"];
 						}
 						if(chkStockSellType_.Checked == true)
 						{
-							RowView["StockSellType"] = ForedRowView["StockSellType"];
+							RowView["StockSellType"] = SelectedRow["StockSellType"];
 						}
 						if(chkFollowMethod_.Checked == true)
 						{
-							RowView["FollowMethod"] = ForedRowView["FollowMethod"];
+							RowView["FollowMethod"] = SelectedRow["FollowMethod"];
 						}
 						if(chkActive_.Checked == true)
 						{
-							RowView["Active"] = ForedRowView["Active"];
+							RowView["Active"] = SelectedRow["Active"];
 						}
 						if(chkProducerCompanyNo_.Checked == true)
 						{
-							RowView["ProducerCompanyNo"] = ForedRowView["ProducerCompanyNo"];
-							RowView["ProducerCompanyName"] = ForedRowView["ProducerCompanyName"];
+							RowView["ProducerCompanyNo"] = SelectedRow["ProducerCompanyNo"];
+							RowView["ProducerCompanyName"] = SelectedRow["ProducerCompanyName"];
 						}
 						if(chkSellerCompanyNo_.Checked == true)
 						{
-							RowView["SellerCompanyNo"] = ForedRowView["SellerCompanyNo"];
-							RowView["SellerCompanyName"] = ForedRowView["SellerCompanyName"];
+							RowView["SellerCompanyNo"] = SelectedRow["SellerCompanyNo"];
+							RowView["SellerCompanyName"] = SelectedRow["SellerCompanyName"];
 						}
 						if(chkTrademarkNo_.Checked == true)
 						{
-							RowView["TrademarkNo"] = ForedRowView["TrademarkNo"];
-							RowView["TrademarkName"] = ForedRowView["TrademarkName"];
+							RowView["TrademarkNo"] = SelectedRow["TrademarkNo"];
+							RowView["TrademarkName"] = SelectedRow["TrademarkName"];
 						}
 						if(chkGroupNo_.Checked == true)
 						{
-							RowView["GroupNo"] = ForedRowView["GroupNo"];
-							RowView["GroupName"] = ForedRowView["GroupName"];
+							RowView["GroupNo"] = SelectedRow["GroupNo"];
+							RowView["GroupName"] = SelectedRow["GroupName"];
 						}
 						if(chkSeasonNo_.Checked == true)
 						{
-							RowView["SeasonNo"] = ForedRowView["SeasonNo"];
-							RowView["SeasonName"] = ForedRowView["SeasonName"];
+							RowView["SeasonNo"] = SelectedRow["SeasonNo"];
+							RowView["SeasonName"] = SelectedRow["SeasonName"];
 						}
 						if(chkSectionNo_.Checked == true)
 						{
-							RowView["SectionNo"] = ForedRowView["SectionNo"];
-							RowView["SectionName"] = ForedRowView["SectionName"];
+							RowView["SectionNo"] = SelectedRow["SectionNo"];
+							RowView["SectionName"] = SelectedRow["SectionName"];
 						}
 						if(chkUnitNo_.Checked == true)
 						{
-							RowView["UnitNo"] = ForedRowView["UnitNo"];
-							RowView["UnitName"] = ForedRowView["UnitName"];
+							RowView["UnitNo"] = SelectedRow["UnitNo"];
+							RowView["UnitName"] = SelectedRow["UnitName"];
 						}
 						if(chkColorNo_.Checked == true)
 						{
-							RowView["ColorNo"] = ForedRowView["ColorNo"];
-							RowView["ColorName"] = ForedRowView["ColorName"];
+							RowView["ColorNo"] = SelectedRow["ColorNo"];
+							RowView["ColorName"] = SelectedRow["ColorName"];
 						}
 						if(chkSizeNo_.Checked == true)
 						{
-							RowView["SizeNo"] = ForedRowView["SizeNo"];
-							RowView["SizeName"] = ForedRowView["SizeName"];
+							RowView["SizeNo"] = SelectedRow["SizeNo"];
+							RowView["SizeName"] = SelectedRow["SizeName"];
 						}
 						if(chkPoints_.Checked == true)
 						{
-							RowView["Points"] = ForedRowView["Points"];
+							RowView["Points"] = SelectedRow["Points"];
 						}
 						if(chkInScore_.Checked == true)
 						{
-							RowView["InScore"] = ForedRowView["InScore"];
+							RowView["InScore"] = SelectedRow["InScore"];
 						}
 						if(chkTicketCommision_.Checked == true)
 						{
-							RowView["TicketCommision"] = ForedRowView["TicketCommision"];
+							RowView["TicketCommision"] = SelectedRow["TicketCommision"];
 						}
 						if(chkCreditCardCommision_.Checked == true)
 						{
-							RowView["CreditCardCommision"] = ForedRowView["CreditCardCommision"];
+							RowView["CreditCardCommision"] = SelectedRow["CreditCardCommision"];
 						}
 						if(chkOnCreditCommision_.Checked == true)
 						{
-							RowView["OnCreditCommision"] = ForedRowView["OnCreditCommision"];
+							RowView["OnCreditCommision"] = SelectedRow["OnCreditCommision"];
 						}
 						if(chkCreditCard_.Checked == true)
 						{
-							RowView["CreditCard"] = ForedRowView["CreditCard"];
+							RowView["CreditCard"] = SelectedRow["CreditCard"];
 						}
 						if(chkTicket_.Checked == true)
 						{
-							RowView["Ticket"] = ForedRowView["Ticket"];
+							RowView["Ticket"] = SelectedRow["Ticket"];
 						}
 						if(chkOnCredit_.Checked == true)
 						{
-							RowView["OnCredit"] = ForedRowView["OnCredit"];
+							RowView["OnCredit"] = SelectedRow["OnCredit"];
 						}
 						if(chkRentDefinitionNo_.Checked == true)
 						{
-							RowView["RentDefinitionNo"] = ForedRowView["RentDefinitionNo"];
-							RowView["RentDefinitionName"] = ForedRowView["RentDefinitionName"];
+							RowView["RentDefinitionNo"] = SelectedRow["RentDefinitionNo"];
+							RowView["RentDefinitionName"] = SelectedRow["RentDefinitionName"];
 						}
 						if(chkProperty1_.Checked == true)
 						{
-							RowView["Property1"] = ForedRowView["Property1"];
+							RowView["Property1"] = SelectedRow["Property1"];
 						}
 						if(chkProperty2_.Checked == true)
 						{
-							RowView["Property2"] = ForedRowView["Property2"];
+							RowView["Property2"] = SelectedRow["Property2"];
 						}
 						if(chkProperty3_.Checked == true)
 						{
-							RowView["Property3"] = ForedRowView["Property3"];
+							RowView["Property3"] = SelectedRow["Property3"];
 						}
 						if(chkProperty4_.Checked == true)
 						{
-							RowView["Property4"] = ForedRowView["Property4"];
+							RowView["Property4"] = SelectedRow["Property4"];
 						}
 						if(chkProperty5_.Checked == true)
 						{
-							RowView["Property5"] = ForedRowView["Property5"];
+							RowView["Property5"] = SelectedRow["Property5"];
 						}
 						if(chkProperty6_.Checked == true)
 						{
-							RowView["Property6"] = ForedRowView["Property6"];
+							RowView["Property6"] = SelectedRow["Property6"];
 						}
 						if(chkProperty7_.Checked == true)
 						{
-							RowView["Property7"] = ForedRowView["Property7"];
+							RowView["Property7"] = SelectedRow["Property7"];
 						}
 						if(chkProperty8_.Checked == true)
 						{
-							RowView["Property8"] = ForedRowView["Property8"];
+							RowView["Property8"] = SelectedRow["Property8"];
 						}
 						if(chkProperty9_.Checked == true)
 						{
-							RowView["Property9"] = ForedRowView["Property9"];
+							RowView["Property9"] = SelectedRow["Property9"];
 						}
 						if(chkProperty10_.Checked == true)
 						{
-							RowView["Property10"] = ForedRowView["Property10"];
+							RowView["Property10"] = SelectedRow["Property10"];
 						}
 
 						RowView.EndEdit();
