@@ -224,8 +224,8 @@ namespace QuickShop {
 		public override void SetLanguage() {
 			base.SetLanguage();
 
-			int lib = 0;
-			CCommon.SetObjectText(this, CRegional.Cheques[lib++]);
+			int i = 0;
+			CCommon.SetObjectText(this, CRegional.Cheques[i++]);
 		}
 
 		#region Public Members
