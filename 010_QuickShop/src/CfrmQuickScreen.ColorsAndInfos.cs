@@ -324,21 +324,21 @@ namespace QuickShop
 				lblCurrentName.Text = S;
 			}
 
-			SetInfo(0, S);
-			SetInfo(1, CurrentInfo.CurrentNo != 0 ? CurrentInfo.SpecialCode : "");
-			SetInfo(2, CurrentInfo.CurrentNo != 0 ? CurrentInfo.CurrencyCode : "");
+			SetInfo(CurrentNoAndNameID, S);
+			SetInfo(SpecialCodeID, CurrentInfo.CurrentNo != 0 ? CurrentInfo.SpecialCode : "");
+			SetInfo(CurrentCurrencyCodeID, CurrentInfo.CurrentNo != 0 ? CurrentInfo.CurrencyCode : "");
 			// Customer rows only show values when a customer is selected (number not 0); otherwise
 			// each row is blanked so the previous customer's data does not remain.
-			SetInfo(3, CurrentInfo.CurrentNo != 0 ? CConverter.ToForeignCurrencyString((decimal)MasterRowView["CurrentCurrencyPrice"]) : "");
-			SetInfo(4, CurrentInfo.CurrentNo != 0 ? CConverter.ToCurrencyString(CurrentInfo.Remainder) + " " + CurrentInfo.CurrencyCode : "");
-			SetInfo(5, CurrentInfo.CurrentNo != 0 && CurrentInfo.HasReceipt ? CDefinitions.CurrentReceiptTypes[(int)CurrentInfo.LastReceiptType][CCommon.LanguageIndex] : "");
-			SetInfo(6, CurrentInfo.CurrentNo != 0 && CurrentInfo.HasReceipt ? CurrentInfo.LastReceiptDateTime.ToString() : "");
-			SetInfo(7, CurrentInfo.CurrentNo != 0 && CurrentInfo.HasReceipt ? CConverter.ToCurrencyString(CurrentInfo.LastReceiptPrice) : "");
-			SetInfo(8, CurrentInfo.CurrentNo != 0 ? CConverter.ToCurrencyString((decimal)MasterRowView["LastRemainder"]) : "");
+			SetInfo(CurrentCurrencyPriceID, CurrentInfo.CurrentNo != 0 ? CConverter.ToForeignCurrencyString((decimal)MasterRowView["CurrentCurrencyPrice"]) : "");
+			SetInfo(CurrentRemainderID, CurrentInfo.CurrentNo != 0 ? CConverter.ToCurrencyString(CurrentInfo.Remainder) + " " + CurrentInfo.CurrencyCode : "");
+			SetInfo(LastCurrentReceiptTypeID, CurrentInfo.CurrentNo != 0 && CurrentInfo.HasReceipt ? CDefinitions.CurrentReceiptTypes[(int)CurrentInfo.LastReceiptType][CCommon.LanguageIndex] : "");
+			SetInfo(LastCurrentReceiptDateTimeID, CurrentInfo.CurrentNo != 0 && CurrentInfo.HasReceipt ? CurrentInfo.LastReceiptDateTime.ToString() : "");
+			SetInfo(LastCurrentReceiptPriceID, CurrentInfo.CurrentNo != 0 && CurrentInfo.HasReceipt ? CConverter.ToCurrencyString(CurrentInfo.LastReceiptPrice) : "");
+			SetInfo(LastRemainderID, CurrentInfo.CurrentNo != 0 ? CConverter.ToCurrencyString((decimal)MasterRowView["LastRemainder"]) : "");
             
 			if (ScreenType == CQuickScreenType.Sell)
 			{
-				SetInfo(9, CurrentInfo.CurrentNo != 0 ? CConverter.ToCurrencyString(CurrentInfo.Limit) : "");
+				SetInfo(CurrentLimitID, CurrentInfo.CurrentNo != 0 ? CConverter.ToCurrencyString(CurrentInfo.Limit) : "");
 				// The remaining limit is shown only when a limit is set. For example, a limit of
 				// 1000 with a remainder of 250 shows 750.
 				SetInfo(CurrentRemainingLimitID, CurrentInfo.CurrentNo != 0 && CurrentInfo.Limit != decimal.Zero ? CConverter.ToCurrencyString(CurrentInfo.Limit - CurrentInfo.Remainder) : "");
@@ -415,7 +415,7 @@ namespace QuickShop
 				SetInfo(CurrencyCodeID, MasterRowView["CurrencyCode"].ToString());
 				SetInfo(CurrencyPriceID, CConverter.ToForeignCurrencyString((decimal)MasterRowView["CurrencyPrice"]));
 				SetInfo(CurrencyTotalPriceID, CConverter.ToCurrencyString((decimal)MasterRowView["CurrencyTotalPrice"]));
-				SetInfo(3, CurrentInfo.CurrentNo != 0 ? CConverter.ToForeignCurrencyString((decimal)MasterRowView["CurrentCurrencyPrice"]) : "");
+				SetInfo(CurrentCurrencyPriceID, CurrentInfo.CurrentNo != 0 ? CConverter.ToForeignCurrencyString((decimal)MasterRowView["CurrentCurrencyPrice"]) : "");
 				SetTotalPriceText();
 				// The net total includes VAT, so the amount without VAT is net minus VAT; for
 				// example 118 net with 18 VAT shows 100. Zero totals show an empty row rather than
