@@ -2152,14 +2152,14 @@ namespace QuickShop
 				case CPriceType.WSSellPrice:
 				case CPriceType.BuyPrice:
 				case CPriceType.WSBuyPrice:
-					return CDefinitions.CurrencyNoFields[(int) 0];
+					return CDefinitions.CurrencyNoFields[0];
 				case CPriceType.SellPrice2:
 				case CPriceType.WSSellPrice2:
 				case CPriceType.BuyPrice2:
 				case CPriceType.WSBuyPrice2:
-					return CDefinitions.CurrencyNoFields[(int) 1];
+					return CDefinitions.CurrencyNoFields[1];
 				default:
-					return CDefinitions.CurrencyNoFields[(int) 2];
+					return CDefinitions.CurrencyNoFields[2];
 			}
 		}
 
