@@ -81,11 +81,11 @@ namespace QuickShop
             {
                 // Right alignment puts the text at the cell's right edge; wide text gets a
                 // negative offset and the clip cuts it.
-                TextX = (int)((float)Width - g.MeasureString(Text, Font).Width);
+                TextX = (int)(Width - g.MeasureString(Text, Font).Width);
             }
             else if (Column.TextAlign == HorizontalAlignment.Center)
             {
-                TextX = (int)(((float)Width - g.MeasureString(Text, Font).Width) / 2);
+                TextX = (int)((Width - g.MeasureString(Text, Font).Width) / 2);
             }
 
             // The clip keeps long text inside its own column instead of running over the next one.
