@@ -123,7 +123,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J11 Definitions
+		#region Definitions
 		/// <summary>
 		/// A new unit cancelled in its card leaves the list on rows it has: the user moves on to
 		/// another row.
@@ -147,7 +147,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J17 Stock cards
+		#region Stock cards
 		/// <summary>
 		/// Cards made from the list's New button: a product with its prices and a second barcode
 		/// from its quick stock card create, then a package with that product as a component
@@ -215,7 +215,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J18 Currents, J19 Personnels, J20 Bank accounts
+		#region Currents, Personnels, Bank accounts
 		/// <summary>
 		/// After the Setup rows (SQL;SQL), the list's New button opens the card, the fields are
 		/// entered (txtName=Text as typed, cmbName#Value as chosen), OK saves the card, and the
@@ -249,7 +249,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J20 Cheques
+		#region Cheques
 		/// <summary>A cheque of current 1 taken in by cheque receipt 1, as the receipt writes it.</summary>
 		private static void InsertCheque()
 		{
@@ -323,7 +323,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J43 About, help
+		#region About, help
 		/// <summary>
 		/// The About box of the Help menu shows its picture on the screen: the picture's top is the
 		/// blue of Resources/About.png, not the picture box's white.

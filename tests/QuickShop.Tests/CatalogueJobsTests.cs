@@ -10,8 +10,8 @@ using static QuickShop.Tests.CTestDatabase;
 namespace QuickShop.Tests
 {
 	/// <summary>
-	/// Jobs that stood on the table catalogue and the database stand-in (J14 rent cards on the sell
-	/// quick screen, J23 case receipts, J37 the CAS scale product list, J39 cheque warnings and the
+	/// Jobs that stood on the table catalogue and the database stand-in (rent cards on the sell
+	/// quick screen, case receipts, the CAS scale product list, cheque warnings and the
 	/// black list), run from behind the licence check through their own forms and methods.
 	/// </summary>
 	public class CatalogueJobsTests
@@ -79,7 +79,7 @@ namespace QuickShop.Tests
 		#endregion
 
 		/// <summary>
-		/// J14: a rent card whose definition takes no guaranty is sold at the rent price of its
+		/// A rent card whose definition takes no guaranty is sold at the rent price of its
 		/// default day tier (the receipt query's tenth join, after the nested nine).
 		/// </summary>
 		[Fact]
@@ -101,7 +101,7 @@ namespace QuickShop.Tests
 			Assert.Empty(Messages);
 		}
 
-		/// <summary>J23: a new case receipt is entered in its dialog (bound to CurrencyPrice) and saved.</summary>
+		/// <summary>A new case receipt is entered in its dialog (bound to CurrencyPrice) and saved.</summary>
 		[Fact]
 		public void CaseReceipts_NewReceiptIsSavedThroughItsDialog()
 		{
@@ -119,7 +119,7 @@ namespace QuickShop.Tests
 			Assert.Equal(100m, CDataProcesses.GetScalar("SELECT Price FROM CaseReceipts WHERE CurrencyPrice = 0"));
 		}
 
-		/// <summary>J37: the CAS product list holds only the scale cards.</summary>
+		/// <summary>The CAS product list holds only the scale cards.</summary>
 		[Fact]
 		public void CAS_ProductListHoldsOnlyScaleCards()
 		{
@@ -131,7 +131,7 @@ namespace QuickShop.Tests
 		}
 
 		/// <summary>
-		/// J39: maturity warning 2 (endorsed cheques) finds the due cheque with the filter that
+		/// Maturity warning 2 (endorsed cheques) finds the due cheque with the filter that
 		/// CfrmCheques.CheckWarningDayMaturity sets for it (the licence here lets that method stop
 		/// before its warnings, so they are run as it runs them).
 		/// </summary>
@@ -153,7 +153,7 @@ namespace QuickShop.Tests
 		}
 
 		/// <summary>
-		/// J39: a new cheque on a black-listed account is warned about; Yes lists the black-listed
+		/// A new cheque on a black-listed account is warned about; Yes lists the black-listed
 		/// cheques of that bank, branch and account, and the cheque may still be kept.
 		/// </summary>
 		[Fact]

@@ -8,7 +8,7 @@ namespace QuickShop.Tests
 	public class CurrencyPricesTests
 	{
 		/// <summary>
-		/// The currency prices list (J28) lays out its four price columns after the currency's
+		/// The currency prices list lays out its four price columns after the currency's
 		/// number, code and name: a click on each price cell lands on that column.
 		/// </summary>
 		[Fact]

@@ -7,7 +7,7 @@ using Xunit;
 namespace QuickShop.Tests
 {
 	/// <summary>
-	/// Definitions (J11), banks (J12), discounts and campaigns (J13), driven through their own list
+	/// Definitions, banks, discounts and campaigns, driven through their own list
 	/// and info forms: the list's toolbar buttons open the info dialogs modally, and a timer answers
 	/// each dialog the way a user would (fills the bound controls and presses OK, answers message
 	/// boxes).

@@ -16,8 +16,8 @@ using static QuickShop.Tests.CTestDatabase;
 namespace QuickShop.Tests
 {
 	/// <summary>
-	/// The hand terminal (J36, and the quick screens' read from it, J25) and the CAS scale transfer
-	/// (J37), through the methods and forms that the menus open, with the stand-ins of the outside
+	/// The hand terminal (and the quick screens' read from it) and the CAS scale transfer,
+	/// through the methods and forms that the menus open, with the stand-ins of the outside
 	/// tools built beside QuickShop.exe: the hand terminal's memory is the folder Terminal beside
 	/// downl.exe and upl.exe, and a scale is a TcpListener on 127.0.0.1.
 	/// </summary>
@@ -64,7 +64,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J36 Hand terminal
+		#region Hand terminal
 		/// <summary>
 		/// The send from the menu fills the task file from the shipped template and downl.exe puts
 		/// the stock cards table into the terminal; OK in the settings saves the port to Comm.set.
@@ -94,7 +94,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J25 Quick screens: read from the hand terminal
+		#region Quick screens: read from the hand terminal
 		/// <summary>
 		/// The sells that the terminal collected (its table 3: barcode, amount, price) come onto
 		/// the sell screen through upl.exe.
@@ -125,7 +125,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J37 CAS scale transfer
+		#region CAS scale transfer
 		/// <summary>
 		/// The checked scale, listening on 127.0.0.1, takes a record for each card.
 		/// </summary>

@@ -14,7 +14,7 @@ namespace QuickShop.Tests
 {
 	/// <summary>
 	/// The filter dialog (CfrmFilter) as the stock card jobs open it: the filtered stock card
-	/// export (J34), and batch price change and batch stock card change on the filtered list (J27).
+	/// export, and batch price change and batch stock card change on the filtered list.
 	/// </summary>
 	public class FilterAndBatchChangeTests
 	{

@@ -139,7 +139,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J25 Quick screens
+		#region Quick screens
 		[Theory]
 		[InlineData(CQuickScreenType.Sell, "mniCash_Click", "SellReceiptsDetail", "SELECT Amount FROM StockCards WHERE Barcode = '2500'", 8d)]
 		[InlineData(CQuickScreenType.Buy, "mniCash_Click", "BuyReceiptsDetail", "SELECT Amount FROM StockCards WHERE Barcode = '2500'", 12d)]
@@ -170,7 +170,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J14 Rent on the sell quick screen
+		#region Rent on the sell quick screen
 		/// <summary>
 		/// Two of a rental card, a current chosen, paid cash: a receipt of only rent lines is saved
 		/// as one rent receipt (type 4) holding the line.
@@ -208,7 +208,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J26 Sell status screen
+		#region Sell status screen
 		[Fact]
 		public void SellStatusScreen_ListsTodaysSalesOfTheBranchesOfItsSettings()
 		{
@@ -253,7 +253,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J27 Quick price change
+		#region Quick price change
 		/// <summary>
 		/// The barcode is looked up on load; Enter on the profit field works the sell price out from
 		/// the buy price (7.50 + 20 % = 9) and Change saves the card.
@@ -277,7 +277,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J28 Currencies from the internet
+		#region Currencies from the internet
 		/// <summary>
 		/// The exchange settings form points the rates at a page served on 127.0.0.1: the currencies
 		/// list adds its currency, and the currency prices list takes and stores today's rates.

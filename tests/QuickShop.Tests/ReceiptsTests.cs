@@ -29,7 +29,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region Receipt lists (J21-J24)
+		#region Receipt lists
 		[Theory]
 		[InlineData("Sell")]
 		[InlineData("Buy")]
@@ -67,7 +67,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J21 Sell and buy receipts
+		#region Sell and buy receipts
 		[Theory]
 		[InlineData(CReceiptProcessType.Sell, 3d, 30)]
 		[InlineData(CReceiptProcessType.Buy, 7d, -30)]
@@ -248,7 +248,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J22 Stock receipts
+		#region Stock receipts
 		[Fact]
 		public void StockEntryReceiptSavesItsLinesAndRaisesTheStockAmount()
 		{
@@ -283,7 +283,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J22 Depot receipts, counts and count receipts
+		#region Depot receipts, counts and count receipts
 		[Fact]
 		public void DepotReceiptMovesTheAmountFromTheSourceToTheTargetDepot()
 		{
@@ -411,7 +411,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J23 Current, personnel, case, bank account, income, expense and prize receipts
+		#region Current, personnel, case, bank account, income, expense and prize receipts
 		private static DataRow SaveSingleReceipt(CTableInfo TableInfo, string Query, COnProcessRecord OnSaveRecord, Func<DataRow, DataTable, object[]> GetParameters, params object[] FieldsAndValues)
 		{
 			var da = NoneOf(CCommon.daDepots);
@@ -509,7 +509,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J24 Cheque receipts and cheque transfer receipts
+		#region Cheque receipts and cheque transfer receipts
 		[Fact]
 		public void ChequeEntryReceiptStoresTheChequeAndLowersTheCurrentsRemainder()
 		{
@@ -692,7 +692,7 @@ namespace QuickShop.Tests
 		}
 		#endregion
 
-		#region J21 Payment card
+		#region Payment card
 		/// <summary>
 		/// OK in the payment card of a receipt's second payment line leaves the installments of its
 		/// first line in the receipt's installment table.

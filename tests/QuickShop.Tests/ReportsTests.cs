@@ -11,7 +11,7 @@ using Xunit;
 namespace QuickShop.Tests
 {
 	/// <summary>
-	/// J15 and J32: the Reporter.exe runs that the program starts. CCommon.ShowReporter refuses them
+	/// The Reporter.exe runs that the program starts. CCommon.ShowReporter refuses them
 	/// without the licence's Report right, so each test writes the parameter file as ShowReporter
 	/// does after that check (its keys, from CCommon's own values) and starts Reporter.exe the same
 	/// way, on the reports database that CfrmMain.OnLoad copies and opens.

@@ -27,7 +27,7 @@ using static QuickShop.Tests.CTestDatabase;
 namespace QuickShop.Tests
 {
 	/// <summary>
-	/// Tools and settings (J29-J31, J38, J39, J41-J43), driven through the forms and methods that
+	/// Tools and settings, driven through the forms and methods that
 	/// CfrmMain's menu handlers call, from behind the licence check. Modal dialogs are answered by a
 	/// timer the way a user would.
 	/// </summary>
@@ -146,7 +146,7 @@ namespace QuickShop.Tests
 
 		#endregion Helpers
 
-		#region J29 Calculator
+		#region Calculator
 		/// <summary>
 		/// mniCalculator_Click: the calculator opens with today's currency prices and calls back on close.
 		/// </summary>
@@ -165,9 +165,9 @@ namespace QuickShop.Tests
 			Form.Close();
 			Assert.True(Closed);
 		}
-		#endregion J29 Calculator
+		#endregion Calculator
 
-		#region J30 Image slider
+		#region Image slider
 		/// <summary>
 		/// mniSlideSettings_Click and mniSlideActive_Click on the main window's slider: the settings
 		/// dialog saves the folder, and the active slider shows its images.
@@ -206,9 +206,9 @@ namespace QuickShop.Tests
 			}
 			Assert.False(Slider.Timer.Enabled);
 		}
-		#endregion J30 Image slider
+		#endregion Image slider
 
-		#region J31 Printing
+		#region Printing
 		/// <summary>
 		/// A barcode print setting made through the settings list, then the barcode print form
 		/// prints to the PDF queue: the label on the printed page reads back as the stock card's
@@ -416,9 +416,9 @@ namespace QuickShop.Tests
 				CRegistryHelper.Delete(CRegistryHelper.AppSubKey, "SellScreenSettings");
 			}
 		}
-		#endregion J31 Printing
+		#endregion Printing
 
-		#region J38 Mail and SMS
+		#region Mail and SMS
 		/// <summary>
 		/// A data export sent by mail (as mniSendMail_Click also sends): the send-mail dialog sends
 		/// through the server and the port of the mail settings, an SMTP listener on 127.0.0.1.
@@ -494,9 +494,9 @@ namespace QuickShop.Tests
 			Assert.Contains(Sent, Text => Text.Contains("To: 5551234567") && Text.EndsWith("Siparişiniz hazır"));
 			Assert.Equal("2 mesaj gönderildi.", Status);
 		}
-		#endregion J38 Mail and SMS
+		#endregion Mail and SMS
 
-		#region J39 Cheque maturity checks
+		#region Cheque maturity checks
 		/// <summary>
 		/// The five process checks (CheckProcessDayMaturity1-5: collectable cheques, and collected or
 		/// endorsed ones to update with or without rate difference) and the portfolio warning find a
@@ -535,9 +535,9 @@ namespace QuickShop.Tests
 			Assert.Equal(Due, Process);
 			Assert.Equal((Warning ? 1 : 0) + (Process ? 1 : 0), Messages);
 		}
-		#endregion J39 Cheque maturity checks
+		#endregion Cheque maturity checks
 
-		#region J41 Settings
+		#region Settings
 		/// <summary>
 		/// The system, appearance, colour-and-font and internet settings dialogs save what was
 		/// entered, and it loads back.
@@ -610,9 +610,9 @@ namespace QuickShop.Tests
 			Assert.Contains(Main.tlbToolbar.Buttons.Cast<ToolBarButton>(), B => B.Text != "");
 			Assert.True(CCommon.AppearanceSettings.ShowToolbar && CCommon.AppearanceSettings.ShowStatusBar);
 		}
-		#endregion J41 Settings
+		#endregion Settings
 
-		#region J42 External tools
+		#region External tools
 		/// <summary>
 		/// mniExternalTools_Click: a tool added in the definitions dialog is saved, becomes a menu
 		/// item of the Tools menu, and runs from it.
@@ -639,9 +639,9 @@ namespace QuickShop.Tests
 			for (int i = 0; i < 50 && !Directory.Exists(Mark); i++) Thread.Sleep(100);
 			Assert.True(Directory.Exists(Mark));
 		}
-		#endregion J42 External tools
+		#endregion External tools
 
-		#region J43 Requests, about and help
+		#region Requests, about and help
 		/// <summary>
 		/// The help menu's requests item: without a mail program the error shows, with one (xdg-open,
 		/// stood in for by a script) it opens a mail to support. About opens, and help opens its
@@ -691,7 +691,7 @@ namespace QuickShop.Tests
 			});
 			Assert.StartsWith(Application.ProductName, Title);
 		}
-		#endregion J43 Requests, about and help
+		#endregion Requests, about and help
 
 		/// <summary>
 		/// A file that is no layout, loaded into a new barcode print setting: the error is shown, the

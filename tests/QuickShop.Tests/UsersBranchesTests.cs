@@ -11,7 +11,7 @@ using Xunit;
 namespace QuickShop.Tests
 {
 	/// <summary>
-	/// J9, J10, J14, J15 and J16 run from behind the licence check: each list is opened by its own
+	/// The jobs here run from behind the licence check: each list is opened by its own
 	/// static Show, as the menu does, and its dialogs are filled and confirmed through their own
 	/// controls and buttons while they are shown modally.
 	/// </summary>
@@ -185,7 +185,7 @@ namespace QuickShop.Tests
 			Assert.Single(CCommon.dtDepots.Select("DepotName = 'Depo 2'"));
 
 			// Logging in to the new branch, then to its period, makes their own database the open
-			// one (J9), and back to the main one. The period's database is the one the period
+			// one, and back to the main one. The period's database is the one the period
 			// transfer would write: a copy here.
 			File.Copy(CCommon.GetDatabaseFileName(BranchNo, 0), CCommon.GetDatabaseFileName(BranchNo, PeriodNo));
 			foreach (int[] Choice in new int[][] { new int[] { BranchNo, 0 }, new int[] { BranchNo, PeriodNo }, new int[] { 0, 0 } })
