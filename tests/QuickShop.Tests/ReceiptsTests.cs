@@ -252,8 +252,27 @@ namespace QuickShop.Tests
 		[Fact]
 		public void StockEntryReceiptSavesItsLinesAndRaisesTheStockAmount()
 		{
+			SaveStockEntryReceipt("T22", false);
+		}
+
+		/// <summary>
+		/// The detail table's first try fails (as on a locked record): the transaction is rolled
+		/// back and retried, and the master row that the first try had sent is sent again.
+		/// </summary>
+		[Fact]
+		public void StockReceiptIsSavedWholeWhenItsFirstTryFailsOnTheLines()
+		{
+			SaveStockEntryReceipt("T22R", true);
+		}
+
+		/// <summary>
+		/// Saves an entry receipt of 3 of a card holding 5 through the stock receipt list's tables,
+		/// and checks the stored receipt, its line and the card's amount of 8.
+		/// </summary>
+		private static void SaveStockEntryReceipt(string Barcode, bool FailFirstTry)
+		{
 			CTestDatabase.Open();
-			InsertStockCard("T22", 5);
+			InsertStockCard(Barcode, 5);
 
 			var daMaster = NoneOf(CCommon.daDepots);
 			var daDetail = NoneOf(CCommon.daDepots);
@@ -271,15 +290,27 @@ namespace QuickShop.Tests
 			Master.EndEdit();
 			DataRowView Detail = dtDetail.DefaultView.AddNew();
 			Detail["OrderNo"] = 1;
-			Detail["Barcode"] = "T22";
+			Detail["Barcode"] = Barcode;
 			Detail["Amount"] = 3d;
 			Detail.EndEdit();
+			bool Failed = false;
+			daDetail.RowUpdated += (Sender, e) =>
+			{
+				if (FailFirstTry && !Failed)
+				{
+					Failed = true;
+					e.Errors = new Exception("Kayıt kilitli.");
+					e.Status = UpdateStatus.ErrorsOccurred;
+				}
+			};
 
 			Assert.True(CDataProcesses.UpdateRecord(null, daMaster, dtMaster, daDetail, dtDetail, CfrmStockReceipts.OnSaveRecord,
 				new object[] { Master.Row, dtMaster, dtDetail, null, null, null, null }, false));
 
-			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM StockReceiptsDetail WHERE Barcode = 'T22'")));
-			Assert.Equal(8d, Convert.ToDouble(GetValue("SELECT Amount FROM StockCards WHERE Barcode = 'T22'")));
+			Assert.Equal(FailFirstTry, Failed);
+			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM StockReceiptsMaster WHERE ReceiptNo = " + Master["ReceiptNo"].ToString())));
+			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM StockReceiptsDetail WHERE Barcode = '" + Barcode + "'")));
+			Assert.Equal(8d, Convert.ToDouble(GetValue("SELECT Amount FROM StockCards WHERE Barcode = '" + Barcode + "'")));
 		}
 		#endregion
 
@@ -638,57 +669,6 @@ namespace QuickShop.Tests
 
 			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM ChequeReceiptsDetail WHERE WalletNo = 8")));
 			Assert.Equal(0m, Convert.ToDecimal(GetValue("SELECT Remainder FROM Currents WHERE CurrentNo = 24")));
-		}
-		#endregion
-
-		#region Saving retried after a failure
-		/// <summary>
-		/// The detail table's first try fails (as on a locked record): the transaction is rolled
-		/// back and retried, and the master row that the first try had sent is sent again.
-		/// </summary>
-		[Fact]
-		public void StockReceiptIsSavedWholeWhenItsFirstTryFailsOnTheLines()
-		{
-			CTestDatabase.Open();
-			InsertStockCard("T22R", 5);
-
-			var daMaster = NoneOf(CCommon.daDepots);
-			var daDetail = NoneOf(CCommon.daDepots);
-			var cbMaster = NoneOf(CCommon.cbDepots);
-			var cbDetail = NoneOf(CCommon.cbDepots);
-			DataTable dtMaster = null, dtDetail = null;
-			CDataProcesses.FillDataTable(ref daMaster, ref cbMaster, ref dtMaster, CTableInfos.StockReceiptsMaster, CfrmStockReceipts.GetMasterQuery(0));
-			CDataProcesses.FillDataTable(ref daDetail, ref cbDetail, ref dtDetail, CTableInfos.StockReceiptsDetail, CfrmStockReceipts.GetDetailQuery(0, 0));
-			CfrmStockReceipts.PrepareTables(dtMaster, dtDetail);
-
-			DataRowView Master = dtMaster.DefaultView.AddNew();
-			Master["ReceiptNo"] = CfrmStockReceipts.GetNewReceiptNo();
-			Master["ReceiptType"] = (Byte)CStockReceiptType.Entry;
-			Master["DepotNo"] = CCommon.ProgramSettings.DefaultDepotNo;
-			Master.EndEdit();
-			DataRowView Detail = dtDetail.DefaultView.AddNew();
-			Detail["OrderNo"] = 1;
-			Detail["Barcode"] = "T22R";
-			Detail["Amount"] = 3d;
-			Detail.EndEdit();
-			bool Failed = false;
-			daDetail.RowUpdated += (Sender, e) =>
-			{
-				if (!Failed)
-				{
-					Failed = true;
-					e.Errors = new Exception("Kayıt kilitli.");
-					e.Status = UpdateStatus.ErrorsOccurred;
-				}
-			};
-
-			Assert.True(CDataProcesses.UpdateRecord(null, daMaster, dtMaster, daDetail, dtDetail, CfrmStockReceipts.OnSaveRecord,
-				new object[] { Master.Row, dtMaster, dtDetail, null, null, null, null }, false));
-
-			Assert.True(Failed);
-			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM StockReceiptsMaster WHERE ReceiptNo = " + Master["ReceiptNo"].ToString())));
-			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM StockReceiptsDetail WHERE Barcode = 'T22R'")));
-			Assert.Equal(8d, Convert.ToDouble(GetValue("SELECT Amount FROM StockCards WHERE Barcode = 'T22R'")));
 		}
 		#endregion
 

@@ -303,6 +303,18 @@ namespace QuickShop.Tests
 		[Fact]
 		public void ARentDefinitionIsSavedWithItsDayTier()
 		{
+			SaveRentDefinition("Haftalık", true);
+		}
+
+		/// <summary>A rent definition that takes no deposit is saved with its deposit left empty.</summary>
+		[Fact]
+		public void ARentDefinitionWithoutADepositIsSaved()
+		{
+			SaveRentDefinition("Günlük", false);
+		}
+
+		private static void SaveRentDefinition(string Name, bool TakeGuarantyPrice)
+		{
 			Open();
 			Assert.Empty(AddThroughList<CfrmRentDefinitions>(() => CfrmRentDefinitions.Show(null), Form =>
 			{
@@ -315,38 +327,14 @@ namespace QuickShop.Tests
 					return true;
 				}
 				if (!(Form is CfrmRentDefinitionInfo)) return false;
-				Type(Form, "txtDefinitionName", "Haftalık");
-				Type(Form, "txtGuarantyPrice", "100");
+				Type(Form, "txtDefinitionName", Name);
+				if (TakeGuarantyPrice) Type(Form, "txtGuarantyPrice", "100");
+				else Set(Form, "chkTakeGuarantyPrice", Control => ((CheckBox) Control).Checked = false);
 				ClickTool((CfrmBaseForm) Form, 0);
 				Click(Form, "btnOk");
 				return true;
 			}));
-			Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM RentDefinitionsMaster M INNER JOIN RentDefinitionsDetail D ON D.DefinitionNo = M.DefinitionNo WHERE M.DefinitionName = 'Haftalık' AND D.DayCount = 7")));
-		}
-
-		/// <summary>A rent definition that takes no deposit is saved with its deposit left empty.</summary>
-		[Fact]
-		public void ARentDefinitionWithoutADepositIsSaved()
-		{
-			Open();
-			Assert.Empty(AddThroughList<CfrmRentDefinitions>(() => CfrmRentDefinitions.Show(null), Form =>
-			{
-				if (Form is CfrmRentDefinitionDetailInfo)
-				{
-					Type(Form, "txtDayCount", "1");
-					Type(Form, "txtPrice", "5");
-					Set(Form, "chkDefault", Control => ((CheckBox) Control).Checked = true);
-					Click(Form, "btnOk");
-					return true;
-				}
-				if (!(Form is CfrmRentDefinitionInfo)) return false;
-				Type(Form, "txtDefinitionName", "Günlük");
-				Set(Form, "chkTakeGuarantyPrice", Control => ((CheckBox) Control).Checked = false);
-				ClickTool((CfrmBaseForm) Form, 0);
-				Click(Form, "btnOk");
-				return true;
-			}));
-			Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM RentDefinitionsMaster WHERE DefinitionName = 'Günlük'")));
+			Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM RentDefinitionsMaster M INNER JOIN RentDefinitionsDetail D ON D.DefinitionNo = M.DefinitionNo WHERE M.DefinitionName = '" + Name + "' AND D.DayCount = 7")));
 		}
 
 		[Fact]
