@@ -422,14 +422,15 @@ namespace QuickShop
 			if (CfrmCurrencyPrices.Show(true, false, ref nCurrencyNo, ref fCurrencyPrice))
 			{
 				Row["CurrencyNo"] = nCurrencyNo;
-				Row["CurrencyPrice"] = fCurrencyPrice;
 
 				cmbCurrencyNo.SelectedValue = nCurrencyNo;
-				txtCurrencyPrice.Text = CConverter.ToForeignCurrencyString(fCurrencyPrice);
 				
 				// This pushes the values set by code through validation so the bindings commit
-				// them to the row.
+				// them to the row. The combo's commit reloads the latest rate through
+				// Column_Changed, so the picked rate is written after it.
 				this.ValidateChildren();
+				Row["CurrencyPrice"] = fCurrencyPrice;
+				txtCurrencyPrice.Text = CConverter.ToForeignCurrencyString(fCurrencyPrice);
 			}
 		}
 

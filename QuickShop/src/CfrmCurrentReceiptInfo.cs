@@ -1150,15 +1150,16 @@ namespace QuickShop
 
             if (CfrmCurrencyPrices.Show(true, false, ref CurrencyNo, ref CurrencyPrice))
             {
-                // Writing CurrencyNo triggers Column_Changed, which loads the latest rate. The
-                // picked rate is written after it and overrides that value.
+                // Writing CurrencyNo triggers Column_Changed, which loads the latest rate, and
+                // ValidateChildren triggers it again by committing the combo. The picked rate is
+                // written after both and overrides that value.
                 Row["CurrencyNo"] = CurrencyNo;
-                Row["CurrencyPrice"] = CurrencyPrice;
 
                 cmbCurrencyNo.SelectedValue = CurrencyNo;
-                txtCurrencyPrice.Text = CConverter.ToForeignCurrencyString(CurrencyPrice);
 
                 this.ValidateChildren();
+                Row["CurrencyPrice"] = CurrencyPrice;
+                txtCurrencyPrice.Text = CConverter.ToForeignCurrencyString(CurrencyPrice);
             }
         }
 

@@ -627,15 +627,15 @@ namespace QuickShop
 
             if (CfrmCurrencyPrices.Show(true, false, ref CurrencyNo, ref CurrencyPrice))
             {
-                // CurrencyNo is written before CurrencyPrice on purpose. Writing CurrencyNo raises
-                // Column_Changed, which loads the last known rate. The next line then replaces it
-                // with the rate the user picked, so swapping the two lines would lose that choice.
+                // CurrencyPrice is written last on purpose. Writing CurrencyNo raises
+                // Column_Changed, which loads the last known rate, and ValidateChildren raises it
+                // again by committing the combo. The rate the user picked then replaces it.
                 Row["CurrencyNo"] = CurrencyNo;
-                Row["CurrencyPrice"] = CurrencyPrice;
                 this.cmbCurrencyNo.SelectedValue = CurrencyNo;
+                ValidateChildren();
+                Row["CurrencyPrice"] = CurrencyPrice;
                 // The box is filled with the converter's foreign-currency text format.
                 this.txtCurrencyPrice.Text = CConverter.ToForeignCurrencyString(CurrencyPrice);
-                ValidateChildren();
             }
         }
 

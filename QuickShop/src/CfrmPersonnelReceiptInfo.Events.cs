@@ -84,13 +84,13 @@ namespace QuickShop
             if (CfrmCurrencyPrices.Show(true, false, ref nCurrencyNo, ref nCurrencyPrice))
             {
                 // Order matters. Setting CurrencyNo raises Column_Changed, which loads the last
-                // known rate into CurrencyPrice. The next line then overwrites it with the picked
-                // rate.
+                // known rate into CurrencyPrice, and ValidateChildren raises it again by writing
+                // the combo's value back into CurrencyNo. The picked rate is written after both.
                 this.Row["CurrencyNo"] = nCurrencyNo;
-                this.Row["CurrencyPrice"] = nCurrencyPrice;
                 this.cmbCurrencyNo.SelectedValue = nCurrencyNo;
-                this.txtCurrencyPrice.Text = CConverter.ToForeignCurrencyString(nCurrencyPrice);
                 this.ValidateChildren();
+                this.Row["CurrencyPrice"] = nCurrencyPrice;
+                this.txtCurrencyPrice.Text = CConverter.ToForeignCurrencyString(nCurrencyPrice);
             }
         }
 

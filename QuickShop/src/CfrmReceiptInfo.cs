@@ -1983,12 +1983,12 @@ namespace QuickShop
             if (CfrmCurrencyPrices.Show(true, false, ref CurrencyNo, ref CurrencyPrice))
             {
                 Row["CurrencyNo"] = CurrencyNo;
-                Row["CurrencyPrice"] = CurrencyPrice;
                 this.cmbCurrencyNo.SelectedValue = CurrencyNo;
-                this.txtCurrencyPrice.Text = CConverter.ToForeignCurrencyString(CurrencyPrice);
                 // ValidateChildren commits the combo, whose ColumnChanged handler reloads the
-                // latest rate. This can overwrite the rate picked here.
+                // latest rate, so the rate picked here is written after it.
                 this.ValidateChildren();
+                Row["CurrencyPrice"] = CurrencyPrice;
+                this.txtCurrencyPrice.Text = CConverter.ToForeignCurrencyString(CurrencyPrice);
             }
         }
 

@@ -119,6 +119,43 @@ namespace QuickShop.Tests
 			Assert.Equal(100m, CDataProcesses.GetScalar("SELECT Price FROM CaseReceipts WHERE CurrencyPrice = 0"));
 		}
 
+		/// <summary>
+		/// A new personnel receipt keeps the rate picked in its currency picker (yesterday's 25),
+		/// not the last stored one (30) that committing the currency combo loads.
+		/// </summary>
+		[Fact]
+		public void PersonnelReceipts_PickedCurrencyRateIsSaved()
+		{
+			CTestDatabase.OpenAsSa();
+			Insert(CTableInfos.Currencies, "CurrencyNo", 1, "CurrencyCode", "USD", "CurrencyName", "ABD DOLARI");
+			foreach (DateTime Day in new DateTime[] { DateTime.Today.AddDays(-1), DateTime.Today })
+			{
+				decimal Rate = Day == DateTime.Today ? 30m : 25m;
+				Insert(CTableInfos.CurrencyPrices, "CurrencyNo", 1, "PriceDateTime", Day, "BuyPrice", Rate, "SellPrice", Rate, "CashBuyPrice", Rate, "CashSellPrice", Rate);
+			}
+			Insert(CTableInfos.Personnels, "PersonnelNo", 1, "Name", "Ali", "Surname", "Veli", "CurrencyNo", 0, "Active", true);
+			List<string> PickerMessages = null;
+			List<string> Messages = Answering(delegate
+			{
+				using (CfrmPersonnelReceipts Form = new CfrmPersonnelReceipts())
+					Form.ToolbarButtonClick((ToolBarButton)Get(Form, "btnNew"));
+			}, F =>
+			{
+				Select((ComboBox)Get(F, "cmbPersonnelNo"), 1);
+				Type(F, "txtPrice", "100");
+				// The picker opens while this answer runs, so it is answered by an inner Answering.
+				PickerMessages = Answering(((Button)Get(F, "btnCurrencyPrices2")).PerformClick, Prices =>
+				{
+					((DateTimePicker)Get(Prices, "dtpPriceDate")).Value = DateTime.Today.AddDays(-1);
+					((Button)Get(Prices, "btnOk")).PerformClick();
+				});
+				((Button)Get(F, "btnOk")).PerformClick();
+			});
+			Assert.Empty(Messages);
+			Assert.Empty(PickerMessages);
+			Assert.Equal(25m, CDataProcesses.GetScalar("SELECT CurrencyPrice FROM PersonnelReceipts WHERE CurrencyNo = 1"));
+		}
+
 		/// <summary>The CAS product list holds only the scale cards.</summary>
 		[Fact]
 		public void CAS_ProductListHoldsOnlyScaleCards()
