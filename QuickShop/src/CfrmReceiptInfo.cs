@@ -1700,6 +1700,10 @@ namespace QuickShop
 
                 ControlCurrencies();
             }
+            else if (e.Column == this.dtMaster.Columns["CurrencyPrice"] || e.Column == this.dtMaster.Columns["CurrentCurrencyPrice"])
+            {
+                CalculateCurrencyTotalPrice();
+            }
             else if (e.Column == this.dtMaster.Columns["MaturityDate"])
             {
                 // The guard flag stops the MaturityDate and MaturityDay handlers from triggering

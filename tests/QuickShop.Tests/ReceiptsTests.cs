@@ -128,6 +128,63 @@ namespace QuickShop.Tests
 		{
 			CTestDatabase.Open();
 			InsertStockCard("T21F", 5);
+			ShowNewSellReceiptInfo((Form, dtDetail, dtDetailDetail) =>
+			{
+				DataRowView Detail = dtDetail.DefaultView.AddNew();
+				Detail["OrderNo"] = 1;
+				Detail["Barcode"] = "T21F";
+				Detail["StockCardType"] = (Byte)CStockCardType.Trade;
+				Detail["Amount"] = 1d;
+				Detail.EndEdit();
+				DataRowView Serial = dtDetailDetail.DefaultView.AddNew();
+				Serial["OrderNo"] = 1;
+				Serial["DetailNo"] = 1;
+				Serial["Value1"] = "SN-1";
+				Serial.EndEdit();
+				// The OK button's path: the dialog result OK, then closing saves.
+				Form.DialogResult = System.Windows.Forms.DialogResult.OK;
+				Form.Close();
+			});
+
+			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM SellReceiptsDetail WHERE Barcode = 'T21F'")));
+			Assert.Equal("SN-1", GetValue("SELECT Value1 FROM SellReceiptsDetailDetail WHERE OrderNo = 1"));
+			Assert.Equal(4d, Convert.ToDouble(GetValue("SELECT Amount FROM StockCards WHERE Barcode = 'T21F'")));
+		}
+
+		/// <summary>
+		/// The account is kept in USD at a stored rate of 30 and the receipt in TL: the rate of 32
+		/// typed for the account converts the 100 TL line to 3.125 USD.
+		/// </summary>
+		[Fact]
+		public void SellReceiptInfoFormConvertsTheTotalWithTheTypedAccountRate()
+		{
+			CTestDatabase.Open();
+			Insert(CTableInfos.Currencies, "CurrencyNo", 1, "CurrencyCode", "USD", "CurrencyName", "Dolar");
+			Insert(CTableInfos.CurrencyPrices, "CurrencyNo", 1, "PriceDateTime", DateTime.Today, "BuyPrice", 30m, "SellPrice", 30m, "CashBuyPrice", 30m, "CashSellPrice", 30m);
+			Insert(CTableInfos.Currents, "CurrentNo", 21, "CurrentName", "T21", "CurrencyNo", 1);
+			ShowNewSellReceiptInfo((Form, dtDetail, dtDetailDetail) =>
+			{
+				((System.Windows.Forms.ComboBox)GetField(Form, "cmbCurrentNo")).SelectedValue = 21;
+				Form.ValidateChildren();
+				DataRowView Detail = dtDetail.DefaultView.AddNew();
+				Detail["OrderNo"] = 1;
+				Detail["Amount"] = 1d;
+				Detail["NetTotalPrice"] = 100m;
+				Detail.EndEdit();
+				Form.CalculateTotals();
+				// Leaving the box commits the typed rate through its binding.
+				Form.txtCurrentCurrencyPrice.Text = "32";
+				Form.txtCurrentCurrencyPrice.DataBindings[0].WriteValue();
+				Assert.Equal(3.125m, (decimal)((DataRow)GetField(Form, "Row"))["CurrencyTotalPrice"]);
+			});
+		}
+
+		/// <summary>
+		/// Shows a new sell receipt's info form on tables loaded as CfrmReceipts loads them, and hands
+		/// it with its line and serial tables to Edit.
+		/// </summary>
+		private static void ShowNewSellReceiptInfo(Action<CfrmReceiptInfo, DataTable, DataTable> Edit)
+		{
 			CReceiptProcessType ProcessType = CReceiptProcessType.Sell;
 
 			// The tables as CfrmReceipts.OnCreateForm loads them.
@@ -168,25 +225,8 @@ namespace QuickShop.Tests
 				daPayment, dtPayment, daInstallment, dtInstallment, daCurrents, dtCurrents, daPersonnels, dtPersonnels, dtCurrencies))
 			{
 				Form.Show();
-				DataRowView Detail = dtDetail.DefaultView.AddNew();
-				Detail["OrderNo"] = 1;
-				Detail["Barcode"] = "T21F";
-				Detail["StockCardType"] = (Byte)CStockCardType.Trade;
-				Detail["Amount"] = 1d;
-				Detail.EndEdit();
-				DataRowView Serial = dtDetailDetail.DefaultView.AddNew();
-				Serial["OrderNo"] = 1;
-				Serial["DetailNo"] = 1;
-				Serial["Value1"] = "SN-1";
-				Serial.EndEdit();
-				// The OK button's path: the dialog result OK, then closing saves.
-				Form.DialogResult = System.Windows.Forms.DialogResult.OK;
-				Form.Close();
+				Edit(Form, dtDetail, dtDetailDetail);
 			}
-
-			Assert.Equal(1, Convert.ToInt32(GetValue("SELECT COUNT(*) FROM SellReceiptsDetail WHERE Barcode = 'T21F'")));
-			Assert.Equal("SN-1", GetValue("SELECT Value1 FROM SellReceiptsDetailDetail WHERE OrderNo = 1"));
-			Assert.Equal(4d, Convert.ToDouble(GetValue("SELECT Amount FROM StockCards WHERE Barcode = 'T21F'")));
 		}
 
 		[Fact]
