@@ -33,12 +33,12 @@ namespace QuickShop
 
 		public CfrmSetValue(string Caption, string Explanation, string Value, int MaxLength)
 		{
-			SetLanguage();
-
 			InitializeComponent();
 
-			// Set after InitializeComponent so the caller's caption, prompt and starting text
-			// replace the designer defaults.
+			SetLanguage();
+
+			// Set after SetLanguage so the caller's caption, prompt and starting text replace the
+			// designer's and the language's defaults.
 			this.Value = Value;
 			this.Text = Caption;
 			lblValue.Text = Explanation;

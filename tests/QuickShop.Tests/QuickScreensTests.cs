@@ -168,6 +168,33 @@ namespace QuickShop.Tests
 			Assert.Equal(2d, Convert.ToDouble(GetValue("SELECT Amount FROM " + DetailTable + " WHERE Barcode = '2500'")));
 			Assert.Equal(Expected, Convert.ToDouble(GetValue(AmountQuery)));
 		}
+
+		/// <summary>
+		/// The value dialog of the receipt message, serial no and extra info menu items, made as
+		/// mniSetMessage_Click makes it, in English: English buttons, and the caller's caption.
+		/// </summary>
+		[Fact]
+		public void QuickScreen_ValueDialogShowsItsButtonsInTheProgramsLanguage()
+		{
+			CLanguage Language = CCommon.ProgramSettings.Language;
+			// The language's setter also sets the thread's cultures: they are put back too.
+			System.Globalization.CultureInfo Culture = Thread.CurrentThread.CurrentCulture, UICulture = Thread.CurrentThread.CurrentUICulture;
+			CCommon.ProgramSettings.Language = CLanguage.English;
+			try
+			{
+				using (CfrmSetValue Form = new CfrmSetValue(CRegional.QuickScreen_Other[57][CCommon.LanguageIndex], CRegional.QuickScreen_Other[58][CCommon.LanguageIndex], "", CTableInfos.MessageColumnSize))
+				{
+					Assert.Equal(new[] { "&OK", "&Cancel" }, new[] { ((Button)GetField(Form, "btnOk")).Text, ((Button)GetField(Form, "btnCancel")).Text });
+					Assert.Equal(CRegional.QuickScreen_Other[57][1], Form.Text);
+				}
+			}
+			finally
+			{
+				CCommon.ProgramSettings.Language = Language;
+				Thread.CurrentThread.CurrentCulture = Culture;
+				Thread.CurrentThread.CurrentUICulture = UICulture;
+			}
+		}
 		#endregion
 
 		#region Rent on the sell quick screen
