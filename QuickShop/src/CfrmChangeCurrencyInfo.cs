@@ -175,13 +175,19 @@ namespace QuickShop
 		}
 
 		/// <summary>
-		/// Returns only whether OK was chosen; the form is disposed before returning.
+		/// On OK the chosen currency and both rates come back in the refs and the result is true;
+		/// on Cancel they are left as passed. The account currency is shown, not edited.
 		/// </summary>
-		public static bool Show(int CurrencyNo, decimal CurrencyPrice, int CurrentCurrencyNo, decimal CurrentCurrencyPrice)
+		public static bool Show(ref int CurrencyNo, ref decimal CurrencyPrice, int CurrentCurrencyNo, ref decimal CurrentCurrencyPrice)
 		{
 			using (CfrmChangeCurrencyInfo form = new CfrmChangeCurrencyInfo(CurrencyNo, CurrencyPrice, CurrentCurrencyNo, CurrentCurrencyPrice))
 			{
-				return form.ShowDialog(CWindowsHelper.MainForm) == System.Windows.Forms.DialogResult.OK;
+				if (form.ShowDialog(CWindowsHelper.MainForm) != System.Windows.Forms.DialogResult.OK)
+					return false;
+				CurrencyNo = form.CurrencyNo;
+				CurrencyPrice = form.CurrencyPrice;
+				CurrentCurrencyPrice = form.CurrentCurrencyPrice;
+				return true;
 			}
 		}
 
