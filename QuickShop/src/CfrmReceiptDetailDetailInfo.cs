@@ -21,8 +21,8 @@ namespace QuickShop
         /// </summary>
         private System.ComponentModel.IContainer components = null;
         /// <summary>
-        /// DetailType picks the bound column and the validation rule: ExpireDate and Lot edit
-        /// Value1 as text, every other type edits Value2 right-aligned.
+        /// DetailType picks the bound column and the validation rule: Serial and Lot edit
+        /// Value1 as text, Top edits Value2 right-aligned.
         /// </summary>
         private CReceiptDetailDetailType DetailType;
         private CDetailDetailReceiptType ReceiptType;
