@@ -705,8 +705,8 @@ namespace QuickShop
         {
             CBinding.RemoveDateTimeControlDataBindings(this);
 
-            // The "as" cast gives null when no personnel row is current, and the index below then
-            // throws. A personnel record must be selected before OK.
+            // A personnel row is always current: CfrmUsers and the personnel button fill the list
+            // with its none row (NoneRow), which stands for "no personnel".
             DataRowView DataRowView = BindingContext[dtPersonnels].Current as DataRowView;
             {
                 Row["Name"] = DataRowView["Name"];
